@@ -1,0 +1,56 @@
+using System;
+
+using System.IO;
+using System.Windows.Forms;
+
+namespace System
+{
+    public class Settings
+    {
+        public static bool ReadSettings(string ConfigFile, object Class)
+        {
+            if (!File.Exists(ConfigFile)) return false;
+            else
+            {
+                using (Stream stream = File.Open(ConfigFile, FileMode.Open))
+                {
+                    System.Runtime.Serialization.Formatters.Binary.BinaryFormatter bformatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+
+                    foreach (System.Reflection.PropertyInfo prop in Class.GetType().GetProperties())
+                    {
+                        object o = bformatter.Deserialize(stream);
+                        prop.SetValue(Class, o, null);
+                    }
+
+                    stream.Close();
+                }
+                return true;
+            }
+        }
+
+        public static void SaveSettings(string ConfigFile, object Class)
+        {
+            if (File.Exists(ConfigFile)) File.Delete(ConfigFile);
+
+            using (Stream stream = File.Open(ConfigFile, FileMode.CreateNew))
+            {
+                System.Runtime.Serialization.Formatters.Binary.BinaryFormatter bformatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+
+                foreach (System.Reflection.PropertyInfo prop in Class.GetType().GetProperties())
+                {
+                    bformatter.Serialize(stream, prop.GetValue(Class, null));
+                }
+
+                stream.Close();
+            }
+
+        }
+
+        public static string GetAppPath()
+        {
+            string sPath = Application.ExecutablePath;
+            if (Path.GetDirectoryName(sPath).EndsWith("\\")) return Path.GetDirectoryName(sPath);
+            else return Path.GetDirectoryName(sPath) + "\\";
+        }
+    }
+}
