@@ -136,8 +136,8 @@ using System.IO;
         string filename = Path.GetFileName(bkfile);
         string path = Path.GetDirectoryName(bkfile);
         // Root directories already end with a separator.
-        if (!path.EndsWith("\\"))
-            path += "\\";
+        if (!path.EndsWith(Path.DirectorySeparatorChar.ToString()))
+            path += Path.DirectorySeparatorChar;
         DBConnectSqlite obj;
         try
         {
@@ -147,6 +147,11 @@ using System.IO;
             DBConnection.Open();
             StartTransAction();
             CommitTransAction();
+            // New work goes on in the program's own database, not in the checked file.
+            DBConnection.Close();
+            obj = new DBConnectSqlite(Settings.GetAppPath(), DatabaseName, string.Empty);
+            DBConnection.Open();
+            DBCommand = DBConnection.CreateCommand();
             return true;
         }
         catch
@@ -154,6 +159,7 @@ using System.IO;
             // The shared connection is pointed back at the application database and reopened.
             obj = new DBConnectSqlite(Settings.GetAppPath(), DatabaseName, string.Empty);
             DBConnection.Open();
+            DBCommand = DBConnection.CreateCommand();
             return false;
         }
     }

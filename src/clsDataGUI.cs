@@ -6,7 +6,7 @@ using System.Windows.Forms;
 /// Tags a property with the column header, cell format, visibility, width and form control it maps
 /// to. GUIName must equal the grid column name for Show to find the column.
 /// </summary>
-internal class DataGUI : System.Attribute
+internal partial class DataGUIAttribute : System.Attribute
 {
     public string GUIName { get; set; }
     public string Formatting { get; set; }
@@ -21,7 +21,7 @@ class clsDataGUI
     {
         foreach (System.Reflection.PropertyInfo pro in PropertyInfo)
         {
-            var attr = pro.GetCustomAttribute<DataGUI>();
+            var attr = pro.GetCustomAttribute<DataGUIAttribute>();
             // Hidden properties are skipped, so their grid columns keep their default format and
             // width.
             if (attr != null && attr.Visibility)

@@ -4,7 +4,6 @@ using System.Data;
 using System.Data.OleDb;
 using System.Data.SQLite;
 using System.Windows.Forms;
-using V2;
 
 
 /// <summary>

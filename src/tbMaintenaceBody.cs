@@ -3,14 +3,10 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Data;
 using System.Data.SQLite;
-using synoro_V2.ucClasses;
 using System.Xml;
 using System.Runtime.InteropServices;
-using synoro_V2.Classes;
 using ComponentFactory.Krypton.Toolkit;
 using FastReport;
-using FashionPOShop2.Classes;
-using SmartArabXLSX;
 
 /// <summary>
 /// Each instance holds one line item. The static lstData and dtData are shared by all callers, and

@@ -1,5 +1,4 @@
 using ComponentFactory.Krypton.Toolkit;
-using DataBaseTemplate.Properties;
 using System;
 using System.Collections.Generic;
 using System.Data.SQLite;

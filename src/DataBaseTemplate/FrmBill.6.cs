@@ -3,7 +3,6 @@ using DataBaseTemplate.Helper;
 using DataBaseTemplate.Models;
 using DataBaseTemplate.Reprt;
 using DataBaseTemplate.Search;
-using DataBaseTemplate.types;
 using FastReport;
 using System;
 using System.Net;

@@ -6,21 +6,10 @@ using System.Runtime.InteropServices;
 using System.Globalization;
 using FastReport;
 using ComponentFactory.Krypton.Toolkit;
-using UI.Zatca;
-using ZatcaIntegrationSDK.BLL.ComplianceAPI;
 using System.Linq;
 using System.Management;
 using System.Text;
-using ZatcaIntegrationSDK.Models.ZatcaResponses;
-using ZatcaIntegrationSDK.BLL.ClearanceAPI;
-using ZatcaIntegrationSDK.BLL.ReportingAPI;
 using System.Data.SqlTypes;
-using ZatcaIntegrationSDK.APIHelper.Response;
-using UI.Layouts;
-using FastReport.Code;
-using UI.SMS;
-using UI.WhatsAPI;
-using SmartXLSX;
 
 
 

@@ -5,11 +5,8 @@ using System.Linq;
 using System.Net;
 using System.Text;
 using System.Windows.Forms;
-using DataBaseTemplate.Properties;
 using ComponentFactory.Krypton.Toolkit;
 using System.IO;
-using FastReport.App;
-using SpinningProgress;
 using WinformsDirtyTracking;
 using DgvFilterPopup;
 

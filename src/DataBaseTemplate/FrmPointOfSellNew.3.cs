@@ -8,7 +8,6 @@ using FastReport.Export.Pdf;
 using ZatcaIntegrationSDK;
 using accountant.Properties;
 using System.Security.Cryptography;
-using FastReport.Utils;
 
 using System.Data.SqlClient;
 using System.IO;

@@ -1,4 +1,3 @@
-using Accountant365;
 using accountant;
 using System;
 using System.Linq;
@@ -8,10 +7,8 @@ using System.Windows.Forms;
 using FastReport;
 using ComponentFactory.Krypton.Toolkit;
 using System.Runtime.InteropServices;
-using DataBaseTemplate.Reports;
 using System.Drawing.Drawing2D;
 using System.Data.SQLite;
-using VatSDKDemo;
 
 namespace DataBaseTemplate
 {

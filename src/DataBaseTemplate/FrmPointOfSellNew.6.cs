@@ -5,14 +5,11 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Linq;
 using System.Windows.Forms;
-using Accoutnting;
 using accountant;
 using accountant.Forms;
-using BarcodeScanner;
 using ComponentFactory.Krypton.Toolkit;
 using DataBaseTemplate.BatchProduction;
 using FastReport;
-using StatusLed;
 using WinformsDirtyTracking;
 using ZatcaIntegrationSDK;
 

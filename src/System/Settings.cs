@@ -49,8 +49,9 @@ namespace System
         public static string GetAppPath()
         {
             string sPath = Application.ExecutablePath;
-            if (Path.GetDirectoryName(sPath).EndsWith("\\")) return Path.GetDirectoryName(sPath);
-            else return Path.GetDirectoryName(sPath) + "\\";
+            // The platform separator, since the path also reaches SQLite's native open.
+            if (Path.GetDirectoryName(sPath).EndsWith(Path.DirectorySeparatorChar.ToString())) return Path.GetDirectoryName(sPath);
+            else return Path.GetDirectoryName(sPath) + Path.DirectorySeparatorChar;
         }
     }
 }

@@ -3,8 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SQLite;
 using System.Windows.Forms;
-using static synoro_V2.DataGUI;
-using static synoro_V2.DBConnectSqlite;
+using static DBConnectSqlite;
 
 namespace synoro_V2
 {

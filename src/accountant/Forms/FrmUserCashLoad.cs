@@ -67,9 +67,9 @@ namespace accountant.Forms
                 var taxamount = decimal.Parse(row["TaxValue"].ToString());
                 var note = (string)row["note"];
 
-                // The values are positional, so this order must match the column order of
-                // tbBillBodyNew. TaxValue comes before note, and disVal is last.
-                DBConnectSqlite.DBCommand.CommandText = "INSERT INTO tbBillBodyNew VALUES (@guid, @parentguid, @number, @matguid, @qty, @price, @TaxValue, @note ,@disVal)";
+                // The column list names the nine columns filled here; TaxTotal and unite keep
+                // their defaults.
+                DBConnectSqlite.DBCommand.CommandText = "INSERT INTO tbBillBodyNew (guid, parentguid, number, matguid, qty, price, TaxValue, note, disVal) VALUES (@guid, @parentguid, @number, @matguid, @qty, @price, @TaxValue, @note ,@disVal)";
 
                 DBConnectSqlite.DBCommand.Parameters.AddWithValue("@guid", guid);
                 DBConnectSqlite.DBCommand.Parameters.AddWithValue("@parentguid", parentguid);

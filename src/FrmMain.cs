@@ -1,0 +1,83 @@
+using ComponentFactory.Krypton.Toolkit;
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+/// <summary>
+/// The main window: it keeps the logged-in user and opens every screen from its menu.
+/// </summary>
+public class FrmMain : KryptonForm
+{
+    public static tbUsers currentuser;
+    public static Dongle dngl = new Dongle();
+
+    private MenuStrip menuStrip;
+
+    public FrmMain()
+    {
+        InitializeComponent();
+        TranslateMenu();
+    }
+
+    void InitializeComponent()
+    {
+        menuStrip = new MenuStrip();
+        menuStrip.Items.AddRange(new ToolStripItem[]
+        {
+            Menu("ملف",
+                Item("نسخة إحتياطية", (s, e) => DBConnectSqlite.BackupToFile()),
+                Item("إسترجاع نسخة إحتياطية", (s, e) => DBConnectSqlite.RestoreFromFile())),
+            Menu("المستخدم",
+                Item("سجل حركة المستخدم", (s, e) => ShowUserHistory()),
+                Item("ترحيل أصناف الفواتير", (s, e) => new accountant.Forms.FrmUserCashLoad().Show(this))),
+            Menu("اللغة",
+                Item("العربية", (s, e) => SetLanguage(0)),
+                Item("English", (s, e) => SetLanguage(1)),
+                Item("Français", (s, e) => SetLanguage(2)))
+        });
+        MainMenuStrip = menuStrip;
+        Controls.Add(menuStrip);
+        Name = "FrmMain";
+        Text = "نظام المبيعات و الحسابات";
+        RightToLeft = RightToLeft.Yes;
+        ClientSize = new Size(900, 600);
+        StartPosition = FormStartPosition.CenterScreen;
+        IsMdiContainer = true;
+    }
+
+    static ToolStripMenuItem Menu(string text, params ToolStripItem[] items)
+    {
+        ToolStripMenuItem menu = new ToolStripMenuItem(text) { Tag = text };
+        menu.DropDownItems.AddRange(items);
+        return menu;
+    }
+
+    static ToolStripMenuItem Item(string text, EventHandler click)
+    {
+        return new ToolStripMenuItem(text, null, click) { Tag = text };
+    }
+
+    void ShowUserHistory()
+    {
+        accountant.Forms.FrmUserHistory frm = new accountant.Forms.FrmUserHistory();
+        frm.GetDBs(currentuser.name);
+        frm.Show(this);
+    }
+
+    /// <summary>
+    /// 0 Arabic, 1 English, 2 French: the menu changes at once, forms opened afterwards translate themselves.
+    /// </summary>
+    public void SetLanguage(int lang)
+    {
+        Lang.CurrentLang = lang;
+        TranslateMenu();
+    }
+
+    void TranslateMenu()
+    {
+        // Each item keeps its Arabic text in Tag, so a change of language starts from the original.
+        foreach (ToolStripMenuItem item in Lang.GetAllMenuStripItems.GetItems(menuStrip))
+            item.Text = Lang.GetTranslate((string)item.Tag);
+        Text = Lang.GetTranslate("نظام المبيعات و الحسابات");
+    }
+}

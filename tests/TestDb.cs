@@ -1,0 +1,94 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>
+/// Each test opens its own database, made by the program's start code from the shipped schema,
+/// in a folder of its own under the program's folder.
+/// </summary>
+static class TestDb
+{
+    public static string Open()
+    {
+        string name = "testdb/" + Guid.NewGuid().ToString("N") + "/App.db";
+        Directory.CreateDirectory(Path.GetDirectoryName(Settings.GetAppPath() + name));
+        Program.OpenDatabase(name);
+        FrmMain.currentuser = tbUsers.FindBy("IsAdmin", true);
+        return name;
+    }
+
+    public static object Scalar(string sql)
+    {
+        DBConnectSqlite.DBCommand = DBConnectSqlite.DBConnection.CreateCommand();
+        DBConnectSqlite.DBCommand.CommandText = sql;
+        object result = DBConnectSqlite.DBCommand.ExecuteScalar();
+        return result;
+    }
+}
+
+/// <summary>
+/// Answers the modal dialogs that a job opens, in order, from a timer that runs inside their
+/// message loops; each answer gets the dialog's form.
+/// </summary>
+static class Dialogs
+{
+    public static List<string> Seen = new List<string>();
+
+    public static void Answer(Action job, params Action<Form>[] answers)
+    {
+        Queue<Action<Form>> queue = new Queue<Action<Form>>(answers);
+        HashSet<Form> done = new HashSet<Form>();
+        Seen.Clear();
+        Timer timer = new Timer { Interval = 50 };
+        timer.Tick += (s, e) =>
+        {
+            Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && !done.Contains(f));
+            if (form == null || queue.Count == 0) return;
+            done.Add(form);
+            Seen.Add(MessageText(form));
+            queue.Dequeue()(form);
+        };
+        timer.Start();
+        try { job(); }
+        finally { timer.Stop(); timer.Dispose(); }
+        Assert.Empty(queue);
+    }
+
+    public static Action<Form> Press(DialogResult result)
+    {
+        return form => form.DialogResult = result;
+    }
+
+    /// <summary>
+    /// Types a path into a file dialog and confirms it.
+    /// </summary>
+    public static Action<Form> ChooseFile(string path)
+    {
+        return form =>
+        {
+            ComboBox name = All(form).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown);
+            name.Text = path;
+            All(form).OfType<Button>().First(b => b.Text.Replace("&", "") == "Open" || b.Text.Replace("&", "") == "Save").PerformClick();
+        };
+    }
+
+    public static IEnumerable<Control> All(Control parent)
+    {
+        foreach (Control c in parent.Controls)
+        {
+            yield return c;
+            foreach (Control child in All(c)) yield return child;
+        }
+    }
+
+    static string MessageText(Form form)
+    {
+        var field = form.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+        return field != null ? (string)field.GetValue(form) : form.Text;
+    }
+}
