@@ -122,7 +122,7 @@ public class tbBalanceUsers
         dtData = new DataTable();
         // The caches end up with zero or one entries, depending on whether that GUID exists.
         DBConnectSqlite.DBCommand = new SQLiteCommand("SELECT * FROM tbBalanceUsers WHERE GUID = @GUID", DBConnectSqlite.DBConnection);
-        DBConnectSqlite.DBCommand.Parameters.AddWithValue("@Guid", guid);
+        DBConnectSqlite.DBCommand.Parameters.AddWithValue("@GUID", guid);
         DBConnectSqlite.DBAdapter = new SQLiteDataAdapter(DBConnectSqlite.DBCommand);
         DBConnectSqlite.DBAdapter.Fill(dtData);
         foreach (DataRow drow in dtData.Rows)

@@ -230,7 +230,7 @@ public class tbBillBody
         lstData = new List<tbBillBody>();
         dtData = new System.Data.DataTable();
         DBConnectSqlite.DBCommand = new System.Data.SQLite.SQLiteCommand("SELECT * FROM tbBillBodyNew WHERE guid = @guid", DBConnectSqlite.DBConnection);
-        DBConnectSqlite.DBCommand.Parameters.AddWithValue("@Guid", guid);
+        DBConnectSqlite.DBCommand.Parameters.AddWithValue("@guid", guid);
         DBConnectSqlite.DBAdapter = new SQLiteDataAdapter(DBConnectSqlite.DBCommand);
         DBConnectSqlite.DBAdapter.Fill(dtData);
         foreach (System.Data.DataRow r in dtData.Rows)

@@ -294,7 +294,7 @@ public class tbBillHeader
         lstData = new List<tbBillHeader>();
         dtData = new System.Data.DataTable();
         DBConnectSqlite.DBCommand = new SQLiteCommand("SELECT * FROM tbBillHeader WHERE guid = @guid", DBConnectSqlite.DBConnection);
-        DBConnectSqlite.DBCommand.Parameters.AddWithValue("@Guid", guid);
+        DBConnectSqlite.DBCommand.Parameters.AddWithValue("@guid", guid);
         DBConnectSqlite.DBAdapter = new SQLiteDataAdapter(DBConnectSqlite.DBCommand);
         DBConnectSqlite.DBAdapter.Fill(dtData);
         foreach (System.Data.DataRow RowItem in dtData.Rows)

@@ -243,7 +243,7 @@ public class tbBillHeaderNew{
         lstData = new List<tbBillHeaderNew>();
         dtData = new DataTable();
         DBConnectSqlite.DBCommand = new SQLiteCommand("SELECT * FROM tbBillHeaderNew WHERE guid = @guid", DBConnectSqlite.DBConnection);
-        DBConnectSqlite.DBCommand.Parameters.AddWithValue("@Guid", guid);
+        DBConnectSqlite.DBCommand.Parameters.AddWithValue("@guid", guid);
         DBConnectSqlite.DBAdapter = new SQLiteDataAdapter(DBConnectSqlite.DBCommand);
         DBConnectSqlite.DBAdapter.Fill(dtData);
 

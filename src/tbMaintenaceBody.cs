@@ -164,7 +164,7 @@ public class tbMaintenaceBody
         lstData = new List<tbMaintenaceBody>();
         dtData = new System.Data.DataTable();
         DBConnectSqlite.DBCommand = new SQLiteCommand("SELECT * FROM tbMaintenaceBody WHERE guid = @guid", DBConnectSqlite.DBConnection);
-        DBConnectSqlite.DBCommand.Parameters.AddWithValue("@Guid", guid);
+        DBConnectSqlite.DBCommand.Parameters.AddWithValue("@guid", guid);
         DBConnectSqlite.DBAdapter = new System.Data.SQLite.SQLiteDataAdapter(DBConnectSqlite.DBCommand);
         DBConnectSqlite.DBAdapter.Fill(dtData);
 

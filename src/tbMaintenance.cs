@@ -268,7 +268,7 @@ public class tbMaintenance
         lstData = new List<tbMaintenance>();
         dtData = new DataTable();
         DBConnectSqlite.DBCommand = new System.Data.SQLite.SQLiteCommand("SELECT * FROM tbMaintenance WHERE guid = @guid", DBConnectSqlite.DBConnection);
-        DBConnectSqlite.DBCommand.Parameters.AddWithValue("@Guid", guid);
+        DBConnectSqlite.DBCommand.Parameters.AddWithValue("@guid", guid);
         DBConnectSqlite.DBAdapter = new System.Data.SQLite.SQLiteDataAdapter(DBConnectSqlite.DBCommand);
         DBConnectSqlite.DBAdapter.Fill(dtData);
         foreach (DataRow row in dtData.Rows)

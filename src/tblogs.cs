@@ -911,7 +911,7 @@ public class tblogs
         dtData = new DataTable();
 
         DBConnectSqlite.DBCommand = new SQLiteCommand("SELECT * FROM tbPay WHERE GUID = @GUID", DBConnectSqlite.DBConnection);
-        DBConnectSqlite.DBCommand.Parameters.AddWithValue("@Guid", guid);
+        DBConnectSqlite.DBCommand.Parameters.AddWithValue("@GUID", guid);
         DBConnectSqlite.DBAdapter = new SQLiteDataAdapter(DBConnectSqlite.DBCommand);
         DBConnectSqlite.DBAdapter.Fill(dtData);
 

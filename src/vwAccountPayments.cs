@@ -111,7 +111,7 @@ public static void Fill(System.Guid guid)
 lstData = new System.Collections.Generic.List<vwAccountPayments>();
 dtData = new System.Data.DataTable();
 DBConnectSqlite.DBCommand = new SQLite.SQLiteCommand("SELECT * FROM vwAccountPayments WHERE guid = @guid " , DBConnectSqlite.DBConnection);
-DBConnectSqlite.DBCommand.Parameters.AddWithValue("@Guid",guid);
+DBConnectSqlite.DBCommand.Parameters.AddWithValue("@guid",guid);
 DBConnectSqlite.DBAdapter = new SQLite.SQLiteDataAdapter(DBConnectSqlite.DBCommand);
 DBConnectSqlite.DBAdapter.Fill(dtData);
 

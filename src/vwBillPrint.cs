@@ -219,7 +219,7 @@ public class vwBillPrint
 		lstData = new List<vwBillPrint>();
 		dtData = new DataTable();
 		DBConnectSqlite.DBCommand = new SQLiteCommand("SELECT * FROM vwBillPrint WHERE guid = @guid", DBConnectSqlite.DBConnection);
-		DBConnectSqlite.DBCommand.Parameters.AddWithValue("@Guid", guid);
+		DBConnectSqlite.DBCommand.Parameters.AddWithValue("@guid", guid);
 		DBConnectSqlite.DBAdapter = new SQLiteDataAdapter(DBConnectSqlite.DBCommand);
 		DBConnectSqlite.DBAdapter.Fill(dtData);
 		foreach (DataRow row in dtData.Rows)

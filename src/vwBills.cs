@@ -53,7 +53,7 @@ public class vwBills
         lstData = new List<vwBills>();
         dtData = new DataTable();
         DBConnectSqlite.DBCommand = new SQLiteCommand("SELECT * FROM vwBills WHERE guid = @guid", DBConnectSqlite.DBConnection);
-        DBConnectSqlite.DBCommand.Parameters.AddWithValue("@Guid", guid);
+        DBConnectSqlite.DBCommand.Parameters.AddWithValue("@guid", guid);
         DBConnectSqlite.DBAdapter = new SQLiteDataAdapter(DBConnectSqlite.DBCommand);
         DBConnectSqlite.DBAdapter.Fill(dtData);
         // Each column is converted on its own. The (int) and (string) casts need exactly those

@@ -343,9 +343,9 @@ public class vwBillsFee
         lstData = new List<vwBillsFee>();
         dtData = new DataTable();
         DBConnectSqlite.DBCommand = new SQLiteCommand("SELECT * FROM vwBillsFee WHERE guid = @guid and (TaxNumber>0 or billtype='" + forw + "' or billtype='" + back + "')", DBConnectSqlite.DBConnection);
-        // The placeholder in the SQL is "@guid" and the parameter here is "@Guid"; only the case
-        // differs.
-        DBConnectSqlite.DBCommand.Parameters.AddWithValue("@Guid", guid);
+        // The placeholder in the SQL is "@guid" and the parameter here is spelled the same, case
+        // included.
+        DBConnectSqlite.DBCommand.Parameters.AddWithValue("@guid", guid);
         DBConnectSqlite.DBAdapter = new SQLiteDataAdapter(DBConnectSqlite.DBCommand);
         DBConnectSqlite.DBAdapter.Fill(dtData);
         foreach (DataRow myRow in dtData.Rows)

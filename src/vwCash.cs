@@ -122,9 +122,9 @@ public class vwCash
 
         DBConnectSqlite.DBCommand = new SQLiteCommand("SELECT * FROM vwCash WHERE guid = @guid AND billtype <> 'رصيد إبتدائي' ", DBConnectSqlite.DBConnection);
 
-        // SQLite parameter names are matched without regard to case, so "@Guid" binds to "@guid"
-        // in the text.
-        DBConnectSqlite.DBCommand.Parameters.AddWithValue("@Guid", guid);
+        // SQLite parameter names are matched with regard to case, so the name here is spelled
+        // "@guid" as in the text.
+        DBConnectSqlite.DBCommand.Parameters.AddWithValue("@guid", guid);
 
         DBConnectSqlite.DBAdapter = new SQLiteDataAdapter(DBConnectSqlite.DBCommand);
 

@@ -143,7 +143,7 @@ public class vwMaintenaceBody
 
         dtData = new DataTable();
         DBConnectSqlite.DBCommand = new SQLiteCommand("SELECT * FROM vwMaintenaceBody WHERE guid = @guid", DBConnectSqlite.DBConnection);
-        DBConnectSqlite.DBCommand.Parameters.AddWithValue("@Guid", guid);
+        DBConnectSqlite.DBCommand.Parameters.AddWithValue("@guid", guid);
         DBConnectSqlite.DBAdapter = new SQLiteDataAdapter(DBConnectSqlite.DBCommand);
         DBConnectSqlite.DBAdapter.Fill(dtData);
 

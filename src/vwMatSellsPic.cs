@@ -328,7 +328,7 @@ public class vwMatSellsPic
 		dtData = new DataTable();
 
 		DBConnectSqlite.DBCommand = new SQLiteCommand("SELECT * FROM vwMatSellsPic WHERE guid = @guid ORDER BY number DESC", DBConnectSqlite.DBConnection);
-		DBConnectSqlite.DBCommand.Parameters.AddWithValue("@Guid", guid);
+		DBConnectSqlite.DBCommand.Parameters.AddWithValue("@guid", guid);
 
 		DBConnectSqlite.DBAdapter = new SQLiteDataAdapter(DBConnectSqlite.DBCommand);
 

@@ -167,7 +167,7 @@ public class vwPay
         dtData = new DataTable();
 
         DBConnectSqlite.DBCommand = new SQLiteCommand("SELECT * FROM vwPay WHERE GUID = @GUID", DBConnectSqlite.DBConnection);
-        DBConnectSqlite.DBCommand.Parameters.AddWithValue("@Guid", guid);
+        DBConnectSqlite.DBCommand.Parameters.AddWithValue("@GUID", guid);
         DBConnectSqlite.DBAdapter = new SQLiteDataAdapter(DBConnectSqlite.DBCommand);
         DBConnectSqlite.DBAdapter.Fill(dtData);
 

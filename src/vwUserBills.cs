@@ -297,7 +297,7 @@ DBConnectSqlite.DBCommand.Parameters.AddWithValue("@PayType", paytype);
                   vwUserBills.lstData = new List<vwUserBills>();
             vwUserBills.dtData = new DataTable();
             DBConnectSqlite.DBCommand = new SQLiteCommand("SELECT * FROM vwUserBills WHERE guid = @guid", DBConnectSqlite.DBConnection);
-DBConnectSqlite.DBCommand.Parameters.AddWithValue("@Guid", guid);
+DBConnectSqlite.DBCommand.Parameters.AddWithValue("@guid", guid);
             DBConnectSqlite.DBAdapter = new SQLiteDataAdapter(DBConnectSqlite.DBCommand);
             DBConnectSqlite.DBAdapter.Fill(vwUserBills.dtData);
             foreach (DataRow dr in vwUserBills.dtData.Rows)

@@ -195,7 +195,7 @@ namespace synoro_V2
             lstData = new List<vwBillsDelay>();
             dtData = new DataTable();
             DBConnectSqlite.DBCommand = new SQLiteCommand("SELECT * FROM vwBillsDelay WHERE guid = @guid", DBConnectSqlite.DBConnection);
-            DBConnectSqlite.DBCommand.Parameters.AddWithValue("@Guid", guid);
+            DBConnectSqlite.DBCommand.Parameters.AddWithValue("@guid", guid);
             DBConnectSqlite.DBAdapter = new SQLiteDataAdapter(DBConnectSqlite.DBCommand);
             DBConnectSqlite.DBAdapter.Fill(dtData);
             foreach (DataRow dr in dtData.Rows)

@@ -125,7 +125,7 @@ namespace synoro_V2
             lstData = new List<vwMaintenance>();
             dtData = new DataTable();
             DBCommand = new SQLiteCommand("SELECT * FROM vwMaintenance WHERE guid = @guid", DBConnection);
-            DBCommand.Parameters.AddWithValue("@Guid", guid);
+            DBCommand.Parameters.AddWithValue("@guid", guid);
 
             
             DBAdapter = new SQLiteDataAdapter(DBCommand);
