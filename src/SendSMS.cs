@@ -15,7 +15,7 @@ public class SendSMS
         string responseStr = string.Empty;
         try
         {
-            HttpWebRequest httpWReq = (HttpWebRequest)WebRequest.Create("https://www.mobily.ws/api/msgSend.php");
+            HttpWebRequest httpWReq = (HttpWebRequest)WebRequest.Create(accountant.Properties.Settings.Default.SmsGatewayUrl);
 
             httpWReq.Method = "POST";
             httpWReq.ContentType = "application/x-www-form-urlencoded";

@@ -193,7 +193,7 @@ namespace DataBaseTemplate
             total = bodytotalSum.ToString();
             totaltax = totalwithtaxSum.ToString();
             totalnet = totalNewInvoice.ToString();
-            HttpWebRequest request = (HttpWebRequest)HttpWebRequest.Create("https://ksa.fawtrah.co/generate_invoice_api?vat=" + setting.getShopName() + "&cr=" + setting.getCRN() +"&client_name=" + cust_name
+            HttpWebRequest request = (HttpWebRequest)HttpWebRequest.Create(accountant.Properties.Settings.Default.ZatcaGatewayUrl + "?vat=" + setting.getShopName() + "&cr=" + setting.getCRN() +"&client_name=" + cust_name
                 +"&client_vat="+cust_vat + "&client_postal_number=" + cust_postal_code + "&client_street_name="+cust_street+ "&client_building_number="+cust_building
                 +"&client_plot_identification="+cust_extra_street+"&client_city_subdivision_name="+cust_addr+ "&client_city="+cust_city+ "&invoice_udid=" + invoice_udid + "&invoice_no=" + invoice_no+ "&invoice_udid_generate=" + invoice_udid2
                 +"&date="+date+"&time="+time+"&total_before="+total+"&tax_value="+totaltax+"&final="+totalnet+"&product="+productJson +"&count="+ countProduct.ToString()
@@ -326,7 +326,7 @@ namespace DataBaseTemplate
             total = bodytotalSum.ToString();
             totaltax = totalwithtaxSum.ToString();
             totalnet = totalNewInvoice.ToString();
-            HttpWebRequest request = (HttpWebRequest)HttpWebRequest.Create("https://ksa.fawtrah.co/generate_invoice_api?vat=" + setting.getShopName() + "&cr=" + setting.getCRN() + "&client_name=" + cust_name
+            HttpWebRequest request = (HttpWebRequest)HttpWebRequest.Create(accountant.Properties.Settings.Default.ZatcaGatewayUrl + "?vat=" + setting.getShopName() + "&cr=" + setting.getCRN() + "&client_name=" + cust_name
                 + "&client_vat=" + cust_vat + "&client_postal_number=" + cust_postal_code + "&client_street_name=" + cust_street + "&client_building_number=" + cust_building
                 + "&client_plot_identification=" + cust_extra_street + "&client_city_subdivision_name=" + cust_addr + "&client_city=" + cust_city + "&invoice_udid=" + invoice_udid + "&invoice_no=" + invoice_no + "&invoice_udid_generate=" + invoice_udid2
                 + "&date=" + date + "&time=" + time + "&total_before=" + total + "&tax_value=" + totaltax + "&final=" + totalnet + "&product=" + productJson + "&count=" + countProduct.ToString()
@@ -448,7 +448,7 @@ namespace DataBaseTemplate
             total = bodytotalSum.ToString();
             totaltax = totalwithtaxSum.ToString();
             totalnet = totalNewInvoice.ToString();
-            HttpWebRequest request = (HttpWebRequest)HttpWebRequest.Create("https://ksa.fawtrah.co/generate_invoice_api?vat=" + setting.getShopName() + "&cr=" + setting.getCRN() +"&client_name=" + cust_name
+            HttpWebRequest request = (HttpWebRequest)HttpWebRequest.Create(accountant.Properties.Settings.Default.ZatcaGatewayUrl + "?vat=" + setting.getShopName() + "&cr=" + setting.getCRN() +"&client_name=" + cust_name
                 +"&client_vat="+cust_vat + "&client_postal_number=" + cust_postal_code + "&client_street_name="+cust_street+ "&client_building_number="+cust_building
                 +"&client_plot_identification="+cust_extra_street+"&client_city_subdivision_name="+cust_addr+ "&client_city="+cust_city+ "&invoice_udid=" + invoice_udid + "&invoice_no=" + invoice_no+ "&invoice_udid_generate=" + invoice_udid2
                 +"&date="+date+"&time="+time+"&total_before="+total+"&tax_value="+totaltax+"&final="+totalnet+"&product="+productJson +"&count="+ countProduct.ToString()

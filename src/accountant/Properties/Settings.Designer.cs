@@ -161,5 +161,35 @@ namespace accountant.Properties
                 this["LastForm"] = value;
             }
         }
+
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("https://www.mobily.ws/api/msgSend.php")]
+        public string SmsGatewayUrl
+        {
+            get
+            {
+                return ((string)(this["SmsGatewayUrl"]));
+            }
+            set
+            {
+                this["SmsGatewayUrl"] = value;
+            }
+        }
+
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("https://ksa.fawtrah.co/generate_invoice_api")]
+        public string ZatcaGatewayUrl
+        {
+            get
+            {
+                return ((string)(this["ZatcaGatewayUrl"]));
+            }
+            set
+            {
+                this["ZatcaGatewayUrl"] = value;
+            }
+        }
     }
 }
