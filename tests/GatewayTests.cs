@@ -50,6 +50,7 @@ public class GatewayServer : IDisposable
         if (!process.HasExited) process.Kill();
         process.WaitForExit(5000);
         process.Dispose();
+        if (Directory.Exists(OutDir)) Directory.Delete(OutDir, true);
     }
 }
 
