@@ -1,5 +1,6 @@
 using ComponentFactory.Krypton.Toolkit;
 using System;
+using System.Linq;
 using System.Windows.Forms;
 
 /// <summary>
@@ -24,12 +25,12 @@ public class DataGridViewEx : KryptonDataGridView
 
     public DataGridViewColumn FirstVisibleColumn
     {
-        get { return Columns.GetFirstColumn(DataGridViewElementStates.Visible); }
+        get { return Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).FirstOrDefault(); }
     }
 
     public DataGridViewColumn LastVisibleColumn
     {
-        get { return Columns.GetLastColumn(DataGridViewElementStates.Visible, DataGridViewElementStates.None); }
+        get { return Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).LastOrDefault(); }
     }
 
     int TargetRow { get { return pendingRow >= 0 ? pendingRow : (CurrentCell == null ? 0 : CurrentCell.RowIndex); } }
