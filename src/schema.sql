@@ -458,6 +458,252 @@ INSERT INTO tbAutoSend VALUES (X'85B59E453809254283FDE904E9921064', 0, 0, '', 0,
 INSERT INTO tbMatOffersSettings VALUES (X'ADE98D2167112A489E4D9C18C6190BC5',
     '0001-01-01 00:00:00', 0, '0001-01-01 00:00:00', 0, 0);
 
+-- Report layouts (.frx), one row per name that the code passes to Reports.InitReport. The bill
+-- screens name invoice_design/<folder>/<file> from the application settings (sell, Rsell,
+-- purchase, Rpurchase: bill.frx; casher, also the kitchen ticket: billpoint.frx; delivery:
+-- delivery.frx). Each is the plainest working layout: a title band and a page footer band whose
+-- texts show the parameters the code sets. The layout manager replaces them; a print loads the
+-- row as it stands.
+-- 21636369-8B52-4B4A-97B7-50923CEB3FFD
+INSERT INTO tbReports VALUES (X'69636321528B4A4B97B750923CEB3FFD', 'header.frx', '<?xml version="1.0" encoding="utf-8"?>
+<Report ReportInfo.Name="header">
+  <Dictionary>
+    <Parameter Name="company" DataType="System.String"/>
+    <Parameter Name="taxnumber" DataType="System.String"/>
+    <Parameter Name="address" DataType="System.String"/>
+    <Parameter Name="UserName" DataType="System.String"/>
+  </Dictionary>
+  <ReportPage Name="Page1">
+    <ReportTitleBand Name="ReportTitle1" Width="718.2" Height="56.7">
+      <TextObject Name="Text1" Top="0.0" Width="718.2" Height="18.9" Text="[company]" HorzAlign="Center"/>
+      <TextObject Name="Text2" Top="18.9" Width="718.2" Height="18.9" Text="الرقم الضريبي: [taxnumber]" HorzAlign="Center"/>
+      <TextObject Name="Text3" Top="37.8" Width="718.2" Height="18.9" Text="[address]" HorzAlign="Center"/>
+    </ReportTitleBand>
+    <PageFooterBand Name="PageFooter1" Width="718.2" Height="18.9">
+      <TextObject Name="Text4" Top="0.0" Width="718.2" Height="18.9" Text="[UserName]"/>
+    </PageFooterBand>
+  </ReportPage>
+</Report>');
+-- 795B929E-9A9A-40FD-AA7B-5BF55EB561A4
+INSERT INTO tbReports VALUES (X'9E925B799A9AFD40AA7B5BF55EB561A4', 'footer.frx', '<?xml version="1.0" encoding="utf-8"?>
+<Report ReportInfo.Name="footer">
+  <Dictionary>
+    <Parameter Name="company" DataType="System.String"/>
+    <Parameter Name="UserName" DataType="System.String"/>
+  </Dictionary>
+  <ReportPage Name="Page1">
+    <ReportTitleBand Name="ReportTitle1" Width="718.2" Height="18.9">
+      <TextObject Name="Text1" Top="0.0" Width="718.2" Height="18.9" Text="[company]" HorzAlign="Center"/>
+    </ReportTitleBand>
+    <PageFooterBand Name="PageFooter1" Width="718.2" Height="18.9">
+      <TextObject Name="Text2" Top="0.0" Width="718.2" Height="18.9" Text="المستخدم: [UserName]"/>
+    </PageFooterBand>
+  </ReportPage>
+</Report>');
+-- 9B08923D-10C6-4FD9-94B2-B8FDA02F34A6
+INSERT INTO tbReports VALUES (X'3D92089BC610D94F94B2B8FDA02F34A6', 'invoice_design/sell/bill.frx', '<?xml version="1.0" encoding="utf-8"?>
+<Report ReportInfo.Name="bill">
+  <Dictionary>
+    <Parameter Name="company" DataType="System.String"/>
+    <Parameter Name="taxnumber" DataType="System.String"/>
+    <Parameter Name="address" DataType="System.String"/>
+    <Parameter Name="payments" DataType="System.String"/>
+    <Parameter Name="UserName" DataType="System.String"/>
+  </Dictionary>
+  <ReportPage Name="Page1">
+    <ReportTitleBand Name="ReportTitle1" Width="718.2" Height="75.6">
+      <TextObject Name="Text1" Top="0.0" Width="718.2" Height="18.9" Text="فاتورة ضريبية" HorzAlign="Center"/>
+      <TextObject Name="Text2" Top="18.9" Width="718.2" Height="18.9" Text="[company]" HorzAlign="Center"/>
+      <TextObject Name="Text3" Top="37.8" Width="718.2" Height="18.9" Text="الرقم الضريبي: [taxnumber]" HorzAlign="Center"/>
+      <TextObject Name="Text4" Top="56.7" Width="718.2" Height="18.9" Text="[address]" HorzAlign="Center"/>
+    </ReportTitleBand>
+    <PageFooterBand Name="PageFooter1" Width="718.2" Height="37.8">
+      <TextObject Name="Text5" Top="0.0" Width="718.2" Height="18.9" Text="المدفوع: [payments]"/>
+      <TextObject Name="Text6" Top="18.9" Width="718.2" Height="18.9" Text="المستخدم: [UserName]"/>
+    </PageFooterBand>
+  </ReportPage>
+</Report>');
+-- 781F9C58-D664-4FA9-A8A8-529F035EFA25
+INSERT INTO tbReports VALUES (X'589C1F7864D6A94FA8A8529F035EFA25', 'invoice_design/casher/billpoint.frx', '<?xml version="1.0" encoding="utf-8"?>
+<Report ReportInfo.Name="billpoint">
+  <Dictionary>
+    <Parameter Name="company" DataType="System.String"/>
+    <Parameter Name="taxnumber" DataType="System.String"/>
+    <Parameter Name="address" DataType="System.String"/>
+    <Parameter Name="payments" DataType="System.String"/>
+    <Parameter Name="UserName" DataType="System.String"/>
+  </Dictionary>
+  <ReportPage Name="Page1">
+    <ReportTitleBand Name="ReportTitle1" Width="718.2" Height="75.6">
+      <TextObject Name="Text1" Top="0.0" Width="718.2" Height="18.9" Text="فاتورة ضريبية مبسطة" HorzAlign="Center"/>
+      <TextObject Name="Text2" Top="18.9" Width="718.2" Height="18.9" Text="[company]" HorzAlign="Center"/>
+      <TextObject Name="Text3" Top="37.8" Width="718.2" Height="18.9" Text="الرقم الضريبي: [taxnumber]" HorzAlign="Center"/>
+      <TextObject Name="Text4" Top="56.7" Width="718.2" Height="18.9" Text="[address]" HorzAlign="Center"/>
+    </ReportTitleBand>
+    <PageFooterBand Name="PageFooter1" Width="718.2" Height="37.8">
+      <TextObject Name="Text5" Top="0.0" Width="718.2" Height="18.9" Text="المدفوع: [payments]"/>
+      <TextObject Name="Text6" Top="18.9" Width="718.2" Height="18.9" Text="المستخدم: [UserName]"/>
+    </PageFooterBand>
+  </ReportPage>
+</Report>');
+-- 31162427-3BFD-4D33-8D00-38EC42650644
+INSERT INTO tbReports VALUES (X'27241631FD3B334D8D0038EC42650644', 'invoice_design/delivery/delivery.frx', '<?xml version="1.0" encoding="utf-8"?>
+<Report ReportInfo.Name="delivery">
+  <Dictionary>
+    <Parameter Name="company" DataType="System.String"/>
+    <Parameter Name="taxnumber" DataType="System.String"/>
+    <Parameter Name="address" DataType="System.String"/>
+    <Parameter Name="payments" DataType="System.String"/>
+    <Parameter Name="UserName" DataType="System.String"/>
+  </Dictionary>
+  <ReportPage Name="Page1">
+    <ReportTitleBand Name="ReportTitle1" Width="718.2" Height="75.6">
+      <TextObject Name="Text1" Top="0.0" Width="718.2" Height="18.9" Text="سند تسليم" HorzAlign="Center"/>
+      <TextObject Name="Text2" Top="18.9" Width="718.2" Height="18.9" Text="[company]" HorzAlign="Center"/>
+      <TextObject Name="Text3" Top="37.8" Width="718.2" Height="18.9" Text="الرقم الضريبي: [taxnumber]" HorzAlign="Center"/>
+      <TextObject Name="Text4" Top="56.7" Width="718.2" Height="18.9" Text="[address]" HorzAlign="Center"/>
+    </ReportTitleBand>
+    <PageFooterBand Name="PageFooter1" Width="718.2" Height="37.8">
+      <TextObject Name="Text5" Top="0.0" Width="718.2" Height="18.9" Text="المدفوع: [payments]"/>
+      <TextObject Name="Text6" Top="18.9" Width="718.2" Height="18.9" Text="المستخدم: [UserName]"/>
+    </PageFooterBand>
+  </ReportPage>
+</Report>');
+-- 8A7D43B5-7863-4074-B797-0386FEE29476
+INSERT INTO tbReports VALUES (X'B5437D8A63787440B7970386FEE29476', 'billpoint.frx', '<?xml version="1.0" encoding="utf-8"?>
+<Report ReportInfo.Name="billpoint">
+  <Dictionary>
+    <Parameter Name="taxnumber" DataType="System.String"/>
+    <Parameter Name="payments" DataType="System.String"/>
+    <Parameter Name="UserName" DataType="System.String"/>
+  </Dictionary>
+  <ReportPage Name="Page1">
+    <ReportTitleBand Name="ReportTitle1" Width="718.2" Height="37.8">
+      <TextObject Name="Text1" Top="0.0" Width="718.2" Height="18.9" Text="فاتورة ضريبية مبسطة" HorzAlign="Center"/>
+      <TextObject Name="Text2" Top="18.9" Width="718.2" Height="18.9" Text="الرقم الضريبي: [taxnumber]" HorzAlign="Center"/>
+    </ReportTitleBand>
+    <PageFooterBand Name="PageFooter1" Width="718.2" Height="37.8">
+      <TextObject Name="Text3" Top="0.0" Width="718.2" Height="18.9" Text="المدفوع: [payments]"/>
+      <TextObject Name="Text4" Top="18.9" Width="718.2" Height="18.9" Text="المستخدم: [UserName]"/>
+    </PageFooterBand>
+  </ReportPage>
+</Report>');
+-- 65AA9C82-79F2-48B0-8CB4-A0D7D6225675
+INSERT INTO tbReports VALUES (X'829CAA65F279B0488CB4A0D7D6225675', 'offer.frx', '<?xml version="1.0" encoding="utf-8"?>
+<Report ReportInfo.Name="offer">
+  <Dictionary>
+    <Parameter Name="taxnumber" DataType="System.String"/>
+    <Parameter Name="payments" DataType="System.String"/>
+    <Parameter Name="UserName" DataType="System.String"/>
+  </Dictionary>
+  <ReportPage Name="Page1">
+    <ReportTitleBand Name="ReportTitle1" Width="718.2" Height="37.8">
+      <TextObject Name="Text1" Top="0.0" Width="718.2" Height="18.9" Text="عرض سعر" HorzAlign="Center"/>
+      <TextObject Name="Text2" Top="18.9" Width="718.2" Height="18.9" Text="الرقم الضريبي: [taxnumber]" HorzAlign="Center"/>
+    </ReportTitleBand>
+    <PageFooterBand Name="PageFooter1" Width="718.2" Height="37.8">
+      <TextObject Name="Text3" Top="0.0" Width="718.2" Height="18.9" Text="المدفوع: [payments]"/>
+      <TextObject Name="Text4" Top="18.9" Width="718.2" Height="18.9" Text="المستخدم: [UserName]"/>
+    </PageFooterBand>
+  </ReportPage>
+</Report>');
+-- 3B5F3D86-268E-4C45-9C6B-F1E1A399F82A
+INSERT INTO tbReports VALUES (X'863D5F3B8E26454C9C6BF1E1A399F82A', 'BarCode.frx', '<?xml version="1.0" encoding="utf-8"?>
+<Report ReportInfo.Name="BarCode">
+  <Dictionary>
+    <Parameter Name="UserName" DataType="System.String"/>
+  </Dictionary>
+  <ReportPage Name="Page1">
+    <ReportTitleBand Name="ReportTitle1" Width="718.2" Height="18.9">
+      <TextObject Name="Text1" Top="0.0" Width="718.2" Height="18.9" Text="ملصقات الباركود" HorzAlign="Center"/>
+    </ReportTitleBand>
+    <PageFooterBand Name="PageFooter1" Width="718.2" Height="18.9">
+      <TextObject Name="Text2" Top="0.0" Width="718.2" Height="18.9" Text="المستخدم: [UserName]"/>
+    </PageFooterBand>
+  </ReportPage>
+</Report>');
+-- ED038DB4-DE38-4784-A6D0-B944A2863A7F
+INSERT INTO tbReports VALUES (X'B48D03ED38DE8447A6D0B944A2863A7F', 'Maintenance.frx', '<?xml version="1.0" encoding="utf-8"?>
+<Report ReportInfo.Name="Maintenance">
+  <Dictionary>
+    <Parameter Name="UserName" DataType="System.String"/>
+  </Dictionary>
+  <ReportPage Name="Page1">
+    <ReportTitleBand Name="ReportTitle1" Width="718.2" Height="18.9">
+      <TextObject Name="Text1" Top="0.0" Width="718.2" Height="18.9" Text="بطاقة صيانة" HorzAlign="Center"/>
+    </ReportTitleBand>
+    <PageFooterBand Name="PageFooter1" Width="718.2" Height="18.9">
+      <TextObject Name="Text2" Top="0.0" Width="718.2" Height="18.9" Text="المستخدم: [UserName]"/>
+    </PageFooterBand>
+  </ReportPage>
+</Report>');
+-- 03E0A813-BDC2-4E99-A3D2-E49085EF3430
+INSERT INTO tbReports VALUES (X'13A8E003C2BD994EA3D2E49085EF3430', 'label.frx', '<?xml version="1.0" encoding="utf-8"?>
+<Report ReportInfo.Name="label">
+  <Dictionary>
+    <Parameter Name="UserName" DataType="System.String"/>
+  </Dictionary>
+  <ReportPage Name="Page1">
+    <ReportTitleBand Name="ReportTitle1" Width="718.2" Height="18.9">
+      <TextObject Name="Text1" Top="0.0" Width="718.2" Height="18.9" Text="ملصق صيانة" HorzAlign="Center"/>
+    </ReportTitleBand>
+    <PageFooterBand Name="PageFooter1" Width="718.2" Height="18.9">
+      <TextObject Name="Text2" Top="0.0" Width="718.2" Height="18.9" Text="المستخدم: [UserName]"/>
+    </PageFooterBand>
+  </ReportPage>
+</Report>');
+-- 28CE6F24-1064-4D51-86F8-DA3EABE19F58
+INSERT INTO tbReports VALUES (X'246FCE286410514D86F8DA3EABE19F58', 'vwbillrpt.frx', '<?xml version="1.0" encoding="utf-8"?>
+<Report ReportInfo.Name="vwbillrpt">
+  <Dictionary>
+    <Parameter Name="company" DataType="System.String"/>
+    <Parameter Name="taxnumber" DataType="System.String"/>
+    <Parameter Name="address" DataType="System.String"/>
+    <Parameter Name="FromDate" DataType="System.String"/>
+    <Parameter Name="ToDate" DataType="System.String"/>
+    <Parameter Name="NetSales" DataType="System.String"/>
+    <Parameter Name="NetBuy" DataType="System.String"/>
+    <Parameter Name="TotalProfits" DataType="System.String"/>
+    <Parameter Name="UserName" DataType="System.String"/>
+  </Dictionary>
+  <ReportPage Name="Page1">
+    <ReportTitleBand Name="ReportTitle1" Width="718.2" Height="151.2">
+      <TextObject Name="Text1" Top="0.0" Width="718.2" Height="18.9" Text="مبيعات و أرباح" HorzAlign="Center"/>
+      <TextObject Name="Text2" Top="18.9" Width="718.2" Height="18.9" Text="[company]" HorzAlign="Center"/>
+      <TextObject Name="Text3" Top="37.8" Width="718.2" Height="18.9" Text="الرقم الضريبي: [taxnumber]" HorzAlign="Center"/>
+      <TextObject Name="Text4" Top="56.7" Width="718.2" Height="18.9" Text="[address]" HorzAlign="Center"/>
+      <TextObject Name="Text5" Top="75.6" Width="718.2" Height="18.9" Text="من [FromDate] إلى [ToDate]" HorzAlign="Center"/>
+      <TextObject Name="Text6" Top="94.5" Width="718.2" Height="18.9" Text="صافي المبيعات: [NetSales]" HorzAlign="Center"/>
+      <TextObject Name="Text7" Top="113.4" Width="718.2" Height="18.9" Text="صافي المشتريات: [NetBuy]" HorzAlign="Center"/>
+      <TextObject Name="Text8" Top="132.3" Width="718.2" Height="18.9" Text="الأرباح: [TotalProfits]" HorzAlign="Center"/>
+    </ReportTitleBand>
+    <PageFooterBand Name="PageFooter1" Width="718.2" Height="18.9">
+      <TextObject Name="Text9" Top="0.0" Width="718.2" Height="18.9" Text="المستخدم: [UserName]"/>
+    </PageFooterBand>
+  </ReportPage>
+</Report>');
+-- 0AF438D2-9752-4D6A-B51E-8722C21B6092
+INSERT INTO tbReports VALUES (X'D238F40A52976A4DB51E8722C21B6092', 'matqtyrpt.frx', '<?xml version="1.0" encoding="utf-8"?>
+<Report ReportInfo.Name="matqtyrpt">
+  <Dictionary>
+    <Parameter Name="company" DataType="System.String"/>
+    <Parameter Name="taxnumber" DataType="System.String"/>
+    <Parameter Name="address" DataType="System.String"/>
+  </Dictionary>
+  <ReportPage Name="Page1">
+    <ReportTitleBand Name="ReportTitle1" Width="718.2" Height="75.6">
+      <TextObject Name="Text1" Top="0.0" Width="718.2" Height="18.9" Text="تقرير الكميات" HorzAlign="Center"/>
+      <TextObject Name="Text2" Top="18.9" Width="718.2" Height="18.9" Text="[company]" HorzAlign="Center"/>
+      <TextObject Name="Text3" Top="37.8" Width="718.2" Height="18.9" Text="الرقم الضريبي: [taxnumber]" HorzAlign="Center"/>
+      <TextObject Name="Text4" Top="56.7" Width="718.2" Height="18.9" Text="[address]" HorzAlign="Center"/>
+    </ReportTitleBand>
+    <PageFooterBand Name="PageFooter1" Width="718.2" Height="18.9">
+      <TextObject Name="Text5" Top="0.0" Width="718.2" Height="18.9" Text="[company]"/>
+    </PageFooterBand>
+  </ReportPage>
+</Report>');
+
+
 -- ---------------------------------------------------------------------------------------------
 -- Views defined in tblogs.Create(), copied verbatim. Create() drops and re-creates them on every
 -- start (vwAccoutnSelectNew only when missing); six of them it can only re-create when they already

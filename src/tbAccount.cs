@@ -111,7 +111,7 @@ public class tbAccount
         DBConnectSqlite.DBCommand.Parameters.AddWithValue("@CashDateD", CashDateD);
         DBConnectSqlite.DBCommand.Parameters.AddWithValue("@AmountIn", AmountIn);
         DBConnectSqlite.DBCommand.Parameters.AddWithValue("@AmountOut", AmountOut);
-        DBConnectSqlite.DBCommand.Parameters.AddWithValue("@address", Address);
+        DBConnectSqlite.DBCommand.Parameters.AddWithValue("@Address", Address);
         DBConnectSqlite.DBCommand.Parameters.AddWithValue("@Note", Note);
         DBConnectSqlite.DBCommand.Parameters.AddWithValue("@TaxNumber", TaxNumber);
         DBConnectSqlite.DBCommand.Parameters.AddWithValue("@cr", cr);
@@ -141,7 +141,7 @@ public class tbAccount
         DBConnectSqlite.DBCommand.Parameters.AddWithValue("@CashDateD", CashDateD);
         DBConnectSqlite.DBCommand.Parameters.AddWithValue("@AmountIn", AmountIn);
         DBConnectSqlite.DBCommand.Parameters.AddWithValue("@AmountOut", AmountOut);
-        DBConnectSqlite.DBCommand.Parameters.AddWithValue("@address", Address);
+        DBConnectSqlite.DBCommand.Parameters.AddWithValue("@Address", Address);
         DBConnectSqlite.DBCommand.Parameters.AddWithValue("@Note", Note);
         DBConnectSqlite.DBCommand.Parameters.AddWithValue("@TaxNumber", TaxNumber);
         DBConnectSqlite.DBCommand.Parameters.AddWithValue("@Guid", Guid);

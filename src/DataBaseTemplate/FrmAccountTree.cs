@@ -206,7 +206,9 @@ namespace DataBaseTemplate
             // 
             // imageList1
             // 
-            imageList1.ImageStream = (System.Windows.Forms.ImageListStreamer)resources.GetObject("imageList1.ImageStream");
+            // The tree's two images are missing art: blank placeholders stand in for them.
+            imageList1.Images.Add(new System.Drawing.Bitmap(16, 16));
+            imageList1.Images.Add(new System.Drawing.Bitmap(16, 16));
             imageList1.TransparentColor = System.Drawing.Color.Transparent;
             imageList1.Images.SetKeyName(0, "my-account.png");
             imageList1.Images.SetKeyName(1, "parent.png");

@@ -1,0 +1,408 @@
+using DataBaseTemplate;
+using System;
+using System.Data;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+public class MasterDataTests
+{
+    static FrmMain OpenMain()
+    {
+        TestDb.Open();
+        FrmMain main = new FrmMain();
+        main.Show();
+        return main;
+    }
+
+    static void ClickMenu(FrmMain main, string text)
+    {
+        Lang.GetAllMenuStripItems.GetItems(main.MainMenuStrip).First(i => i.Text == text).PerformClick();
+    }
+
+    static T Get<T>(Control parent, string name) where T : Control
+    {
+        return Dialogs.All(parent).OfType<T>().Single(c => c.Name == name);
+    }
+
+    static void Type(Control parent, string name, string text)
+    {
+        Get<Control>(parent, name).Text = text;
+    }
+
+    static void Click(Control parent, string name)
+    {
+        Get<Button>(parent, name).PerformClick();
+    }
+
+    /// <summary>
+    /// Clicks once the answering timer tick is over: a click that opens a dialog of its own must
+    /// not run inside the tick, or that dialog is never answered.
+    /// </summary>
+    static void ClickLater(Control parent, string name)
+    {
+        parent.BeginInvoke(new Action(() => Click(parent, name)));
+    }
+
+    static tbMat AddItem(string group, string code, string name, string barcode, decimal price)
+    {
+        DBConnectSqlite.DBCommand = DBConnectSqlite.DBConnection.CreateCommand();
+        tbMat mat = new tbMat { Guid = Guid.NewGuid(), GroupName = group, code = code, name = name, unite = "", Barcode = barcode, SellPrice = price, FromDate = DateTime.Today, ToDate = DateTime.Today, StartDate = DateTime.Today };
+        mat.Insert();
+        return mat;
+    }
+
+    [Fact]
+    public void ItemsTreeAddsAnItemAndEditsIt()
+    {
+        using (FrmMain main = OpenMain())
+        {
+            ClickMenu(main, "شجرة الأصناف");
+            FrmAccountTree tree = main.OwnedForms.OfType<FrmAccountTree>().Single();
+            TreeView view = Get<TreeView>(tree, "tvAccountTree");
+            view.SelectedNode = view.Nodes[0];
+            string code = null, price = null;
+            Dialogs.Answer(() => Click(tree, "BtnAdd"),
+                card =>
+                {
+                    code = Get<TextBox>(card, "Txtcode").Text;
+                    Type(card, "CmbGroupName", "مشروبات");
+                    Type(card, "Txtname", "شاي");
+                    Type(card, "TxtBarcode", "6281000");
+                    Type(card, "TxtBuyPrice", "2.5");
+                    Type(card, "TxtSellPrice", "4.75");
+                    Type(card, "TxtFeePercent", "15");
+                    Get<CheckBox>(card, "ChkShowInCash").Checked = true;
+                    ClickLater(card, "BtnSave");
+                },
+                Dialogs.Press(DialogResult.OK));
+
+            Assert.Equal("1", code);
+            Assert.Equal(4.75m, TestDb.Scalar("SELECT SellPrice FROM tbMat WHERE name = 'شاي'"));
+            Assert.Equal(15m, TestDb.Scalar("SELECT FeePercent FROM tbMat WHERE name = 'شاي'"));
+            // The POS tiles list it: its picture row is there, a blank one.
+            Assert.Equal(1L, TestDb.Scalar("SELECT COUNT(*) FROM vwMatInCash WHERE name = 'شاي'"));
+            TreeNode group = view.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "مشروبات");
+            TreeNode item = group.Nodes.Cast<TreeNode>().Single();
+            Assert.Equal("1-شاي", item.Text);
+
+            view.SelectedNode = item;
+            MethodInfo doubleClick = typeof(TreeView).GetMethod("OnNodeMouseDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance);
+            Dialogs.Answer(() => doubleClick.Invoke(view, new object[] { new TreeNodeMouseClickEventArgs(item, MouseButtons.Left, 2, 0, 0) }),
+                card =>
+                {
+                    price = Get<TextBox>(card, "TxtSellPrice").Text;
+                    Type(card, "TxtSellPrice", "5");
+                    ClickLater(card, "BtnSave");
+                },
+                Dialogs.Press(DialogResult.OK));
+            Assert.Equal("4.75", price);
+            Assert.Equal(5m, TestDb.Scalar("SELECT SellPrice FROM tbMat WHERE name = 'شاي'"));
+            Assert.Equal(1L, TestDb.Scalar("SELECT COUNT(*) FROM tbMat"));
+            Assert.Equal(1L, TestDb.Scalar("SELECT COUNT(*) FROM tbPicture"));
+        }
+    }
+
+    [Fact]
+    public void ItemCardRefusesAnItemWithoutName()
+    {
+        TestDb.Open();
+        using (FrmMat card = new FrmMat(Guid.Empty, true))
+        {
+            card.Show();
+            Dialogs.Answer(() => Click(card, "BtnSave"), Dialogs.Press(DialogResult.OK));
+            Assert.Equal("يجب إدخال اسم الصنف", Dialogs.Seen.Single());
+        }
+        Assert.Equal(0L, TestDb.Scalar("SELECT COUNT(*) FROM tbMat"));
+    }
+
+    [Fact]
+    public void ItemSearchFindsByBarcodeAndByName()
+    {
+        using (FrmMain main = OpenMain())
+        {
+            AddItem("مشروبات", "1", "شاي", "6281000", 4);
+            AddItem("مشروبات", "2", "قهوة عربية", "6282000", 9);
+            string shown = null;
+            Action<Form> readCard = card => { shown = Get<TextBox>(card, "Txtname").Text; card.Close(); };
+
+            ClickMenu(main, "بحث عن صنف");
+            FrmMatSearch search = main.OwnedForms.OfType<FrmMatSearch>().Single();
+            Type(search, "TxtNumber", "6282000");
+            Dialogs.Answer(() => Click(search, "kryptonButton2"), readCard);
+            Assert.Equal("قهوة عربية", shown);
+
+            ClickMenu(main, "بحث عن صنف");
+            search = main.OwnedForms.OfType<FrmMatSearch>().Single(f => !f.IsDisposed);
+            Get<ComboBox>(search, "CmbSearchBy").SelectedIndex = 1;
+            Type(search, "TxtNumber", "شاي");
+            Dialogs.Answer(() => Click(search, "kryptonButton2"), readCard);
+            Assert.Equal("شاي", shown);
+        }
+    }
+
+    [Fact]
+    public void ItemSearchReportsAnUnknownBarcode()
+    {
+        using (FrmMain main = OpenMain())
+        {
+            AddItem("مشروبات", "1", "شاي", "6281000", 4);
+            ClickMenu(main, "بحث عن صنف");
+            FrmMatSearch search = main.OwnedForms.OfType<FrmMatSearch>().Single();
+            Type(search, "TxtNumber", "999");
+            Dialogs.Answer(() => Click(search, "kryptonButton2"), Dialogs.Press(DialogResult.OK));
+            Assert.Equal("لم يتم العثور على الصنف برقم الباركود\r\n999", Dialogs.Seen.Single());
+            Assert.False(search.IsDisposed);
+        }
+    }
+
+    [Fact]
+    public void CustomerCardAddsCustomers()
+    {
+        using (FrmMain main = OpenMain())
+        {
+            // From the menu the card stays open for the next customer.
+            string code = null, nextCode = null, nameLeft = null;
+            Dialogs.Answer(() => ClickMenu(main, "بطاقة عميل"),
+                card =>
+                {
+                    code = Get<TextBox>(card, "TxtCode").Text;
+                    Type(card, "TxtName", "محمد");
+                    Type(card, "TxtMobile", "0500000000");
+                    card.BeginInvoke(new Action(() =>
+                    {
+                        Click(card, "BtnSave");
+                        nextCode = Get<TextBox>(card, "TxtCode").Text;
+                        nameLeft = Get<TextBox>(card, "TxtName").Text;
+                        card.Close();
+                    }));
+                },
+                Dialogs.Press(DialogResult.OK));
+            Assert.Equal("2", code);
+            Assert.Equal("3", nextCode);
+            Assert.Equal("", nameLeft);
+            Assert.Equal(2, TestDb.Scalar("SELECT Code FROM tbAccount WHERE Name = 'محمد' AND Mobile = '0500000000' AND AccType = 'عميل'"));
+        }
+
+        // The bill and POS screens open it to add one customer and read AddedGuid.
+        FrmAccount add = new FrmAccount(Guid.Empty, true, true);
+        DialogResult result = DialogResult.None;
+        Dialogs.Answer(() => result = add.ShowDialog(),
+            card => { Type(card, "TxtName", "سارة"); ClickLater(card, "BtnSave"); },
+            Dialogs.Press(DialogResult.OK));
+        Assert.Equal(DialogResult.OK, result);
+        vwAccoutnSelect added = vwAccoutnSelect.FindBy("Guid", add.AddedGuid);
+        Assert.Equal("سارة", added.Name);
+        Assert.Equal(3, added.Code);
+    }
+
+    [Fact]
+    public void PaymentMethodsAddRefuseAndDelete()
+    {
+        using (FrmMain main = OpenMain())
+        {
+            ClickMenu(main, "طرق الدفع");
+            FrmPrinterSettings2 methods = main.OwnedForms.OfType<FrmPrinterSettings2>().Single();
+            DataGridView grid = Get<DataGridView>(methods, "dgvPaymentMethods");
+
+            Type(methods, "TxtPaymentMethodName", "مدى");
+            Dialogs.Answer(() => Click(methods, "BtnAdd"), Dialogs.Press(DialogResult.OK));
+            Assert.Equal("تمت إضافة طريقة الدفع بنجاح.", Dialogs.Seen.Single());
+            Assert.Equal(5, grid.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
+
+            foreach (string name in new[] { " مدى ", "  " })
+            {
+                Type(methods, "TxtPaymentMethodName", name);
+                Dialogs.Answer(() => Click(methods, "BtnAdd"), Dialogs.Press(DialogResult.OK));
+                Assert.Equal("طريقة الدفع موجودة بالفعل أو الاسم غير صالح.", Dialogs.Seen.Single());
+            }
+            Assert.Equal(5L, TestDb.Scalar("SELECT COUNT(*) FROM PaymentMethods"));
+
+            DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Name"].Value as string == "مدى");
+            grid.ClearSelection();
+            row.Selected = true;
+            Dialogs.Answer(() => Click(methods, "BtnDelete"), Dialogs.Press(DialogResult.Yes), Dialogs.Press(DialogResult.OK));
+            Assert.Equal("تم حذف طريقة الدفع بنجاح.", Dialogs.Seen.Last());
+            Assert.Equal(0L, TestDb.Scalar("SELECT COUNT(*) FROM PaymentMethods WHERE Name = 'مدى'"));
+            Assert.Equal(4, grid.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
+        }
+    }
+
+    [Fact]
+    public void SeededLayoutPrintsToThePrinterStandIn()
+    {
+        TestDb.Open();
+        string folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "printed");
+        var before = Directory.Exists(folder) ? Directory.GetFiles(folder).ToList() : new System.Collections.Generic.List<string>();
+        FastReport.Report rpt = new FastReport.Report();
+        // The bill screens build the name with Path.Combine, which writes '\' on Windows.
+        Reports.InitReport(rpt, "invoice_design\\casher\\billpoint.frx", false, true);
+        rpt.SetParameterValue("company", "متجر الاختبار");
+        rpt.SetParameterValue("UserName", "admin");
+        rpt.PrintSettings.Printer = "kit";
+        rpt.Print();
+        string printed = Directory.GetFiles(folder, "kit-*").Except(before).Single();
+        string text = File.ReadAllText(printed);
+        Assert.Contains("فاتورة ضريبية مبسطة", text);
+        Assert.Contains("متجر الاختبار", text);
+        Assert.Contains("المستخدم: admin", text);
+    }
+
+    [Fact]
+    public void EveryLayoutTheCodeNamesIsSeededWithItsBands()
+    {
+        TestDb.Open();
+        foreach (string name in new[] { "header.frx", "footer.frx", "invoice_design/sell/bill.frx", "invoice_design/casher/billpoint.frx",
+            "invoice_design/delivery/delivery.frx", "billpoint.frx", "offer.frx", "BarCode.frx", "Maintenance.frx", "label.frx",
+            "vwbillrpt.frx", "matqtyrpt.frx" })
+        {
+            FastReport.Report rpt = new FastReport.Report();
+            Reports.InitReport(rpt, name, false);
+            Assert.Single(rpt.AllObjects.OfType<FastReport.ReportTitleBand>());
+            Assert.Single(rpt.AllObjects.OfType<FastReport.PageFooterBand>());
+        }
+    }
+
+    [Fact]
+    public void ReplacedOrDesignedLayoutIsTheOneLoaded()
+    {
+        TestDb.Open();
+        // Replaced as the layout manager does it: the row's text is updated.
+        tbReports row = tbReports.FindBy("ReportName", "label.frx");
+        row.ReportData = "<Report><ReportPage><ReportTitleBand Text=\"ملصق جديد\"/><PageFooterBand Text=\"[UserName]\"/></ReportPage></Report>";
+        row.Update();
+        FastReport.Report rpt = new FastReport.Report();
+        Reports.InitReport(rpt, "label.frx", false);
+        Assert.StartsWith("ملصق جديد", rpt.ToText());
+
+        // Designed: the edited layout is stored under the name it was loaded from.
+        Dialogs.Answer(() => Reports.DesignReport(rpt),
+            designer =>
+            {
+                TextBox layout = Get<TextBox>(designer, "TxtReport");
+                layout.Text = layout.Text.Replace("ملصق جديد", "ملصق مصمم");
+                Click(designer, "BtnSave");
+            });
+        FastReport.Report again = new FastReport.Report();
+        Reports.InitReport(again, "label.frx", false);
+        Assert.StartsWith("ملصق مصمم", again.ToText());
+        Assert.Equal(1L, TestDb.Scalar("SELECT COUNT(*) FROM tbReports WHERE ReportName = 'label.frx'"));
+
+        // A locked report is designed but not stored.
+        FastReport.Report locked = new FastReport.Report();
+        Reports.InitReport(locked, "footer.frx", true);
+        string stored = tbReports.FindBy("ReportName", "footer.frx").ReportData;
+        Dialogs.Answer(() => Reports.DesignReport(locked),
+            designer => { Get<TextBox>(designer, "TxtReport").Text = "<Report/>"; Click(designer, "BtnSave"); });
+        Assert.Equal(stored, tbReports.FindBy("ReportName", "footer.frx").ReportData);
+    }
+
+    [Fact]
+    public void GeneratedReportHasTheGridsVisibleColumnsAndRows()
+    {
+        DataTable table = new DataTable();
+        table.Columns.Add("name");
+        table.Columns.Add("price", typeof(decimal));
+        table.Columns.Add("secret");
+        table.Rows.Add("شاي", 4.5m, "x");
+        table.Rows.Add("قهوة", 9m, "y");
+        using (Form form = new Form())
+        {
+            DataGridView grid = new DataGridView { DataSource = table };
+            form.Controls.Add(grid);
+            form.Show();
+            grid.Columns["price"].HeaderText = "السعر";
+            grid.Columns["price"].DefaultCellStyle.Format = "N2";
+            grid.Columns["secret"].Visible = false;
+            CurrencyManager manager = (CurrencyManager)form.BindingContext[table];
+            manager.SuspendBinding();
+            grid.Rows[1].Visible = false;
+            manager.ResumeBinding();
+
+            Reports.GenerateReport("تقرير", grid, table);
+        }
+        FastReport.Report rpt = new FastReport.Report();
+        Reports.InitReport(rpt, string.Empty, false);
+        rpt.SetParameterValue("UserName", "admin");
+        string[] lines = rpt.ToText().Replace("\r", "").Split('\n');
+        Assert.Equal(new[] { "تقرير", "name\tالسعر", "شاي\t4.50" }, lines.Take(3));
+        Assert.DoesNotContain("قهوة", lines.Take(4));
+    }
+
+    [Fact]
+    public void FormValuesRoundTripThroughTheDataObject()
+    {
+        TestDb.Open();
+        tbMat mat = new tbMat
+        {
+            GroupName = "مشروبات", code = "7", name = "شاي", unite = "علبة", Barcode = "123", BuyPrice = 2.5m, SellPrice = 4.75m,
+            FeePercent = 15, ActivateOffer = true, DiscountPercent = 10, FromDate = new DateTime(2026, 1, 2), ToDate = new DateTime(2026, 3, 4),
+            StartDate = new DateTime(2026, 1, 1), ShowInCash = true
+        };
+        using (FrmMat card = new FrmMat(Guid.Empty, true))
+        {
+            DataGUIAttribute.AssignFormValues(card, mat);
+            Assert.Equal("4.75", Get<TextBox>(card, "TxtSellPrice").Text);
+            Assert.True(Get<CheckBox>(card, "ChkActivateOffer").Checked);
+            Assert.Equal("مشروبات", Get<ComboBox>(card, "CmbGroupName").Text);
+
+            tbMat read = new tbMat();
+            DataGUIAttribute.AssignObjectValues(card, read);
+            foreach (PropertyInfo property in typeof(tbMat).GetProperties().Where(p => !p.Name.EndsWith("D") && p.Name != "CurrentQty"))
+                Assert.Equal(property.GetValue(mat), property.GetValue(read));
+            // A date picker also sets its ticks companion.
+            Assert.Equal(new DateTime(2026, 1, 2).Ticks, read.FromDateD);
+            Assert.Equal(new DateTime(2026, 3, 4).Ticks, read.ToDateD);
+
+            DataGUIAttribute.ClearFormControls(card, mat);
+            tbMat cleared = new tbMat();
+            DataGUIAttribute.AssignObjectValues(card, cleared);
+            Assert.Equal("", cleared.name);
+            Assert.Equal(0m, cleared.SellPrice);
+            Assert.False(cleared.ShowInCash);
+            Assert.Equal(DateTime.Today, cleared.FromDate);
+        }
+    }
+
+    [Fact]
+    public void PickerListsVisibleColumnsFiltersAndReturnsTheChosenGuid()
+    {
+        TestDb.Open();
+        AddItem("مشروبات", "1", "شاي", "111", 4);
+        tbMat coffee = AddItem("مشروبات", "2", "قهوة", "222", 9);
+        tbMat.Fill();
+        FrmSelect picker = new FrmSelect("إختيار صنف", typeof(tbMat), tbMat.dtData, false);
+        DialogResult result = DialogResult.None;
+        DataGridView grid = null;
+        int filtered = 0;
+        Dialogs.Answer(() => result = picker.ShowDialog(),
+            form =>
+            {
+                grid = Get<DataGridView>(form, "DataGridMain");
+                Type(form, "TxtSearch", "قهو");
+                filtered = grid.Rows.Count;
+                Click(form, "BtnOK");
+            });
+        Assert.Equal("اسم الصنف", grid.Columns["name"].HeaderText);
+        Assert.False(grid.Columns["Guid"].Visible);
+        Assert.False(grid.Columns["BuyPrice"].Visible);
+        Assert.Equal(1, filtered);
+        Assert.Equal(DialogResult.OK, result);
+        Assert.Equal(coffee.Guid, picker.guid);
+    }
+
+    [Fact]
+    public void ColoursAndFontsRoundTripThroughText()
+    {
+        Font font = TypesConvertor.ConvertStringToFont("Tahoma, 12pt, style=Bold");
+        Assert.Equal(12f, font.SizeInPoints);
+        Assert.True(font.Bold);
+        Assert.Equal(font, TypesConvertor.ConvertStringToFont(TypesConvertor.ConvertFontToString(font)));
+        Assert.Equal(Color.Black.ToArgb(), TypesConvertor.ConvertStringToColor("Black").ToArgb());
+        Color orange = Color.FromArgb(255, 128, 0);
+        Assert.Equal(orange.ToArgb(), TypesConvertor.ConvertStringToColor(TypesConvertor.ConvertColorToString(orange)).ToArgb());
+    }
+}
