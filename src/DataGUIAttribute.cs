@@ -18,9 +18,10 @@ internal partial class DataGUIAttribute
     public static string QtyFormat = "0.##";
 
     /// <summary>
-    /// Writes each property that names a ControlName into that control: text boxes and labels get
-    /// the value's text (labels with the property's Formatting), combo boxes their Text, check boxes
-    /// Checked, date pickers Value (a date before the picker's range shows today).
+    /// Writes each property that names a ControlName into that control: labels get the value shown
+    /// with the property's Formatting; text boxes the plain value, so that reading it back keeps
+    /// every digit (an "N0" would round); combo boxes their Text, check boxes Checked, date pickers
+    /// Value (a date outside the picker's range, such as a new object's, shows today).
     /// </summary>
     public static void AssignFormValues<T>(Form form, T obj)
     {

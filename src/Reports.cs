@@ -22,17 +22,16 @@ static class Reports
     static readonly ConditionalWeakTable<Report, object> lockedReports = new ConditionalWeakTable<Report, object>();
 
     /// <summary>
-    /// Loads the layout stored under name into rpt and keeps the name in rpt.FileName. path marks
-    /// a name built as folder + file (the bill screens' invoice_design/...): its separators are
-    /// read as '/', whatever the platform wrote. A name with no stored layout gives an empty
-    /// layout, which DesignReport then stores under that name; an empty name gives the layout of
-    /// the last GenerateReport.
+    /// Loads the layout stored under name into rpt and keeps the name in rpt.FileName. Names are
+    /// read with '/' separators, as schema.sql stores them, whatever the platform's Path.Combine
+    /// wrote (the bill screens build invoice_design/&lt;folder&gt;/&lt;file&gt;; they pass path = true
+    /// with some of these names, which needs nothing more). A name with no stored layout gives an
+    /// empty layout, which DesignReport then stores under that name; an empty name gives the layout
+    /// of the last GenerateReport. locked: DesignReport does not store this report's layout.
     /// </summary>
     public static void InitReport(Report rpt, string name, bool locked = false, bool path = false)
     {
-        name = name ?? string.Empty;
-        if (path)
-            name = name.Replace('\\', '/');
+        name = (name ?? string.Empty).Replace('\\', '/');
         if (name.Length == 0)
             rpt.LoadFromString(generated);
         else

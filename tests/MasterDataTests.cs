@@ -83,11 +83,19 @@ public class MasterDataTests
             Assert.Equal("1", code);
             Assert.Equal(4.75m, TestDb.Scalar("SELECT SellPrice FROM tbMat WHERE name = 'شاي'"));
             Assert.Equal(15m, TestDb.Scalar("SELECT FeePercent FROM tbMat WHERE name = 'شاي'"));
-            // The POS tiles list it: its picture row is there, a blank one.
-            Assert.Equal(1L, TestDb.Scalar("SELECT COUNT(*) FROM vwMatInCash WHERE name = 'شاي'"));
+            // After the refresh no node is selected: the next add starts from the root.
+            Assert.Null(view.SelectedNode);
+            Dialogs.Answer(() => Click(tree, "BtnAdd"),
+                card =>
+                {
+                    Type(card, "CmbGroupName", "مشروبات");
+                    Type(card, "Txtname", "قهوة");
+                    ClickLater(card, "BtnSave");
+                },
+                Dialogs.Press(DialogResult.OK));
             TreeNode group = view.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "مشروبات");
-            TreeNode item = group.Nodes.Cast<TreeNode>().Single();
-            Assert.Equal("1-شاي", item.Text);
+            Assert.Equal(new[] { "1-شاي", "2-قهوة" }, group.Nodes.Cast<TreeNode>().Select(n => n.Text));
+            TreeNode item = group.Nodes[0];
 
             view.SelectedNode = item;
             MethodInfo doubleClick = typeof(TreeView).GetMethod("OnNodeMouseDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance);
@@ -101,8 +109,11 @@ public class MasterDataTests
                 Dialogs.Press(DialogResult.OK));
             Assert.Equal("4.75", price);
             Assert.Equal(5m, TestDb.Scalar("SELECT SellPrice FROM tbMat WHERE name = 'شاي'"));
-            Assert.Equal(1L, TestDb.Scalar("SELECT COUNT(*) FROM tbMat"));
-            Assert.Equal(1L, TestDb.Scalar("SELECT COUNT(*) FROM tbPicture"));
+            Assert.Equal(2L, TestDb.Scalar("SELECT COUNT(*) FROM tbMat"));
+            Assert.Equal(2L, TestDb.Scalar("SELECT COUNT(*) FROM tbPicture"));
+            // The POS tiles list the item shown in cash; its picture row is a blank one.
+            Assert.Equal("شاي", TestDb.Scalar("SELECT name FROM vwMatInCash"));
+            Assert.Equal(0L, TestDb.Scalar("SELECT length(Pic) FROM tbPicture JOIN tbMat ON tbMat.Guid = tbPicture.ParentGuid WHERE name = 'شاي'"));
         }
     }
 
@@ -207,6 +218,7 @@ public class MasterDataTests
             ClickMenu(main, "طرق الدفع");
             FrmPrinterSettings2 methods = main.OwnedForms.OfType<FrmPrinterSettings2>().Single();
             DataGridView grid = Get<DataGridView>(methods, "dgvPaymentMethods");
+            Assert.Equal("اسم طريقة الدفع", grid.Columns["Name"].HeaderText);
 
             Type(methods, "TxtPaymentMethodName", "مدى");
             Dialogs.Answer(() => Click(methods, "BtnAdd"), Dialogs.Press(DialogResult.OK));

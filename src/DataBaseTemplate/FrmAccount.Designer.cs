@@ -159,6 +159,7 @@ namespace DataBaseTemplate
             TxtCode.Name = "TxtCode";
             TxtCode.RightToLeft = RightToLeft.Yes;
             TxtCode.ReadOnly = true;
+            TxtCode.TabStop = false;
             TxtCode.Size = new System.Drawing.Size(150, 20);
             TxtCode.TabIndex = 0;
             // 

@@ -101,7 +101,8 @@ namespace DataBaseTemplate
 
         private void BtnAdd_Click(object sender, EventArgs e)
         {
-            tbMat obj1 = (tbMat)tvAccountTree.SelectedNode.Tag;
+            // After a refresh no node is selected; the add then starts from the root.
+            tbMat obj1 = (tbMat)(tvAccountTree.SelectedNode ?? tvAccountTree.Nodes[0]).Tag;
             FrmMat obj = new FrmMat(obj1.Guid, true);
             obj.ShowDialog();
             InitTreeAccount();

@@ -53,6 +53,9 @@ namespace DataBaseTemplate
 
         private void FrmTable_Load(object sender, EventArgs e)
         {
+            // Mono's grid rebuilds its columns when the window is created, losing the headers
+            // set in the constructor; loading again here sets them.
+            LoadPaymentMethods();
             this.InitBinding();
         }
         #region Binding
