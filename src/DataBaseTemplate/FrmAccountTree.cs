@@ -101,7 +101,8 @@ namespace DataBaseTemplate
 
         private void BtnAdd_Click(object sender, EventArgs e)
         {
-            tbMat obj1 = (tbMat)tvAccountTree.SelectedNode.Tag;
+            // After a refresh no node is selected; the add then starts from the root.
+            tbMat obj1 = (tbMat)(tvAccountTree.SelectedNode ?? tvAccountTree.Nodes[0]).Tag;
             FrmMat obj = new FrmMat(obj1.Guid, true);
             obj.ShowDialog();
             InitTreeAccount();
@@ -206,7 +207,9 @@ namespace DataBaseTemplate
             // 
             // imageList1
             // 
-            imageList1.ImageStream = (System.Windows.Forms.ImageListStreamer)resources.GetObject("imageList1.ImageStream");
+            // The tree's two images are missing art: blank placeholders stand in for them.
+            imageList1.Images.Add(new System.Drawing.Bitmap(16, 16));
+            imageList1.Images.Add(new System.Drawing.Bitmap(16, 16));
             imageList1.TransparentColor = System.Drawing.Color.Transparent;
             imageList1.Images.SetKeyName(0, "my-account.png");
             imageList1.Images.SetKeyName(1, "parent.png");
