@@ -10,43 +10,6 @@ using Xunit;
 
 public class MasterDataTests
 {
-    static FrmMain OpenMain()
-    {
-        TestDb.Open();
-        FrmMain main = new FrmMain();
-        main.Show();
-        return main;
-    }
-
-    static void ClickMenu(FrmMain main, string text)
-    {
-        Lang.GetAllMenuStripItems.GetItems(main.MainMenuStrip).First(i => i.Text == text).PerformClick();
-    }
-
-    static T Get<T>(Control parent, string name) where T : Control
-    {
-        return Dialogs.All(parent).OfType<T>().Single(c => c.Name == name);
-    }
-
-    static void Type(Control parent, string name, string text)
-    {
-        Get<Control>(parent, name).Text = text;
-    }
-
-    static void Click(Control parent, string name)
-    {
-        Get<Button>(parent, name).PerformClick();
-    }
-
-    /// <summary>
-    /// Clicks once the answering timer tick is over: a click that opens a dialog of its own must
-    /// not run inside the tick, or that dialog is never answered.
-    /// </summary>
-    static void ClickLater(Control parent, string name)
-    {
-        parent.BeginInvoke(new Action(() => Click(parent, name)));
-    }
-
     static tbMat AddItem(string group, string code, string name, string barcode, decimal price)
     {
         DBConnectSqlite.DBCommand = DBConnectSqlite.DBConnection.CreateCommand();
@@ -58,25 +21,25 @@ public class MasterDataTests
     [Fact]
     public void ItemsTreeAddsAnItemAndEditsIt()
     {
-        using (FrmMain main = OpenMain())
+        using (FrmMain main = Ui.OpenMain())
         {
-            ClickMenu(main, "شجرة الأصناف");
+            Ui.ClickMenu(main, "شجرة الأصناف");
             FrmAccountTree tree = main.OwnedForms.OfType<FrmAccountTree>().Single();
-            TreeView view = Get<TreeView>(tree, "tvAccountTree");
+            TreeView view = Ui.Get<TreeView>(tree, "tvAccountTree");
             view.SelectedNode = view.Nodes[0];
             string code = null, price = null;
-            Dialogs.Answer(() => Click(tree, "BtnAdd"),
+            Dialogs.Answer(() => Ui.Click(tree, "BtnAdd"),
                 card =>
                 {
-                    code = Get<TextBox>(card, "Txtcode").Text;
-                    Type(card, "CmbGroupName", "مشروبات");
-                    Type(card, "Txtname", "شاي");
-                    Type(card, "TxtBarcode", "6281000");
-                    Type(card, "TxtBuyPrice", "2.5");
-                    Type(card, "TxtSellPrice", "4.75");
-                    Type(card, "TxtFeePercent", "15");
-                    Get<CheckBox>(card, "ChkShowInCash").Checked = true;
-                    ClickLater(card, "BtnSave");
+                    code = Ui.Get<TextBox>(card, "Txtcode").Text;
+                    Ui.Type(card, "CmbGroupName", "مشروبات");
+                    Ui.Type(card, "Txtname", "شاي");
+                    Ui.Type(card, "TxtBarcode", "6281000");
+                    Ui.Type(card, "TxtBuyPrice", "2.5");
+                    Ui.Type(card, "TxtSellPrice", "4.75");
+                    Ui.Type(card, "TxtFeePercent", "15");
+                    Ui.Get<CheckBox>(card, "ChkShowInCash").Checked = true;
+                    Ui.ClickLater(card, "BtnSave");
                 },
                 Dialogs.Press(DialogResult.OK));
 
@@ -85,12 +48,12 @@ public class MasterDataTests
             Assert.Equal(15m, TestDb.Scalar("SELECT FeePercent FROM tbMat WHERE name = 'شاي'"));
             // After the refresh no node is selected: the next add starts from the root.
             Assert.Null(view.SelectedNode);
-            Dialogs.Answer(() => Click(tree, "BtnAdd"),
+            Dialogs.Answer(() => Ui.Click(tree, "BtnAdd"),
                 card =>
                 {
-                    Type(card, "CmbGroupName", "مشروبات");
-                    Type(card, "Txtname", "قهوة");
-                    ClickLater(card, "BtnSave");
+                    Ui.Type(card, "CmbGroupName", "مشروبات");
+                    Ui.Type(card, "Txtname", "قهوة");
+                    Ui.ClickLater(card, "BtnSave");
                 },
                 Dialogs.Press(DialogResult.OK));
             TreeNode group = view.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "مشروبات");
@@ -102,9 +65,9 @@ public class MasterDataTests
             Dialogs.Answer(() => doubleClick.Invoke(view, new object[] { new TreeNodeMouseClickEventArgs(item, MouseButtons.Left, 2, 0, 0) }),
                 card =>
                 {
-                    price = Get<TextBox>(card, "TxtSellPrice").Text;
-                    Type(card, "TxtSellPrice", "5");
-                    ClickLater(card, "BtnSave");
+                    price = Ui.Get<TextBox>(card, "TxtSellPrice").Text;
+                    Ui.Type(card, "TxtSellPrice", "5");
+                    Ui.ClickLater(card, "BtnSave");
                 },
                 Dialogs.Press(DialogResult.OK));
             Assert.Equal("4.75", price);
@@ -124,7 +87,7 @@ public class MasterDataTests
         using (FrmMat card = new FrmMat(Guid.Empty, true))
         {
             card.Show();
-            Dialogs.Answer(() => Click(card, "BtnSave"), Dialogs.Press(DialogResult.OK));
+            Dialogs.Answer(() => Ui.Click(card, "BtnSave"), Dialogs.Press(DialogResult.OK));
             Assert.Equal("يجب إدخال اسم الصنف", Dialogs.Seen.Single());
         }
         Assert.Equal(0L, TestDb.Scalar("SELECT COUNT(*) FROM tbMat"));
@@ -133,24 +96,24 @@ public class MasterDataTests
     [Fact]
     public void ItemSearchFindsByBarcodeAndByName()
     {
-        using (FrmMain main = OpenMain())
+        using (FrmMain main = Ui.OpenMain())
         {
             AddItem("مشروبات", "1", "شاي", "6281000", 4);
             AddItem("مشروبات", "2", "قهوة عربية", "6282000", 9);
             string shown = null;
-            Action<Form> readCard = card => { shown = Get<TextBox>(card, "Txtname").Text; card.Close(); };
+            Action<Form> readCard = card => { shown = Ui.Get<TextBox>(card, "Txtname").Text; card.Close(); };
 
-            ClickMenu(main, "بحث عن صنف");
+            Ui.ClickMenu(main, "بحث عن صنف");
             FrmMatSearch search = main.OwnedForms.OfType<FrmMatSearch>().Single();
-            Type(search, "TxtNumber", "6282000");
-            Dialogs.Answer(() => Click(search, "kryptonButton2"), readCard);
+            Ui.Type(search, "TxtNumber", "6282000");
+            Dialogs.Answer(() => Ui.Click(search, "kryptonButton2"), readCard);
             Assert.Equal("قهوة عربية", shown);
 
-            ClickMenu(main, "بحث عن صنف");
+            Ui.ClickMenu(main, "بحث عن صنف");
             search = main.OwnedForms.OfType<FrmMatSearch>().Single(f => !f.IsDisposed);
-            Get<ComboBox>(search, "CmbSearchBy").SelectedIndex = 1;
-            Type(search, "TxtNumber", "شاي");
-            Dialogs.Answer(() => Click(search, "kryptonButton2"), readCard);
+            Ui.Get<ComboBox>(search, "CmbSearchBy").SelectedIndex = 1;
+            Ui.Type(search, "TxtNumber", "شاي");
+            Dialogs.Answer(() => Ui.Click(search, "kryptonButton2"), readCard);
             Assert.Equal("شاي", shown);
         }
     }
@@ -158,13 +121,13 @@ public class MasterDataTests
     [Fact]
     public void ItemSearchReportsAnUnknownBarcode()
     {
-        using (FrmMain main = OpenMain())
+        using (FrmMain main = Ui.OpenMain())
         {
             AddItem("مشروبات", "1", "شاي", "6281000", 4);
-            ClickMenu(main, "بحث عن صنف");
+            Ui.ClickMenu(main, "بحث عن صنف");
             FrmMatSearch search = main.OwnedForms.OfType<FrmMatSearch>().Single();
-            Type(search, "TxtNumber", "999");
-            Dialogs.Answer(() => Click(search, "kryptonButton2"), Dialogs.Press(DialogResult.OK));
+            Ui.Type(search, "TxtNumber", "999");
+            Dialogs.Answer(() => Ui.Click(search, "kryptonButton2"), Dialogs.Press(DialogResult.OK));
             Assert.Equal("لم يتم العثور على الصنف برقم الباركود\r\n999", Dialogs.Seen.Single());
             Assert.False(search.IsDisposed);
         }
@@ -173,21 +136,21 @@ public class MasterDataTests
     [Fact]
     public void CustomerCardAddsCustomers()
     {
-        using (FrmMain main = OpenMain())
+        using (FrmMain main = Ui.OpenMain())
         {
             // From the menu the card stays open for the next customer.
             string code = null, nextCode = null, nameLeft = null;
-            Dialogs.Answer(() => ClickMenu(main, "بطاقة عميل"),
+            Dialogs.Answer(() => Ui.ClickMenu(main, "بطاقة عميل"),
                 card =>
                 {
-                    code = Get<TextBox>(card, "TxtCode").Text;
-                    Type(card, "TxtName", "محمد");
-                    Type(card, "TxtMobile", "0500000000");
+                    code = Ui.Get<TextBox>(card, "TxtCode").Text;
+                    Ui.Type(card, "TxtName", "محمد");
+                    Ui.Type(card, "TxtMobile", "0500000000");
                     card.BeginInvoke(new Action(() =>
                     {
-                        Click(card, "BtnSave");
-                        nextCode = Get<TextBox>(card, "TxtCode").Text;
-                        nameLeft = Get<TextBox>(card, "TxtName").Text;
+                        Ui.Click(card, "BtnSave");
+                        nextCode = Ui.Get<TextBox>(card, "TxtCode").Text;
+                        nameLeft = Ui.Get<TextBox>(card, "TxtName").Text;
                         card.Close();
                     }));
                 },
@@ -202,7 +165,7 @@ public class MasterDataTests
         FrmAccount add = new FrmAccount(Guid.Empty, true, true);
         DialogResult result = DialogResult.None;
         Dialogs.Answer(() => result = add.ShowDialog(),
-            card => { Type(card, "TxtName", "سارة"); ClickLater(card, "BtnSave"); },
+            card => { Ui.Type(card, "TxtName", "سارة"); Ui.ClickLater(card, "BtnSave"); },
             Dialogs.Press(DialogResult.OK));
         Assert.Equal(DialogResult.OK, result);
         vwAccoutnSelect added = vwAccoutnSelect.FindBy("Guid", add.AddedGuid);
@@ -213,22 +176,22 @@ public class MasterDataTests
     [Fact]
     public void PaymentMethodsAddRefuseAndDelete()
     {
-        using (FrmMain main = OpenMain())
+        using (FrmMain main = Ui.OpenMain())
         {
-            ClickMenu(main, "طرق الدفع");
+            Ui.ClickMenu(main, "طرق الدفع");
             FrmPrinterSettings2 methods = main.OwnedForms.OfType<FrmPrinterSettings2>().Single();
-            DataGridView grid = Get<DataGridView>(methods, "dgvPaymentMethods");
+            DataGridView grid = Ui.Get<DataGridView>(methods, "dgvPaymentMethods");
             Assert.Equal("اسم طريقة الدفع", grid.Columns["Name"].HeaderText);
 
-            Type(methods, "TxtPaymentMethodName", "مدى");
-            Dialogs.Answer(() => Click(methods, "BtnAdd"), Dialogs.Press(DialogResult.OK));
+            Ui.Type(methods, "TxtPaymentMethodName", "مدى");
+            Dialogs.Answer(() => Ui.Click(methods, "BtnAdd"), Dialogs.Press(DialogResult.OK));
             Assert.Equal("تمت إضافة طريقة الدفع بنجاح.", Dialogs.Seen.Single());
             Assert.Equal(5, grid.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
 
             foreach (string name in new[] { " مدى ", "  " })
             {
-                Type(methods, "TxtPaymentMethodName", name);
-                Dialogs.Answer(() => Click(methods, "BtnAdd"), Dialogs.Press(DialogResult.OK));
+                Ui.Type(methods, "TxtPaymentMethodName", name);
+                Dialogs.Answer(() => Ui.Click(methods, "BtnAdd"), Dialogs.Press(DialogResult.OK));
                 Assert.Equal("طريقة الدفع موجودة بالفعل أو الاسم غير صالح.", Dialogs.Seen.Single());
             }
             Assert.Equal(5L, TestDb.Scalar("SELECT COUNT(*) FROM PaymentMethods"));
@@ -236,7 +199,7 @@ public class MasterDataTests
             DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Name"].Value as string == "مدى");
             grid.ClearSelection();
             row.Selected = true;
-            Dialogs.Answer(() => Click(methods, "BtnDelete"), Dialogs.Press(DialogResult.Yes), Dialogs.Press(DialogResult.OK));
+            Dialogs.Answer(() => Ui.Click(methods, "BtnDelete"), Dialogs.Press(DialogResult.Yes), Dialogs.Press(DialogResult.OK));
             Assert.Equal("تم حذف طريقة الدفع بنجاح.", Dialogs.Seen.Last());
             Assert.Equal(0L, TestDb.Scalar("SELECT COUNT(*) FROM PaymentMethods WHERE Name = 'مدى'"));
             Assert.Equal(4, grid.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
@@ -294,9 +257,9 @@ public class MasterDataTests
         Dialogs.Answer(() => Reports.DesignReport(rpt),
             designer =>
             {
-                TextBox layout = Get<TextBox>(designer, "TxtReport");
+                TextBox layout = Ui.Get<TextBox>(designer, "TxtReport");
                 layout.Text = layout.Text.Replace("ملصق جديد", "ملصق مصمم");
-                Click(designer, "BtnSave");
+                Ui.Click(designer, "BtnSave");
             });
         FastReport.Report again = new FastReport.Report();
         Reports.InitReport(again, "label.frx", false);
@@ -308,7 +271,7 @@ public class MasterDataTests
         Reports.InitReport(locked, "footer.frx", true);
         string stored = tbReports.FindBy("ReportName", "footer.frx").ReportData;
         Dialogs.Answer(() => Reports.DesignReport(locked),
-            designer => { Get<TextBox>(designer, "TxtReport").Text = "<Report/>"; Click(designer, "BtnSave"); });
+            designer => { Ui.Get<TextBox>(designer, "TxtReport").Text = "<Report/>"; Ui.Click(designer, "BtnSave"); });
         Assert.Equal(stored, tbReports.FindBy("ReportName", "footer.frx").ReportData);
     }
 
@@ -357,9 +320,9 @@ public class MasterDataTests
         using (FrmMat card = new FrmMat(Guid.Empty, true))
         {
             DataGUIAttribute.AssignFormValues(card, mat);
-            Assert.Equal("4.75", Get<TextBox>(card, "TxtSellPrice").Text);
-            Assert.True(Get<CheckBox>(card, "ChkActivateOffer").Checked);
-            Assert.Equal("مشروبات", Get<ComboBox>(card, "CmbGroupName").Text);
+            Assert.Equal("4.75", Ui.Get<TextBox>(card, "TxtSellPrice").Text);
+            Assert.True(Ui.Get<CheckBox>(card, "ChkActivateOffer").Checked);
+            Assert.Equal("مشروبات", Ui.Get<ComboBox>(card, "CmbGroupName").Text);
 
             tbMat read = new tbMat();
             DataGUIAttribute.AssignObjectValues(card, read);
@@ -393,10 +356,10 @@ public class MasterDataTests
         Dialogs.Answer(() => result = picker.ShowDialog(),
             form =>
             {
-                grid = Get<DataGridView>(form, "DataGridMain");
-                Type(form, "TxtSearch", "قهو");
+                grid = Ui.Get<DataGridView>(form, "DataGridMain");
+                Ui.Type(form, "TxtSearch", "قهو");
                 filtered = grid.Rows.Count;
-                Click(form, "BtnOK");
+                Ui.Click(form, "BtnOK");
             });
         Assert.Equal("اسم الصنف", grid.Columns["name"].HeaderText);
         Assert.False(grid.Columns["Guid"].Visible);

@@ -92,3 +92,46 @@ static class Dialogs
         return field != null ? (string)field.GetValue(form) : form.Text;
     }
 }
+
+/// <summary>
+/// Drives the program's windows the way a user does: menu entries, named controls, clicks.
+/// </summary>
+static class Ui
+{
+    public static FrmMain OpenMain()
+    {
+        TestDb.Open();
+        FrmMain main = new FrmMain();
+        main.Show();
+        return main;
+    }
+
+    public static void ClickMenu(FrmMain main, string text)
+    {
+        Lang.GetAllMenuStripItems.GetItems(main.MainMenuStrip).First(i => i.Text == text).PerformClick();
+    }
+
+    public static T Get<T>(Control parent, string name) where T : Control
+    {
+        return Dialogs.All(parent).OfType<T>().Single(c => c.Name == name);
+    }
+
+    public static void Type(Control parent, string name, string text)
+    {
+        Get<Control>(parent, name).Text = text;
+    }
+
+    public static void Click(Control parent, string name)
+    {
+        Get<Button>(parent, name).PerformClick();
+    }
+
+    /// <summary>
+    /// Clicks once the answering timer tick is over: a click that opens a dialog of its own must
+    /// not run inside the tick, or that dialog is never answered.
+    /// </summary>
+    public static void ClickLater(Control parent, string name)
+    {
+        parent.BeginInvoke(new Action(() => Click(parent, name)));
+    }
+}
