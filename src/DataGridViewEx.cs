@@ -1,5 +1,6 @@
 using ComponentFactory.Krypton.Toolkit;
 using System;
+using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 
@@ -12,6 +13,8 @@ public class DataGridViewEx : KryptonDataGridView
     public enum Direction { Left }
 
     int pendingRow = -1, pendingColumn = -1;
+
+    CurrencyManager boundManager;
 
     /// <summary>
     /// The cell's value as a number; an empty or non-numeric cell gives 0.
@@ -94,5 +97,53 @@ public class DataGridViewEx : KryptonDataGridView
         pendingRow = pendingColumn = -1;
         if (row < RowCount && column < ColumnCount && Columns[column].Visible)
             CurrentCell = this[column, row];
+    }
+
+    /// <summary>
+    /// Hides a bound row. Mono refuses to hide the row at the currency manager's position even
+    /// with binding suspended (.NET allows it then): the position first moves on to the next row,
+    /// or back to another shown row; when no other row is shown the row stays.
+    /// </summary>
+    public void HideRow(DataGridViewRow row)
+    {
+        CurrencyManager manager = DataSource != null && BindingContext != null ? BindingContext[DataSource, DataMember] as CurrencyManager : null;
+        if (manager != null && manager.Position == row.Index)
+        {
+            DataGridViewRow other = row.Index + 1 < RowCount ? Rows[row.Index + 1] : Rows.Cast<DataGridViewRow>().FirstOrDefault(r => r.Visible && r != row);
+            if (other == null)
+                return;
+            manager.Position = other.Index;
+        }
+        row.Visible = false;
+    }
+
+    /// <summary>
+    /// .NET raises RowsAdded for the rows a data source brings, and the report screens keep their
+    /// totals with it; Mono adds them without the event. Under Mono it is raised here once the rows
+    /// of a new source, or of a change of the bound list (a column filter, say), are in the grid.
+    /// </summary>
+    protected override void OnDataSourceChanged(EventArgs e)
+    {
+        base.OnDataSourceChanged(e);
+        if (boundManager != null)
+            boundManager.ListChanged -= BoundListChanged;
+        boundManager = DataSource != null && BindingContext != null ? BindingContext[DataSource, DataMember] as CurrencyManager : null;
+        if (boundManager != null)
+            boundManager.ListChanged += BoundListChanged;
+        RaiseBoundRowsAdded(0, RowCount);
+    }
+
+    void BoundListChanged(object sender, ListChangedEventArgs e)
+    {
+        if (e.ListChangedType == ListChangedType.Reset)
+            RaiseBoundRowsAdded(0, RowCount);
+        else if (e.ListChangedType == ListChangedType.ItemAdded)
+            RaiseBoundRowsAdded(e.NewIndex, 1);
+    }
+
+    void RaiseBoundRowsAdded(int index, int count)
+    {
+        if (Type.GetType("Mono.Runtime") != null && count > 0 && index >= 0 && index + count <= RowCount)
+            OnRowsAdded(new DataGridViewRowsAddedEventArgs(index, count));
     }
 }

@@ -81,6 +81,8 @@ namespace DataBaseTemplate
             }
             // Filters must be assigned again after each rebind, since the columns are new.
             this.SetColumnsFilter(this.DataGridMain);
+            // So must the saved custom view: Mono makes new columns for a new source.
+            DataGridColumns.SetCustomView(this.DataGridMain, this.ReportTitle);
         }
 
         private void InitGrid()
@@ -104,7 +106,7 @@ namespace DataBaseTemplate
             {
                 // Opens the details for the current row's guid. Failures, such as when there is no
                 // current row, are ignored.
-                Guid guid = (Guid)this.DataGridMain["guid", this.DataGridMain.CurrentRow.Index].Value;
+                Guid guid = (Guid)this.DataGridMain["Guid", this.DataGridMain.CurrentRow.Index].Value;
                 FrmTable frmTable = new FrmTable(guid);
                 frmTable.ShowDialog();
             }
@@ -140,15 +142,16 @@ namespace DataBaseTemplate
         }
 
         /// <summary>
-        /// The columns startqtyprice, qtyinprice, qtyoutprice and qtyprice must exist in the bound
-        /// data, because the totals look them up by name.
+        /// The columns StartQtyPrice, QtyInPrice, QtyOutPrice and QtyPrice must exist in the bound
+        /// data, because the totals look them up by name (spelt as the views name them: Mono
+        /// matches grid column names case-sensitively).
         /// </summary>
         private void CalcTotal()
         {
-            float startpriceTotal = this.CalcColumnTotal(this.DataGridMain, this.DataGridMain.Columns["startqtyprice"]);
-            float qtyInTotal = this.CalcColumnTotal(this.DataGridMain, this.DataGridMain.Columns["qtyinprice"]);
-            float qtyOutTotal = this.CalcColumnTotal(this.DataGridMain, this.DataGridMain.Columns["qtyoutprice"]);
-            float qtyTotal = this.CalcColumnTotal(this.DataGridMain, this.DataGridMain.Columns["qtyprice"]);
+            float startpriceTotal = this.CalcColumnTotal(this.DataGridMain, this.DataGridMain.Columns["StartQtyPrice"]);
+            float qtyInTotal = this.CalcColumnTotal(this.DataGridMain, this.DataGridMain.Columns["QtyInPrice"]);
+            float qtyOutTotal = this.CalcColumnTotal(this.DataGridMain, this.DataGridMain.Columns["QtyOutPrice"]);
+            float qtyTotal = this.CalcColumnTotal(this.DataGridMain, this.DataGridMain.Columns["QtyPrice"]);
             this.LblQty.Text = string.Format(Lang.GetTranslate("قيمة الكمية الحالية ") + " {0:" + DataGUIAttribute.CurrencyFormat + "}", qtyTotal);
             this.LblQtyIn.Text = string.Format(Lang.GetTranslate("قيمة الكمية الداخلة") + " {0:" + DataGUIAttribute.CurrencyFormat + "}", qtyInTotal);
             this.LblQtyOut.Text = string.Format(Lang.GetTranslate("قيمة الكمية الخارجة") + " {0:" + DataGUIAttribute.CurrencyFormat + "}", qtyOutTotal);
@@ -161,7 +164,7 @@ namespace DataBaseTemplate
 
             // Only visible rows count, so the totals follow the search. For example, visible
             // values 10.5 and 4.5 with a hidden 3 give 15.
-            foreach (DataGridViewRow dgvrow in (DataGridViewBaseCollection)datagrid.Rows)
+            foreach (DataGridViewRow dgvrow in datagrid.Rows)
             {
                 if (dgvrow.Visible)
                 {
@@ -179,7 +182,7 @@ namespace DataBaseTemplate
         {
             // Only int, double, DateTime and string columns get a filter here. Columns of any
             // other type are left unassigned.
-            foreach (DataGridViewColumn dgvcolumn in (DataGridViewBaseCollection)this.DataGridMain.Columns)
+            foreach (DataGridViewColumn dgvcolumn in this.DataGridMain.Columns)
             {
                 if (dgvcolumn.ValueType.Equals(typeof(int)))
                     this.dgvManager[dgvcolumn.Name] = (DgvBaseColumnFilter)new DgvNumRangeColumnFilter();
@@ -228,7 +231,7 @@ namespace DataBaseTemplate
 
         private void SearchGrid(string SearchValue)
         {
-            foreach (DataGridViewRow dgvr in (DataGridViewBaseCollection)this.DataGridMain.Rows)
+            foreach (DataGridViewRow dgvr in this.DataGridMain.Rows)
             {
                 dgvr.Visible = true;
             }
@@ -243,9 +246,9 @@ namespace DataBaseTemplate
                 // A row ends visible only if some visible column's text contains the search text,
                 // ignoring case and surrounding spaces. Each non-matching cell hides the row, and
                 // a later match shows it again and stops the scan.
-                foreach (DataGridViewRow dgvr in (DataGridViewBaseCollection)this.DataGridMain.Rows)
+                foreach (DataGridViewRow dgvr in this.DataGridMain.Rows)
                 {
-                    foreach (DataGridViewCell dgvcell in (DataGridViewBaseCollection)dgvr.Cells)
+                    foreach (DataGridViewCell dgvcell in dgvr.Cells)
                     {
                         if (this.DataGridMain.Columns[dgvcell.ColumnIndex].Visible)
                         {
@@ -256,10 +259,11 @@ namespace DataBaseTemplate
                                 break;
                             }
                             // A bound grid cannot hide the row at the currency manager's current
-                            // position, so binding is suspended around the hide.
+                            // position, so binding is suspended around the hide (enough on .NET;
+                            // under Mono HideRow moves the position off the row first).
                             CurrencyManager cm = (CurrencyManager)this.BindingContext[this.DataGridMain.DataSource];
                             cm.SuspendBinding();
-                            dgvr.Visible = false;
+                            this.DataGridMain.HideRow(dgvr);
                             cm.ResumeBinding();
                         }
                     }

@@ -86,6 +86,10 @@ namespace DataBaseTemplate
 
             tbReports.Fill();
             DataGridMain.DataSource = tbReports.dtData;
+            // Mono makes new columns for a new source (.NET keeps the bound ones): they are laid
+            // out again as InitGrid laid out the first ones.
+            DataGUIAttribute.FillGrid(DataGridMain, typeof(tbReports));
+            DataGridColumns.SetCustomView(DataGridMain, ReportTitle);
 
              BtnDesign = new DataGridViewButtonColumn();
              BtnDesign.HeaderText = Lang.GetTranslate( "تصميم");
@@ -516,14 +520,12 @@ namespace DataBaseTemplate
             this.BtnTools.Name = "BtnTools";
             this.BtnTools.Size = new Size(68, 20);
             this.BtnTools.Text = "أدوات";
-            this.BtnTools.Visible = false;
             // 
             // MenuPreview
             // 
             this.MenuPreview.Name = "MenuPreview";
             this.MenuPreview.Size = new Size(167, 22);
             this.MenuPreview.Text = "معاينة";
-            this.MenuPreview.Visible = false;
             this.MenuPreview.Click += new EventHandler(this.MenuPreview_Click);
             // 
             // MenuPrint
@@ -531,7 +533,6 @@ namespace DataBaseTemplate
             this.MenuPrint.Name = "MenuPrint";
             this.MenuPrint.Size = new Size(167, 22);
             this.MenuPrint.Text = "طباعة";
-            this.MenuPrint.Visible = false;
             this.MenuPrint.Click += new EventHandler(this.MenuPrint_Click);
             // 
             // MenuDesign
@@ -539,21 +540,18 @@ namespace DataBaseTemplate
             this.MenuDesign.Name = "MenuDesign";
             this.MenuDesign.Size = new Size(167, 22);
             this.MenuDesign.Text = "تصميم";
-            this.MenuDesign.Visible = false;
             this.MenuDesign.Click += new EventHandler(this.MenuDesign_Click);
             // 
             // toolStripSeparator1
             // 
             this.toolStripSeparator1.Name = "toolStripSeparator1";
             this.toolStripSeparator1.Size = new Size(164, 6);
-            this.toolStripSeparator1.Visible = false;
             // 
             // MenuExportToExcel
             // 
             this.MenuExportToExcel.Name = "MenuExportToExcel";
             this.MenuExportToExcel.Size = new Size(167, 22);
             this.MenuExportToExcel.Text = "تصدير إلى إكسل ...";
-            this.MenuExportToExcel.Visible = false;
             this.MenuExportToExcel.Click += new EventHandler(this.MenuExportToExcel_Click);
             // 
             // MenuCustomView
@@ -662,7 +660,6 @@ namespace DataBaseTemplate
             this.BtnFreeDesign.StateCommon.Content.ShortText.Font = new Font("Tahoma", 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
             this.BtnFreeDesign.TabIndex = 19;
             this.BtnFreeDesign.Values.Text = "تصميم حر";
-            this.BtnFreeDesign.Visible = false;
             this.BtnFreeDesign.Click += new EventHandler(this.BtnFreeDesign_Click);
             // 
             // TxtSearch

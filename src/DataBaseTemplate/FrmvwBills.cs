@@ -114,6 +114,10 @@ namespace DataBaseTemplate
             }
 
             DataGridMain.DataSource = vwBills.dtData;
+            // Mono makes new columns for a new source (.NET keeps the bound ones): they are laid
+            // out again as InitGrid laid out the first ones.
+            DataGUIAttribute.FillGrid(DataGridMain, typeof(vwBills));
+            DataGridColumns.SetCustomView(DataGridMain, ReportTitle);
             try
             {
                 SetColumnsFilter(DataGridMain);
@@ -327,10 +331,11 @@ namespace DataBaseTemplate
 
                             // Hiding a row that holds the currency manager's current position
                             // throws InvalidOperationException in a bound DataGridView. Suspending
-                            // binding around the change allows any row to be hidden.
+                            // binding around the change allows any row to be hidden on .NET; under
+                            // Mono HideRow moves the position off the row first.
                             CurrencyManager currencyManager1 = (CurrencyManager)this.BindingContext[DataGridMain.DataSource];
                             currencyManager1.SuspendBinding();
-                            dgvrow.Visible = false;
+                            DataGridMain.HideRow(dgvrow);
                             currencyManager1.ResumeBinding();
                         }
                     }
