@@ -160,13 +160,13 @@ internal partial class DataGUIAttribute
 
     static void SetComboText(ComboBox combo, string text)
     {
+        // A drop-down list keeps its choice for a text that is none of its items, as its Text
+        // setter does (a new maintenance card keeps the first state).
         int index = combo.FindStringExact(text);
         if (index >= 0)
             combo.SelectedIndex = index;
         else if (combo.DropDownStyle != ComboBoxStyle.DropDownList)
             combo.Text = text;
-        else
-            combo.SelectedIndex = -1;
     }
 
     static DateTime ToPickerDate(DateTimePicker picker, DateTime value)

@@ -32,6 +32,8 @@ public class FrmMain : KryptonForm
                 Item("بحث عن صنف", (s, e) => new DataBaseTemplate.FrmMatSearch().Show(this)),
                 Item("بطاقة عميل", (s, e) => new DataBaseTemplate.FrmAccount(Guid.Empty, true, false).ShowDialog(this)),
                 Item("طرق الدفع", (s, e) => new DataBaseTemplate.FrmPrinterSettings2(Guid.Empty).Show(this))),
+            Menu("الصيانة",
+                Item("بطاقة صيانة", (s, e) => new DataBaseTemplate.FrmMaintenance(Guid.Empty, true).Show(this))),
             Menu("المستخدم",
                 Item("سجل حركة المستخدم", (s, e) => ShowUserHistory()),
                 Item("ترحيل أصناف الفواتير", (s, e) => new accountant.Forms.FrmUserCashLoad().Show(this))),

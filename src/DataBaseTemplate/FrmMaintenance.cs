@@ -275,8 +275,10 @@ namespace DataBaseTemplate
             TxtStore.Text = store.Number.ToString() + "-" + store.Name;
             
             // AddNew appends a blank tbMaintenance with an empty guid. bs_PositionChanged treats
-            // that as a new card and assigns the default store.
+            // that as a new card and assigns the default store. Mono's AddNew does not move to the
+            // new item, so the move is made here.
             bs.AddNew();
+            bs.MoveLast();
             string bindPosition = bindingNavigatorPositionItem.Text??"";
             // On a new card the shown number is the navigator position after AddNew, the
             // placeholder's one-based index.
@@ -674,7 +676,8 @@ namespace DataBaseTemplate
         {
             FastReport.Report rpt = new FastReport.Report();
             tbMaintenance maintenance = tbMaintenance.FindBy("Guid", guid);
-            tbMaintenance currentinvoice = (tbMaintenance)bs.Current;
+            // The card just saved, not bs.Current: on add that is still the unsaved placeholder.
+            tbMaintenance currentinvoice = maintenance;
             Reports.InitReport(rpt, "label.frx", false);
 
             tbMaintenance.Fill(currentinvoice.guid);
