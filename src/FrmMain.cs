@@ -35,6 +35,8 @@ public class FrmMain : KryptonForm
             Menu("التقارير",
                 Item("تقرير الكميات", (s, e) => new DataBaseTemplate.FrmMatReportQty(Lang.GetTranslate("تقرير الكميات")).Show(this)),
                 Item("ملفات التقارير", (s, e) => new DataBaseTemplate.FrmReportFilesRpt(Lang.GetTranslate("ملفات التقارير")).Show(this))),
+            Menu("الصيانة",
+                Item("بطاقة صيانة", (s, e) => new DataBaseTemplate.FrmMaintenance(Guid.Empty, true).Show(this))),
             Menu("المستخدم",
                 Item("سجل حركة المستخدم", (s, e) => ShowUserHistory()),
                 Item("ترحيل أصناف الفواتير", (s, e) => new accountant.Forms.FrmUserCashLoad().Show(this))),
