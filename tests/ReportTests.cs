@@ -33,6 +33,11 @@ public class ReportTests
     /// </summary>
     static tbBillHeader AddBill(types.bills type, string payType, DateTime date, Guid store, params (tbMat mat, float qty, float price)[] lines)
     {
+        return AddBill(type, payType, date, store, 0, lines);
+    }
+
+    static tbBillHeader AddBill(types.bills type, string payType, DateTime date, Guid store, float discountval, params (tbMat mat, float qty, float price)[] lines)
+    {
         DBConnectSqlite.DBCommand = DBConnectSqlite.DBConnection.CreateCommand();
         tbBillHeader header = new tbBillHeader
         {
@@ -45,7 +50,8 @@ public class ReportTests
             billdated = date.Date.Ticks,
             accountguid = CashCustomer,
             total = lines.Sum(l => l.qty * l.price),
-            totalnet = lines.Sum(l => l.qty * l.price),
+            discountval = discountval,
+            totalnet = lines.Sum(l => l.qty * l.price) - discountval,
             userguid = FrmMain.currentuser.guid,
             note = "", amountst = "", cash = "", mode = "0", counter = "0", hash = "", sync = "", qr_code = "",
         };
@@ -162,6 +168,40 @@ public class ReportTests
             Assert.Equal("1-المستودع الاول", store.Text);
             qty = ShownRows(grid).ToDictionary(r => (string)r.Cells["mat"].Value, r => Convert.ToSingle(r.Cells["qty"].Value));
             Assert.Equal(new Dictionary<string, float> { ["1-شاي"] = 8, ["2-قهوة"] = 4 }, qty);
+        }
+    }
+
+    [Fact]
+    public void StockReportPicksAStoreFromTheListWhenTheNameMatchesNone()
+    {
+        using (FrmMain main = Ui.OpenMain())
+        {
+            tbMat tea = AddItem("1", "شاي", 2);
+            DBConnectSqlite.DBCommand = DBConnectSqlite.DBConnection.CreateCommand();
+            tbStore branch = new tbStore { Guid = Guid.NewGuid(), Number = 2, Name = "مستودع الفرع", UserGuid = Guid.Empty };
+            branch.Insert();
+            AddBill(types.bills.buy, "نقدي", DateTime.Today, DefaultStore, (tea, 10f, 2f));
+            AddBill(types.bills.buy, "نقدي", DateTime.Today, branch.Guid, (tea, 5f, 2f));
+            Ui.ClickMenu(main, "تقرير الكميات");
+            FrmMatReportQty report = main.OwnedForms.OfType<FrmMatReportQty>().Single();
+            DataGridView grid = Ui.Get<DataGridView>(report, "DataGridMain");
+            TextBox store = Ui.Get<TextBox>(report, "TxtStore");
+
+            store.Text = "غير موجود";
+            Dialogs.Answer(() => Invoke(store, "OnKeyDown", new KeyEventArgs(Keys.Return)),
+                picker =>
+                {
+                    DataGridView stores = Ui.Get<DataGridView>(picker, "DataGridMain");
+                    stores.CurrentCell = stores.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["Name"].Value == "مستودع الفرع").Cells["Name"];
+                    Ui.Click(picker, "BtnOK");
+                });
+            Assert.Equal("2-مستودع الفرع", store.Text);
+            Assert.Equal(5f, Convert.ToSingle(ShownRows(grid).Single().Cells["qty"].Value));
+
+            // Delete goes back to all stores.
+            Invoke(store, "OnKeyDown", new KeyEventArgs(Keys.Delete));
+            Assert.Equal("", store.Text);
+            Assert.Equal(15f, Convert.ToSingle(ShownRows(grid).Single().Cells["qty"].Value));
         }
     }
 
