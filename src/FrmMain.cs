@@ -35,6 +35,11 @@ public class FrmMain : KryptonForm
             Menu("المستخدم",
                 Item("سجل حركة المستخدم", (s, e) => ShowUserHistory()),
                 Item("ترحيل أصناف الفواتير", (s, e) => new accountant.Forms.FrmUserCashLoad().Show(this))),
+            Menu("نقاط البيع",
+                Item("نقطة البيع", (s, e) => new DataBaseTemplate.FrmPointOfSellNew(Guid.Empty, types.bills.sell, true).Show(this)),
+                Item("نقطة البيع (الواجهة الأولى)", (s, e) => new DataBaseTemplate.FrmPointOfSell(Guid.Empty, types.bills.sell, true).Show(this)),
+                Item("الجلسات النقدية", (s, e) => ShowCashSessions()),
+                Item("إعدادات الخط و اللون", (s, e) => new DataBaseTemplate.FrmFontColorSettings().Show(this))),
             Menu("اللغة",
                 Item("العربية", (s, e) => SetLanguage(0)),
                 Item("English", (s, e) => SetLanguage(1)),
@@ -65,6 +70,13 @@ public class FrmMain : KryptonForm
     void ShowUserHistory()
     {
         accountant.Forms.FrmUserHistory frm = new accountant.Forms.FrmUserHistory();
+        frm.GetDBs(currentuser.name);
+        frm.Show(this);
+    }
+
+    void ShowCashSessions()
+    {
+        accountant.Forms.FrmUserHistory1 frm = new accountant.Forms.FrmUserHistory1();
         frm.GetDBs(currentuser.name);
         frm.Show(this);
     }

@@ -88,8 +88,9 @@ CREATE TABLE tbBillBody (
 );
 
 -- The saved bill lines (INSERT tbBillBody.cs:116, 11 values; FrmUserCashLoad.cs inserts 9 named
--- columns, so TaxTotal and unite need defaults). tblogs.Create() would make disVal VARCHAR and
--- TaxTotal nullable; here disVal is FLOAT so it reads back as a number in any culture.
+-- columns, so TaxTotal and unite need defaults). disVal is VARCHAR as tblogs.Create() makes it:
+-- the POS grids are bound to it through vwBillBody(New), and a line discount is typed there as a
+-- value or as a percentage ("10%").
 CREATE TABLE IF NOT EXISTS tbBillBodyNew (
     guid GUID,
     parentguid GUID,
@@ -99,7 +100,7 @@ CREATE TABLE IF NOT EXISTS tbBillBodyNew (
     price FLOAT,
     TaxValue DECIMAL,
     note VARCHAR,
-    disVal FLOAT NOT NULL DEFAULT 0,
+    disVal VARCHAR NOT NULL DEFAULT 0,
     TaxTotal DECIMAL NOT NULL DEFAULT 0,
     unite VARCHAR NOT NULL DEFAULT 'Pc'
 );

@@ -97,6 +97,7 @@ public class tbBillBody
             float disVal = 0;
             if(r["disVal"].ToString() != null)
             {
+                disVal = float.Parse(r["disVal"].ToString());
             }
             decimal TaxValue = decimal.Parse(r["TaxValue"].ToString());
             decimal TaxTotal = 0;

@@ -123,11 +123,12 @@ namespace DataBaseTemplate
         {
             if (e.KeyCode == Keys.Return)
             {
-                // The box is cleared only when a product with a non-blank barcode is found, so an
-                // unknown code stays visible.
+                // A product with a non-blank barcode is added as a tap on its tile adds it, and the
+                // box is cleared; an unknown code stays visible.
                 tbMat mat = tbMat.FindBy("BarCode", TxtBarCode.Text);
                 if (!mat.Guid.Equals(Guid.Empty) && mat.Barcode.Trim().Length > 0)
                 {
+                    AddRow(mat.Guid, mat.name, (float)mat.BuyPrice, (float)mat.SellPrice, mat.FeePercent, mat.ActivateOffer, mat.DiscountPercent, mat.FromDateD, mat.DiscountVal, mat.ToDateD);
                     TxtBarCode.Text = string.Empty;
                 }
             }

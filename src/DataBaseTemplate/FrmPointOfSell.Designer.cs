@@ -193,7 +193,7 @@ namespace DataBaseTemplate
 
         }
         static string[] digit_1 = new string[] { "", "واحد", "اثنان", "ثلاثة", "أربعة", "خمسة", "ستة", "سبعة", "ثمانية", "تسعة" };
-        static string[] digit_2 = new string[] { "", "عشرون", "ثلاثون", "أربعون", "خمسون", "ستون", "سبعون", "ثمانون", "تسعون" };
+        static string[] digit_2 = new string[] { "", "", "عشرون", "ثلاثون", "أربعون", "خمسون", "ستون", "سبعون", "ثمانون", "تسعون" };
         static string[] digit_3 = new string[] { "", "مائة", "مائتين", "ثلاثمائة", "أربعمائة", "خمسمائة", "ستمائة", "سبعمائة", "ثمانمائة", "تسعمائة" };
         private static string convertOneDigits(ulong OneDigits)
         {
@@ -252,6 +252,7 @@ namespace DataBaseTemplate
                 if (billtype == types.bills.sell)
                     CheckMinMaxQty(matguid, (float)qty);
                 temp.note = row.Cells[colnote.Name].Value.ToString();
+                temp.unite = row.Cells[colnote.Name].Value.ToString();
                 if (!matguid.Equals(Guid.Empty))
                 {
                     temp.Insert();

@@ -437,9 +437,12 @@ namespace DataBaseTemplate
             // Earlier unsaved rows are removed before AddNew, so only the newest blank row stays
             // pending.
             Clear();
-            // AddNew makes the new row current, which raises PositionChanged and fills its
-            // defaults.
+            // The new row becomes current, which raises PositionChanged and fills its defaults.
+            // Mono's AddNew leaves the position where it was, so MoveLast moves to the new row.
             bs.AddNew();
+            bs.MoveLast();
+            // The blank row's empty pay type cleared the combo while it was shown; a new bill is cash.
+            CmbPayType.SelectedIndex = 0;
 
             tbStore store;
             if (IsPermissionGranted("السماح بتغيير المستودع") || FrmMain.currentuser.IsAdmin)
@@ -490,6 +493,7 @@ namespace DataBaseTemplate
 
             header.accountguid = account.Guid;
             header.mode = CmbMode.Text;
+            header.hash = header.sync = header.qr_code = "0";
             // The counter is taken before the number and the other header fields are set.
             header.counter = header.GetCounter().ToString();
 
@@ -611,10 +615,12 @@ namespace DataBaseTemplate
             // transaction.
             AddBillBody(header.guid);
             header.Insert();
-            // When check returns nonzero, the stored total is rewritten from totalnet.
+            // With an open session the sale is added to its total and recorded against it, as
+            // FrmPointOfSellNew does, so the session's item report (FrmSession) lists its lines.
             if (header.check(FrmMain.currentuser.name.ToString()) != 0)
-                header.setnewtotal(header.totalnet.ToString(), FrmMain.currentuser.name.ToString());
+                header.insert_report(header.setnewtotal(header.totalnet.ToString(), FrmMain.currentuser.name.ToString()), header.guid, FrmMain.currentuser.name.ToString(), header.number.ToString(), header.totalnet.ToString());
             AddPay(header, payInNumber, payOutNumber, payment);
+            new tbBillBody().InsertSession();
 
             Guid billGuid = header.guid;
             if (DBConnectSqlite.CommitTransAction())

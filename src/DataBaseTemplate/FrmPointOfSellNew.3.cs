@@ -397,7 +397,7 @@ namespace DataBaseTemplate
             for (int i = 1; i <= 150; i++)
             {
                 vwBillBodyNew.dtData.Rows.Add(new Object[]
-                        { Guid.Empty, Guid.Empty, Guid.Empty, i+1, string.Empty, null
+                        { Guid.Empty, Guid.Empty, Guid.Empty, i + rowscount, string.Empty, null
                     , null
                     , null
                     , null
@@ -457,7 +457,7 @@ namespace DataBaseTemplate
                 // 15 = 19.5.
                 tax = (total / 100) * (taxValue);
                 TxtMatFeeNew.Text = tax.ToString(DataGUIAttribute.CurrencyFormat);
-                TxtMatFee154.Text = tax.ToString(DataGUIAttribute.CurrencyFormat);
+                TxtMatFee.Text = TxtMatFee154.Text = tax.ToString(DataGUIAttribute.CurrencyFormat);
 
             }
             catch
@@ -616,6 +616,9 @@ namespace DataBaseTemplate
             }
             return str;
         }
+        static string[] digit_1 = { "", "واحد", "أثنان", "ثلاثة", "أربعة", "خمسة", "ستة", "سبعة", "ثمانية", "تسعة", "عشر", "أحد عشر", "أثنا عشر" };
+        static string[] digit_2 = { "", "", "عشرون", "ثلاثون", "أربعون", "خمسون", "ستون", "سبعون", "ثمانون", "تسعون" };
+        static string[] digit_3 = { "", "مائة", "مائتان", "ثلاثمائة", "أربعمائة", "خمسمائة", "ستمائة", "سبعمائة", "ثمانمائة", "تسعمائة" };
         private static string convertOneDigits(UInt64 OneDigits)
         {
             return digit_1[OneDigits];

@@ -43,7 +43,7 @@ namespace DataBaseTemplate
 
                         // Buy and buy-return bills price the line at the buy price. All other bill
                         // types use the sell price less any active offer.
-                        if (billtype == types.bills.buyment || billtype == types.bills.returnbuy)
+                        if (billtype == types.bills.buy || billtype == types.bills.returnbuy)
                         {
                             DataGridMain[colprice.Name, e.RowIndex].Value = DataGridMain[colprice.Name, e.RowIndex].Value = _vwMat.BuyPrice;
                         }
@@ -315,9 +315,10 @@ namespace DataBaseTemplate
                 if (result == DialogResult.Yes)
                 {
                     ShowConfirmMSG = false;
-                    // Saving goes through Add when BtnAdd is showing, otherwise through Edit. A
-                    // failed save returns true, so the form stays open and the work is kept.
-                    if (BtnAdd.Visible)
+                    // Saving goes through Add for a new sale (this screen keeps BtnAdd hidden and
+                    // saves from its own buttons), otherwise through Edit. A failed save returns
+                    // true, so the form stays open and the work is kept.
+                    if (BtnAdd.Visible || isNew)
                     {
                         if (!this.Add(false))
                         {
@@ -384,10 +385,14 @@ namespace DataBaseTemplate
 
         private void TxtDiscountValNew_TextChanged(object sender, EventArgs e)
         {
+            // The header's discountval is read from TxtDiscountVal, while the totals use this box.
+            TxtDiscountVal.Text = TxtDiscountValNew.Text;
             CalcBillBody();
         }
         private void TxtDiscountNew_TextChanged(object sender, EventArgs e)
         {
+            // The header's discount is read from TxtDiscount, while the totals use this box.
+            TxtDiscount.Text = TxtDiscountNew.Text;
             CalcBillBody();
         }
 
@@ -434,7 +439,7 @@ namespace DataBaseTemplate
                     DataGridMain[colDisVal.Name, rowIndex].Value = 0;
                     // Buy and sell-return bills take the buy price here. Only the other branch
                     // fills in a tax total.
-                    if (billtype == types.bills.buyment || billtype == types.bills.returnsell)
+                    if (billtype == types.bills.buy || billtype == types.bills.returnsell)
                     {
                         DataGridMain[colprice.Name, rowIndex].Value = BuyPrice;
                         DataGridMain[coltotal.Name, rowIndex].Value = BuyPrice;
@@ -466,7 +471,7 @@ namespace DataBaseTemplate
                     float.TryParse(DataGridMain[colqty.Name, rowIndex].Value.ToString(), out num3);
                     DataGridMain[colqty.Name, rowIndex].Value = num3 + 1f;
                     DataGridMain[colDisVal.Name, rowIndex].Value = 0;
-                    if (billtype == types.bills.buyment || billtype == types.bills.returnsell)
+                    if (billtype == types.bills.buy || billtype == types.bills.returnsell)
                     {
                         DataGridMain[colprice.Name, rowIndex].Value = BuyPrice;
                         DataGridMain[coltotal.Name, rowIndex].Value = BuyPrice * (num3 + 1f);

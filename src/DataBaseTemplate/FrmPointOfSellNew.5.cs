@@ -303,7 +303,7 @@ namespace DataBaseTemplate
             {
 
                 vwMatInCash vwMat = vwMatInCash.lstData[i];
-                DataBaseTemplate.accountant.MatCash matCash = new accountant.MatCash(vwMat) { Name = (i + 1).ToString(), Anchor = AnchorStyles.None };
+                accountant.MatCash matCash = new accountant.MatCash(vwMat) { Name = (i + 1).ToString(), Anchor = AnchorStyles.None };
                 TableLayoutMats.Controls.Add(matCash);
                 matCash.Dock = DockStyle.Fill;
                 matCash.ControlClicked += Matincash_ControlClicked;              
@@ -444,18 +444,18 @@ namespace DataBaseTemplate
         }
         private void Matincash_ControlClicked(object sender, EventArgs e)
         {
-            DataBaseTemplate.accountant.MatCash matCash = (accountant.MatCash)sender;
+            accountant.MatCash matCash = (accountant.MatCash)sender;
             AddRow(
-                matGuid: matCash.mat.Guid,
-                matName: matCash.mat.name,
-                matBuyPrice: matCash.mat.BuyPrice,
-                matSellPrice: matCash.mat.SellPrice,
-                matTaxPerc: matCash.mat.FeePercent,
-                matActivateOffer: matCash.mat.ActivateOffer,
-                matDiscountPercent: matCash.mat.DiscountPercent,
-                matFromDate: matCash.mat.FromDateD,
-                matDiscountVal: matCash.mat.DiscountVal,
-                matTodate: matCash.mat.ToDateD
+                matCash.mat.Guid,
+                matCash.mat.name,
+                matCash.mat.BuyPrice,
+                matCash.mat.SellPrice,
+                matCash.mat.FeePercent,
+                matCash.mat.ActivateOffer,
+                matCash.mat.DiscountPercent,
+                matCash.mat.FromDateD,
+                matCash.mat.DiscountVal,
+                matCash.mat.ToDateD
                 );
         }
         #endregion

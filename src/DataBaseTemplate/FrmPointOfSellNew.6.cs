@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using accountant;
 using accountant.Forms;
 using ComponentFactory.Krypton.Toolkit;
-using DataBaseTemplate.BatchProduction;
 using FastReport;
 using WinformsDirtyTracking;
 using ZatcaIntegrationSDK;
@@ -127,10 +126,10 @@ namespace DataBaseTemplate
             // and the value is written only when the keypad returns OK.
             if (e.ColumnIndex == 6)
             {
-                FrmCashCalc2 frmCashCalc = new FrmCashCalc2(tbBillHeader.totalnet, tbBillHeader.accountguid);
+                FrmCashCalc frmCashCalc = new FrmCashCalc(tbBillHeader.totalnet, tbBillHeader.accountguid);
                 if (frmCashCalc.ShowDialog() == DialogResult.OK)
                 {
-                    DataGridMain[colqty.Name, e.RowIndex].Value = FrmCashCalc2.cash.ToString();
+                    DataGridMain[colqty.Name, e.RowIndex].Value = FrmCashCalc.cash.ToString();
                     // The grid gets no end-edit event when a value is set from code, so the
                     // handler is called directly to run its end-of-edit logic for this row.
                     DataGrid_CellEndEdit(sender, e);
@@ -138,10 +137,10 @@ namespace DataBaseTemplate
             }
             if (e.ColumnIndex == 7)
             {
-                FrmCashCalc2 frmCashCalc2 = new FrmCashCalc2(tbBillHeader.totalnet, tbBillHeader.accountguid);
+                FrmCashCalc frmCashCalc2 = new FrmCashCalc(tbBillHeader.totalnet, tbBillHeader.accountguid);
                 if (frmCashCalc2.ShowDialog() == DialogResult.OK)
                 {
-                    DataGridMain[colprice.Name, e.RowIndex].Value = FrmCashCalc2.cash.ToString();
+                    DataGridMain[colprice.Name, e.RowIndex].Value = FrmCashCalc.cash.ToString();
                     DataGrid_CellEndEdit(sender, e);
                 }
             }
@@ -167,7 +166,7 @@ namespace DataBaseTemplate
         {
             // A successful save starts a fresh invoice through the new-invoice button. The tracker
             // is marked clean whether or not the save succeeded.
-            if (Add(inBackWord: false))
+            if (Add(false))
             {
                 button11.PerformClick();
             }
@@ -178,7 +177,7 @@ namespace DataBaseTemplate
 
         private void button9_Click(object sender, EventArgs e)
         {
-            if (Add(inBackWord: true))
+            if (Add(true))
             {
                 button11.PerformClick();
             }
@@ -223,9 +222,10 @@ namespace DataBaseTemplate
             if (frmSearchInvoice.ShowDialog() == DialogResult.OK)
             {
                 int number = frmSearchInvoice.number;
-                // The invoice is looked up by the number returned from the search form, and its
-                // guid drives the reprint.
-                tbBillHeader tbBillHeader = tbBillHeader.FindBy("number", number);
+                // The invoice is looked up among the sell bills by the number returned from the
+                // search form (other bill types number from 1 too), and its guid drives the reprint.
+                global::tbBillHeader.Fill("billtype", types.bills.sell);
+                tbBillHeader tbBillHeader = global::tbBillHeader.lstData.Find(bill => bill.number == number);
                 Guid guid = tbBillHeader.guid;
                 PrintFromGuidShow(guid);
             }

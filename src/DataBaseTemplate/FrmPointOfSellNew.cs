@@ -325,13 +325,15 @@ namespace DataBaseTemplate
 
         private void InitBinding()
         {
-           
-
+            tbBillHeader.Fill("billtype", billtype);
+            bs = new BindingSource(tbBillHeader.lstData, string.Empty);
+            bindingNavigator1.BindingSource = bs;
+            bs.PositionChanged += bs_PositionChanged;
             FillForm();
+            bs.MoveLast();
             if (!guid.Equals(System.Guid.Empty))
             {
-               
-
+                bs.Position = tbBillHeader.lstData.FindIndex(billheader => billheader.guid == guid);
             }
         }
 

@@ -456,7 +456,7 @@ namespace synoro_V2
             
             lstData = new List<vwMatInCash>();
             dtData = new DataTable();
-            DBConnectSqlite.DBCommand = new SQLiteCommand(@"SELECT * FROM vwMatInCash WHERE name LIKE @like OR Code = ? AND GroupName = ? AND BarCode = ?", DBConnectSqlite.DBConnection);
+            DBConnectSqlite.DBCommand = new SQLiteCommand(@"SELECT * FROM vwMatInCash WHERE name LIKE @like OR Code = @keyword AND GroupName = @GroupName AND BarCode = @BarCode", DBConnectSqlite.DBConnection);
             DBConnectSqlite.DBCommand.Parameters.AddWithValue("@like", "%" + keyword + "%");
             DBConnectSqlite.DBCommand.Parameters.AddWithValue("@keyword", keyword);
             DBConnectSqlite.DBCommand.Parameters.AddWithValue("@GroupName", GroupName);
