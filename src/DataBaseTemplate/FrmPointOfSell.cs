@@ -441,8 +441,6 @@ namespace DataBaseTemplate
             // Mono's AddNew leaves the position where it was, so MoveLast moves to the new row.
             bs.AddNew();
             bs.MoveLast();
-            // The blank row's empty pay type cleared the combo while it was shown; a new bill is cash.
-            CmbPayType.SelectedIndex = 0;
 
             tbStore store;
             if (IsPermissionGranted("السماح بتغيير المستودع") || FrmMain.currentuser.IsAdmin)
