@@ -51,12 +51,7 @@ public class PosTests
         return main.OwnedForms.Last(f => !f.IsDisposed);
     }
 
-    /// <summary>A click on the control, as the mouse gives it.</summary>
-    static void Press(Control control)
-    {
-        typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
-    }
-
+    /// <summary>Raises the control's event as its On... method does, e.g. a click as the mouse gives it.</summary>
     static void Raise(Control control, string method, EventArgs e)
     {
         control.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { e.GetType() }, null).Invoke(control, new object[] { e });
@@ -70,7 +65,7 @@ public class PosTests
     /// <summary>Taps the tile's name.</summary>
     internal static void Tap(Form pos, string name)
     {
-        Press(Dialogs.All(Tiles(pos).Single(t => t.mat.name == name)).OfType<Label>().Single(l => l.Name == "LblName"));
+        Raise(Dialogs.All(Tiles(pos).Single(t => t.mat.name == name)).OfType<Label>().Single(l => l.Name == "LblName"), "OnClick", EventArgs.Empty);
     }
 
     static void Scan(Form pos, string barcode)
@@ -151,10 +146,10 @@ public class PosTests
             Assert.Equal(new[] { "كافة الأصناف", "مشروبات", "حلويات" }, groups.Select(g => g.Text));
             Assert.Equal(3, Tiles(pos).Length);
 
-            Press(groups[2]);
+            Raise(groups[2], "OnClick", EventArgs.Empty);
             Assert.Equal(new[] { "كعك", "بسكويت" }, Tiles(pos).Select(t => t.mat.name));
             Assert.False(groups[0].Checked);
-            Press(groups[0]);
+            Raise(groups[0], "OnClick", EventArgs.Empty);
             Assert.Equal(3, Tiles(pos).Length);
             Close(pos);
         }
@@ -669,7 +664,7 @@ public class PosTests
         {
             Control cell = Dialogs.All(dialog).First(c => c.GetType().Name == "SmallColorControl"
                 && ((Color)c.GetType().GetProperty("InternalColor", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(c)).ToArgb() == colour.ToArgb());
-            Press(cell);
+            Raise(cell, "OnClick", EventArgs.Empty);
             Dialogs.All(dialog).OfType<Button>().Single(b => b.Text == "OK").PerformClick();
         };
     }
