@@ -77,7 +77,7 @@ namespace accountant
             {
                 // Any decoding failure leaves the tile without a picture instead of failing
                 // construction.
-                PicMat.Image = FileHelper.ByteArrayToImage(mat.Pic);
+                PicMat.Image = dbFiles.ByteArrayToImage(mat.Pic);
             }
             catch
             {
