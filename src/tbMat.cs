@@ -535,9 +535,10 @@ new SQLiteCommand(@String.Format("SELECT guid FROM tbBillHeader WHERE billtype= 
         foreach (var item in dictionary)
         {
             // One query per purchase bill, so time grows with the number of purchase bills, not
-            // with the lines for this item.
+            // with the lines for this item. Saved lines are in tbBillBodyNew (tbBillBody only
+            // stages them while a bill is written).
             DBConnectSqlite.DBCommand =
-    new SQLiteCommand(@String.Format("SELECT qty,price FROM tbBillBody WHERE matguid= @matguid and parentguid= @parentguid"), DBConnectSqlite.DBConnection);
+    new SQLiteCommand(@String.Format("SELECT qty,price FROM tbBillBodyNew WHERE matguid= @matguid and parentguid= @parentguid"), DBConnectSqlite.DBConnection);
             DBConnectSqlite.DBCommand.Parameters.AddWithValue("@matguid", guid);
             DBConnectSqlite.DBCommand.Parameters.AddWithValue("@parentguid", item.Key);
 

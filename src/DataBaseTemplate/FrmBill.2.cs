@@ -159,12 +159,12 @@ rec.qr_code = "0";
             log.Insert();
 
             if (ShowCash){
-                DataBaseTemplate.accountant.FrmCashCalc frmcash = new DataBaseTemplate.accountant.FrmCashCalc(rec.totalnet, rec.accountguid);
+                accountant.FrmCashCalc frmcash = new accountant.FrmCashCalc(rec.totalnet, rec.accountguid);
                if(frmcash.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
              // The amount chosen in the cash dialog becomes the payment read below.
-             TxtPayment.Text = DataBaseTemplate.accountant.FrmCashCalc.cash.ToString();
-                    Paymentsforcahsbill = DataBaseTemplate.accountant.FrmCashCalc.cash;
+             TxtPayment.Text = accountant.FrmCashCalc.cash.ToString();
+                    Paymentsforcahsbill = accountant.FrmCashCalc.cash;
                 }
             }
 

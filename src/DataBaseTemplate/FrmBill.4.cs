@@ -585,12 +585,12 @@ namespace DataBaseTemplate
                 b.unite = dr.Cells[colnote.Name].Value.ToString();
                 b.disVal = 0;
                 b.price = (float)price;
-                if (billtype == DataBaseTemplate.types.bills.sell)
+                if (billtype == types.bills.sell)
                     CheckMinMaxQty(matguid, qty);
 
                 // On a buy bill, a non-empty note is taken as the material's new sell price and
                 // saved immediately. decimal.Parse throws if the note is not a number.
-                if (billtype == DataBaseTemplate.types.bills.buy && !dr.Cells[colnote.Name].Value.ToString().Equals(""))
+                if (billtype == types.bills.buy && !dr.Cells[colnote.Name].Value.ToString().Equals(""))
                 {
                     tbMat m = tbMat.FindBy("Guid", matguid);
                     m.SellPrice = decimal.Parse(dr.Cells[colnote.Name].Value.ToString());

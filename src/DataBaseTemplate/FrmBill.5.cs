@@ -6,19 +6,14 @@ using System.Windows.Forms;
 using types;
 using accountant;
 using System.IO;
-using Newtonsoft.Json;
-using System.Web.Script.Serialization;
 using System.Management;
-using ZXing;
 using System.Drawing.Imaging;
 using ZatcaIntegrationSDK;
-using DataBaseTemplate.ZATCA;
 using System.Security.Policy;
 using System.Dynamic;
 using System.Net.Mail;
 using static System.Windows.Forms.AxHost;
 using System.Runtime.InteropServices.ComTypes;
-using System.ServiceModel.Channels;
 using Binding = System.Windows.Forms.Binding;
 using accountant.Properties;
 using WinformsDirtyTracking;
@@ -641,7 +636,7 @@ namespace DataBaseTemplate
         private void kryptonButton1_Click(object sender, EventArgs e)
         {
             FastReport.Report report = new FastReport.Report();
-            string filename = Path.Combine("invoice_design/delivery", Settings.Default.delivery);
+            string filename = Path.Combine("invoice_design/delivery", accountant.Properties.Settings.Default.delivery);
             if (ReadyreportForDelivery(report, filename))
                 report.Show();
         }

@@ -1,8 +1,4 @@
 using ComponentFactory.Krypton.Toolkit;
-using DataBaseTemplate.Helper;
-using DataBaseTemplate.Models;
-using DataBaseTemplate.Reprt;
-using DataBaseTemplate.Search;
 using FastReport;
 using System;
 using System.Net;

@@ -101,6 +101,7 @@ namespace DataBaseTemplate
             this.kryptonButton2 = new ComponentFactory.Krypton.Toolkit.KryptonButton();
             this.BtnDailySells = new ComponentFactory.Krypton.Toolkit.KryptonButton();
             this.BtnUserCash = new ComponentFactory.Krypton.Toolkit.KryptonButton();
+            this.BtnExtraFees = new ComponentFactory.Krypton.Toolkit.KryptonButton();
             this.PnlMain.SuspendLayout();
             this.panel1.SuspendLayout();
             this.panel2.SuspendLayout();
@@ -296,9 +297,8 @@ namespace DataBaseTemplate
             // 
             // dtBilldate
             // 
-            this.dtBilldate.CustomFormat = "dd/MM/yyyy";
             this.dtBilldate.Enabled = false;
-            this.dtBilldate.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
+            this.dtBilldate.Format = System.Windows.Forms.DateTimePickerFormat.Short;
             this.dtBilldate.Location = new System.Drawing.Point(678, 40);
             this.dtBilldate.Name = "dtBilldate";
             this.dtBilldate.Size = new System.Drawing.Size(119, 20);
@@ -610,6 +610,7 @@ namespace DataBaseTemplate
             this.TxtExtra.Size = new System.Drawing.Size(81, 21);
             this.TxtExtra.StateCommon.Content.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.TxtExtra.TabIndex = 31;
+            this.TxtExtra.TextChanged += new System.EventHandler(this.TxtDiscount_TextChanged);
             // 
             // LblExtraVal
             // 
@@ -866,6 +867,7 @@ namespace DataBaseTemplate
             this.PnlBottom.Controls.Add(this.kryptonButton2);
             this.PnlBottom.Controls.Add(this.BtnDailySells);
             this.PnlBottom.Controls.Add(this.BtnUserCash);
+            this.PnlBottom.Controls.Add(this.BtnExtraFees);
             this.PnlBottom.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.PnlBottom.Location = new System.Drawing.Point(0, 590);
             this.PnlBottom.Name = "PnlBottom";
@@ -1069,6 +1071,16 @@ namespace DataBaseTemplate
             this.BtnUserCash.Values.Text = "صندوق مستخدم";
             this.BtnUserCash.Click += new System.EventHandler(this.BtnUserCash_Click);
             // 
+            // BtnExtraFees
+            // 
+            this.BtnExtraFees.Location = new System.Drawing.Point(14, 53);
+            this.BtnExtraFees.Name = "BtnExtraFees";
+            this.BtnExtraFees.Size = new System.Drawing.Size(124, 41);
+            this.BtnExtraFees.StateCommon.Content.ShortText.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.BtnExtraFees.TabIndex = 67;
+            this.BtnExtraFees.Values.Text = "رسوم إضافية";
+            this.BtnExtraFees.Click += new System.EventHandler(this.BtnExtraFees_Click);
+            // 
             // contextMenuStrip1
             // 
             this.contextMenuStrip1.Name = "contextMenuStrip1";
@@ -1107,5 +1119,8 @@ namespace DataBaseTemplate
         }
 
         #endregion
+
+        // The extra-fee handler (FrmBill.5.cs) has no button among the declared fields.
+        private ComponentFactory.Krypton.Toolkit.KryptonButton BtnExtraFees;
     }
 }

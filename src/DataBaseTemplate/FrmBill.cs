@@ -365,7 +365,7 @@ namespace DataBaseTemplate
             catch
             {
                 // Any exception in the handler above lands here and puts back the same default
-                // store, account and tax, with the form marked clean.
+                // store, account, pay type and tax, with the form marked clean.
                 var store = new tbStore();
                 if (IsPermissionGranted("السماح بتغيير المستودع") || FrmMain.currentuser.IsAdmin)
                     store = tbStore.FindBy("Guid", new Guid("6DEE578C-5497-478C-A094-FAB22F39E4C2"));
@@ -377,6 +377,8 @@ namespace DataBaseTemplate
                 TxtSelect.Tag = cachier;
                 TxtSelect.Text = cachier.Code.ToString() + "-" + cachier.Name;
                 FillTax(new tbBillHeader());
+                // A blank header's empty pay type lands here too, having cleared the combo box.
+                CmbPayType.Text = Lang.GetTranslate("نقدي");
                 dirtytracker.MarkAsClean();
             }
         }
@@ -416,9 +418,9 @@ namespace DataBaseTemplate
                 try
                 {
                     float disvalue = 0;
-                    bool parsedValue = float.TryParse(row.discountval?.ToString(), out disvalue);
+                    bool parsedValue = float.TryParse(row.discountval.ToString(), out disvalue);
                     float discount = 0;
-                    bool parsedValue1 = float.TryParse(row.discount?.ToString(), out discount);
+                    bool parsedValue1 = float.TryParse(row.discount.ToString(), out discount);
                 }
                 catch (Exception)
                 {
@@ -610,6 +612,8 @@ namespace DataBaseTemplate
             // AddNew makes the new blank header current, and its PositionChanged runs the
             // empty-guid branch of bs_PositionChanged.
             bs.AddNew();
+            // Mono's AddNew leaves the position where it was; the new header is the last one.
+            bs.MoveLast();
             var store = new tbStore();
             if (IsPermissionGranted("السماح بتغيير المستودع") || FrmMain.currentuser.IsAdmin)
                 store = tbStore.FindBy("Guid", new Guid("6DEE578C-5497-478C-A094-FAB22F39E4C2"));
