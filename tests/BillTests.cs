@@ -225,8 +225,8 @@ public class BillTests : IDisposable
         return log.ToString();
     }
 
-    /// <summary>A user who is not an administrator, logged in; his flags as given.</summary>
-    static void LogInClerk(bool canMinusSell, bool canMinusPrice, params string[] permissions)
+    /// <summary>A user who is not an administrator, logged in; his flags and permissions as given.</summary>
+    static Guid LogInClerk(bool canMinusSell, bool canMinusPrice, params string[] permissions)
     {
         Guid clerk = Guid.NewGuid();
         System.Data.SQLite.SQLiteCommand command = new System.Data.SQLite.SQLiteCommand("INSERT INTO tbUsers VALUES (@guid, 'clerk', 'clerk', 0, 1, 1, 1, 1, @minusSell, @minusPrice)", DBConnectSqlite.DBConnection);
@@ -234,7 +234,7 @@ public class BillTests : IDisposable
         command.Parameters.AddWithValue("@minusSell", canMinusSell);
         command.Parameters.AddWithValue("@minusPrice", canMinusPrice);
         command.ExecuteNonQuery();
-        foreach (string permission in permissions.Concat(new[] { "السماح بتغيير المستودع" }))
+        foreach (string permission in permissions)
         {
             command = new System.Data.SQLite.SQLiteCommand("INSERT INTO tbUsersPermissions VALUES (@guid, @user, @name, 1)", DBConnectSqlite.DBConnection);
             command.Parameters.AddWithValue("@guid", Guid.NewGuid());
@@ -243,6 +243,7 @@ public class BillTests : IDisposable
             command.ExecuteNonQuery();
         }
         FrmMain.currentuser = tbUsers.FindBy("name", "clerk");
+        return clerk;
     }
 
     // ------------------------------------------------------------------ jobs
@@ -939,7 +940,7 @@ public class BillTests : IDisposable
     {
         using (FrmMain main = Ui.OpenMain())
         {
-            LogInClerk(false, false);
+            LogInClerk(false, false, "السماح بتغيير المستودع");
             AddItem("شاي", "111", 10, 6, 0);
             Sql("UPDATE tbMat SET MinPrice = 9");
             FrmBill bill = OpenBill(main, "فاتورة مبيع");
@@ -1007,6 +1008,22 @@ public class BillTests : IDisposable
             Dialogs.Answer(() => Ui.Click(back, "copyFrom"), Dialogs.Press(DialogResult.Cancel));
             Dialogs.Answer(() => PrintMenu(back, "معاينة"), Ok);
             Assert.Equal("يجب حفظ الفاتورة أولا", Dialogs.Seen.Single());
+        }
+    }
+
+    [Fact]
+    public void ClerkWithoutTheStorePermissionKeepsHisOwnStore()
+    {
+        using (FrmMain main = Ui.OpenMain())
+        {
+            Guid clerk = LogInClerk(false, false);
+            System.Data.SQLite.SQLiteCommand command = new System.Data.SQLite.SQLiteCommand("INSERT INTO tbStore VALUES (@guid, 2, 'مستودع البائع', @user)", DBConnectSqlite.DBConnection);
+            command.Parameters.AddWithValue("@guid", Guid.NewGuid());
+            command.Parameters.AddWithValue("@user", clerk);
+            command.ExecuteNonQuery();
+            FrmBill bill = OpenBill(main, "فاتورة مبيع");
+            Assert.Equal("2-مستودع البائع", Text(bill, "TxtStore"));
+            Assert.False(Ui.Get<Control>(bill, "TxtStore").Enabled);
         }
     }
 }
