@@ -352,18 +352,17 @@ public class ReportTests
             Assert.Contains("فرع الاختبار", tbReports.FindBy("ReportName", "header.frx").ReportData);
             File.Delete(file);
 
-            // The bill print: its layout, with the title band taken from header.frx.
-            string printed = Printed(() =>
+            // The next print of a bill, from the bill screen as the bills list opens it.
+            TestDb.Scalar("UPDATE tbSMSSettings SET Sender = 'متجر'");
+            tbMat tea = AddItem("1", "شاي", 2);
+            tbBillHeader sale = AddBill(types.bills.sell, "نقدي", DateTime.Today, DefaultStore, (tea, 1f, 4f));
+            string printed;
+            using (FrmBill bill = new FrmBill(sale.guid, sale.billtype, false))
             {
-                FastReport.Report bill = new FastReport.Report();
-                Reports.InitReport(bill, "invoice_design/sell/bill.frx", false);
-                FastReport.Report header = new FastReport.Report();
-                Reports.InitReport(header, "header.frx", false);
-                FastReport.ReportPage page = bill.AllObjects.OfType<FastReport.ReportPage>().First();
-                page.ReportTitle = header.AllObjects.OfType<FastReport.ReportTitleBand>().First();
-                bill.SetParameterValue("company", "متجر");
-                bill.Print();
-            });
+                bill.Show();
+                Application.DoEvents();
+                printed = Printed(() => Ui.Click(bill, "BtnPrint"));
+            }
             Assert.Contains("فرع الاختبار متجر", printed);
         }
     }
@@ -425,6 +424,187 @@ public class ReportTests
             Assert.Equal("اسم الملف", lines[1]);
             Assert.Equal(12, lines.Count(l => l.EndsWith(".frx")));
             Assert.Contains("UserName: admin", lines);
+        }
+    }
+
+    /// <summary>
+    /// The bills list as the menu opens it (period «يوم»), over bills of several types: today a
+    /// purchase (40), two sales (12 cost 6, and 20 with a discount of 1.5, cost 10, paid by
+    /// «شبكة»), a full return of the first sale, a purchase return (5) and a quote; a sale (10)
+    /// three days ago.
+    /// </summary>
+    static FrmvwBills OpenBills(FrmMain main)
+    {
+        tbMat tea = AddItem("1", "شاي", 2);
+        tbMat coffee = AddItem("2", "قهوة", 5);
+        AddBill(types.bills.buy, "نقدي", DateTime.Today, DefaultStore, (tea, 10f, 2f), (coffee, 4f, 5f));
+        AddBill(types.bills.sell, "نقدي", DateTime.Today, DefaultStore, (tea, 3f, 4f));
+        AddBill(types.bills.sell, "شبكة", DateTime.Today, DefaultStore, 1.5f, (coffee, 2f, 10f));
+        AddBill(types.bills.sell, "نقدي", DateTime.Today.AddDays(-3), DefaultStore, (coffee, 1f, 10f));
+        AddBill(types.bills.returnsell, "نقدي", DateTime.Today, DefaultStore, (tea, 3f, 4f));
+        AddBill(types.bills.returnbuy, "نقدي", DateTime.Today, DefaultStore, (coffee, 1f, 5f));
+        AddBill(types.bills.offer, "نقدي", DateTime.Today, DefaultStore, (tea, 1f, 4f));
+        Ui.ClickMenu(main, "مبيعات و أرباح - تفصيلي");
+        return main.OwnedForms.OfType<FrmvwBills>().Last();
+    }
+
+    static string[] Bills(DataGridView grid)
+    {
+        return ShownRows(grid).Select(r => r.Cells["billtype"].Value + " " + r.Cells["number"].Value).OrderBy(b => b).ToArray();
+    }
+
+    [Fact]
+    public void BillsListFiltersByPeriodDatesAndPayment()
+    {
+        using (FrmMain main = Ui.OpenMain())
+        {
+            FrmvwBills bills = OpenBills(main);
+            Assert.Equal("مبيعات و أرباح - تفصيلي", bills.Text);
+            DataGridView grid = Ui.Get<DataGridView>(bills, "DataGridMain");
+            Assert.Equal("نوع الفاتورة", grid.Columns["billtype"].HeaderText);
+            Assert.False(grid.Columns["guid"].Visible);
+            // «يوم»: today's bills, the quote left out.
+            Assert.Equal(new[] { "مبيعات 1", "مبيعات 2", "مرتجع مبيعات 1", "مرتجع مشتريات 1", "مشتريات 1" }, Bills(grid));
+
+            ComboBox period = Ui.Get<ComboBox>(bills, "CmbChangeDate");
+            period.SelectedIndex = 2;
+            Assert.Equal(6, ShownRows(grid).Count);
+
+            DateTimePicker from = Ui.Get<DateTimePicker>(bills, "dtStartDate"), to = Ui.Get<DateTimePicker>(bills, "dtEndDate");
+            from.Value = DateTime.Today.AddDays(-3);
+            to.Value = DateTime.Today.AddDays(-1);
+            Assert.Equal(new[] { "مبيعات 3" }, Bills(grid));
+            // Both bounds are whole days.
+            to.Value = DateTime.Today.AddDays(-3).AddHours(23);
+            Assert.Equal(new[] { "مبيعات 3" }, Bills(grid));
+
+            period.SelectedIndex = 1;
+            ComboBox pay = Ui.Get<ComboBox>(bills, "CmbPayType");
+            pay.SelectedIndex = pay.FindStringExact("شبكة");
+            Assert.Equal(new[] { "مبيعات 2" }, Bills(grid));
+            // The first method («نقدي») stands for all methods.
+            pay.SelectedIndex = 0;
+            Assert.Equal(5, ShownRows(grid).Count);
+        }
+    }
+
+    static string[][] Summary(FrmvwBills bills)
+    {
+        DataGridView summary = Ui.Get<DataGridView>(bills, "dataGridViewEx1");
+        Assert.True(summary.Visible);
+        return summary.Rows.Cast<DataGridViewRow>()
+            .Select(r => r.Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.Value, System.Globalization.CultureInfo.InvariantCulture).Trim()).ToArray())
+            .ToArray();
+    }
+
+    [Fact]
+    public void BillsSummarySumsTheShownBills()
+    {
+        using (FrmMain main = Ui.OpenMain())
+        {
+            FrmvwBills bills = OpenBills(main);
+            // Without tax (the setting as shipped): sales and returns at their totals, profit =
+            // sales - sales returns - cost of sales.
+            Assert.Equal(new[]
+            {
+                new[] { "اجمالي المبيعات", "32", "اجمالي المشتريات", "40" },
+                new[] { "احمالي مردود المبيعات", "12", "اجمالي مردود المشتريات", "5" },
+                new[] { "الخصم المسموح به", "1.5", "الخصم المكتسب", "0" },
+                new[] { "تكلفة المبيعات", "10", "", "" },
+                new[] { "اجمالي الربح", "10", "", "" },
+            }, Summary(bills));
+
+            // The search narrows the rows summed: the sale paid by «شبكة» alone.
+            TextBox search = Ui.Get<TextBox>(bills, "TxtSearch");
+            search.Text = "شبكة";
+            Invoke(search, "OnKeyDown", new KeyEventArgs(Keys.Return));
+            Assert.Equal(new[] { "اجمالي المبيعات", "20", "اجمالي المشتريات", "0" }, Summary(bills)[0]);
+            Dialogs.All(search).OfType<Button>().Single().PerformClick();
+            Assert.Equal("", search.Text);
+            Assert.Equal(5, ShownRows(Ui.Get<DataGridView>(bills, "DataGridMain")).Count);
+            Assert.Equal("32", Summary(bills)[0][1]);
+        }
+
+        // With tax: sales and returns at their net totals, cost raised by 5%, and the allowed
+        // discount taken off the profit too: 30.5 - 12 - 1.5 - 10.5.
+        using (FrmMain main = Ui.OpenMain())
+        {
+            TestDb.Scalar("UPDATE tbAppInfo SET withouttax = 0");
+            FrmvwBills bills = OpenBills(main);
+            string[][] summary = Summary(bills);
+            Assert.Equal("30.5", summary[0][1]);
+            Assert.Equal("10.5", summary[3][1]);
+            Assert.Equal("6.5", summary[4][1]);
+        }
+    }
+
+    [Fact]
+    public void BillsColumnFilterNarrowsTheListAndItsPrint()
+    {
+        using (FrmMain main = Ui.OpenMain())
+        {
+            FrmvwBills bills = OpenBills(main);
+            DataGridView grid = Ui.Get<DataGridView>(bills, "DataGridMain");
+            FilterColumn(grid, "billtype", "مشتريات");
+            Assert.Equal(new[] { "مرتجع مشتريات 1", "مشتريات 1" }, Bills(grid));
+
+            string printed = Printed(() => Tool(bills, "MenuPrint").PerformClick());
+            Assert.Contains("UserName: admin", printed);
+            Assert.Contains("NetBuy: 40", printed);
+            string[] rows = printed.Split('\n').Where(l => l.Contains("\tمشتريات\t") || l.Contains("\tمبيعات\t") || l.Contains("\tمرتجع")).ToArray();
+            Assert.Equal(2, rows.Length);
+        }
+    }
+
+    [Fact]
+    public void BillsCustomViewStaysThroughRefillsAndReopening()
+    {
+        using (FrmMain main = Ui.OpenMain())
+        {
+            FrmvwBills bills = OpenBills(main);
+            Dialogs.Answer(() => Tool(bills, "MenuCustomView").PerformClick(),
+                view =>
+                {
+                    DataGridView columns = Ui.Get<DataGridView>(view, "DataGridColumnsList");
+                    columns.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["ColTitle"].Value == "رقم الجوال").Cells["ColShow"].Value = false;
+                    Ui.Click(view, "BtnOK");
+                });
+            DataGridView grid = Ui.Get<DataGridView>(bills, "DataGridMain");
+            Assert.False(grid.Columns["Mobile"].Visible);
+            // A new period refills the grid with new columns: the view is laid on them again.
+            Ui.Get<ComboBox>(bills, "CmbChangeDate").SelectedIndex = 2;
+            Assert.False(grid.Columns["Mobile"].Visible);
+            Assert.Equal("رقم الجوال", grid.Columns["Mobile"].HeaderText);
+            bills.Close();
+
+            Ui.ClickMenu(main, "مبيعات و أرباح - تفصيلي");
+            grid = Ui.Get<DataGridView>(main.OwnedForms.OfType<FrmvwBills>().Single(f => !f.IsDisposed), "DataGridMain");
+            Assert.False(grid.Columns["Mobile"].Visible);
+            Assert.True(grid.Columns["account"].Visible);
+        }
+    }
+
+    [Fact]
+    public void BillsListOpensTheBillOnDoubleClick()
+    {
+        using (FrmMain main = Ui.OpenMain())
+        {
+            FrmvwBills bills = OpenBills(main);
+            DataGridView grid = Ui.Get<DataGridView>(bills, "DataGridMain");
+            DataGridViewRow sale = ShownRows(grid).Single(r => (string)r.Cells["billtype"].Value == "مبيعات" && Convert.ToInt32(r.Cells["number"].Value) == 2);
+            string title = null;
+            string[] lines = null;
+            Dialogs.Answer(() => DoubleClick(grid, sale.Cells["account"]),
+                bill =>
+                {
+                    title = bill.Text;
+                    DataGridView body = Ui.Get<DataGridView>(bill, "DataGridMain");
+                    lines = body.Rows.Cast<DataGridViewRow>().Where(r => !string.IsNullOrWhiteSpace(Convert.ToString(r.Cells["colMat"].Value)))
+                        .Select(r => r.Cells["colMat"].Value + " " + r.Cells["colqty"].Value).ToArray();
+                    bill.Dispose();
+                });
+            Assert.Equal("فاتورة مبيع", title);
+            Assert.Equal(new[] { "قهوة 2" }, lines);
         }
     }
 }
