@@ -1,5 +1,5 @@
 // Stand-in for the two outside HTTP servers the program talks to, which these machines cannot reach:
-// the Mobily SMS gateway (SendSMS.SendMessage posts to /api/msgSend.php) and the fawtrah e-invoicing
+// the SMS gateway (SendSMS.SendMessage posts to /api/msgSend.php) and the e-invoicing
 // (ZATCA) gateway (FrmBill / FrmPointOfSellNew share_single send GET /generate_invoice_api?...).
 // Start: mono Gateways.exe --port 8085 --sms-user U --sms-pass P [--seller NAME] [--out DIR]
 using System;
@@ -94,7 +94,7 @@ static class Program
     }
 
     /// <summary>
-    /// Mobily's msgSend: answers the result code SendSMS.TestResult maps. 19 without applicationType,
+    /// The SMS gateway: answers the result code SendSMS.TestResult maps. 19 without applicationType,
     /// 4 wrong user (the "mobile" field), 5 wrong password, 16 no sender, 15 an empty or malformed
     /// number (each of the comma-separated numbers must be 8 to 15 digits), 17 no text or text that
     /// is not UCS-2 hex; otherwise 1, and the message is kept, one line per number.
