@@ -28,7 +28,7 @@ public class BillTests : IDisposable
     static readonly Action<Form> Ok = Dialogs.Press(DialogResult.OK);
     const string NoPermission = "لا تملك صلاحية للقيام بهذا العمل";
 
-    static tbMat AddItem(string name, string barcode, decimal sell, decimal buy, decimal fee)
+    internal static tbMat AddItem(string name, string barcode, decimal sell, decimal buy, decimal fee)
     {
         DBConnectSqlite.DBCommand = DBConnectSqlite.DBConnection.CreateCommand();
         tbMat mat = new tbMat { Guid = Guid.NewGuid(), GroupName = "عام", code = barcode, name = name, unite = "", Barcode = barcode, SellPrice = sell, BuyPrice = buy, FeePercent = fee, FromDate = DateTime.Today, ToDate = DateTime.Today, StartDate = DateTime.Today };
@@ -36,7 +36,7 @@ public class BillTests : IDisposable
         return mat;
     }
 
-    static FrmBill OpenBill(FrmMain main, string menu)
+    internal static FrmBill OpenBill(FrmMain main, string menu)
     {
         Ui.ClickMenu(main, menu);
         FrmBill bill = main.OwnedForms.OfType<FrmBill>().Last(f => !f.IsDisposed);
@@ -52,13 +52,13 @@ public class BillTests : IDisposable
     }
 
     /// <summary>A shortcut key as the form's ProcessCmdKey gets it.</summary>
-    static void Press(Form form, Keys key)
+    internal static void Press(Form form, Keys key)
     {
         typeof(Form).GetMethod("ProcessCmdKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { new Message(), key });
         Application.DoEvents();
     }
 
-    static void Scan(FrmBill bill, string barcode)
+    internal static void Scan(FrmBill bill, string barcode)
     {
         Ui.Type(bill, "TxtBarCode", barcode);
         Key(Ui.Get<Control>(bill, "TxtBarCode"), Keys.Return);
@@ -92,7 +92,7 @@ public class BillTests : IDisposable
     }
 
     /// <summary>A bill number typed into the navigator, then Enter.</summary>
-    static void ShowBill(FrmBill bill, int number)
+    internal static void ShowBill(FrmBill bill, int number)
     {
         ToolStripTextBox position = (ToolStripTextBox)Ui.Get<BindingNavigator>(bill, "bindingNavigator1").Items["bindingNavigatorPositionItem"];
         position.Text = number.ToString();
@@ -157,7 +157,7 @@ public class BillTests : IDisposable
 
 
     /// <summary>A sale of the scanned items, saved with F6; the screen is left on a new bill.</summary>
-    static FrmBill Sell(FrmMain main, params string[] barcodes)
+    internal static FrmBill Sell(FrmMain main, params string[] barcodes)
     {
         FrmBill bill = OpenBill(main, "فاتورة مبيع");
         foreach (string barcode in barcodes) Scan(bill, barcode);
@@ -191,7 +191,7 @@ public class BillTests : IDisposable
     }
 
     /// <summary>The TLV fields of a phase-1 QR text, by tag.</summary>
-    static string[] Tlv(string qr)
+    internal static string[] Tlv(string qr)
     {
         byte[] bytes = Convert.FromBase64String(qr);
         string[] fields = new string[6];

@@ -410,10 +410,10 @@ invoiceLine2.taxTotal.TaxSubtotal.taxCategory.ID = "S";
 invoiceLine2.taxTotal.TaxSubtotal.taxCategory.Percent = Convert.ToDecimal(15);
 
 
-// The certificate and key are read from a cert folder under the current directory; a missing file
-// throws here.
-invoiceRequest.cSIDInfo.CertPem = string.Join("", File.ReadAllLines(Directory.GetCurrentDirectory() + "\\cert\\cert.pem"));
-invoiceRequest.cSIDInfo.PrivateKey = string.Join("", File.ReadAllLines(Directory.GetCurrentDirectory() + "\\cert\\key.pem"));
+// The certificate and key are read from a cert folder beside the program; a missing file throws
+// here.
+invoiceRequest.cSIDInfo.CertPem = string.Join("", File.ReadAllLines(Settings.GetAppPath() + "cert\\cert.pem"));
+invoiceRequest.cSIDInfo.PrivateKey = string.Join("", File.ReadAllLines(Settings.GetAppPath() + "cert\\key.pem"));
 
 
 

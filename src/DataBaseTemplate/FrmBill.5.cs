@@ -108,7 +108,9 @@ namespace DataBaseTemplate
             {
                 int number = 0;
                 int.TryParse(bindingNavigatorPositionItem.Text, out number);
-                bs.Position = tbBillHeader.lstData.FindIndex(tbbillheader => tbbillheader.number == number);
+                // Searched in the list bs shows: tbBillHeader.lstData is refilled with one bill by
+                // the prints and the ZATCA share.
+                bs.Position = ((System.Collections.Generic.List<tbBillHeader>)bs.DataSource).FindIndex(tbbillheader => tbbillheader.number == number);
 
             }
         }

@@ -198,6 +198,9 @@ namespace DataBaseTemplate
             // those failures never reach the else branch below.
             HttpWebResponse response = (HttpWebResponse)request.GetResponse();
             string text = new StreamReader(response.GetResponseStream()).ReadToEnd();
+            // Closed once read: under Mono an unclosed response keeps its connection, and the third
+            // send to the gateway then waits until it times out.
+            response.Close();
             string response2 = text ?? "";
             string acceptBool = "true";
             char[] delimiterChars = { ',' };
@@ -329,6 +332,9 @@ namespace DataBaseTemplate
                 + "&invoice_type_ver=sell&discount=" + discount + "&last_invoice_hash=0");
             HttpWebResponse response = (HttpWebResponse)request.GetResponse();
             string text = new StreamReader(response.GetResponseStream()).ReadToEnd();
+            // Closed once read: under Mono an unclosed response keeps its connection, and the third
+            // send to the gateway then waits until it times out.
+            response.Close();
             string response2 = text ?? "";
             string acceptBool = "true";
             char[] delimiterChars = { ',' };
@@ -362,6 +368,8 @@ namespace DataBaseTemplate
 
 
             tbBillHeader tabBill = tbBillHeader.FindBy("Guid", invoice_no23);
+            // The header values below are read from tbBillHeader.dtData, so it is loaded with this bill.
+            tbBillHeader.Fill(tabBill.guid);
             if (tabBill.qr_code.Length > 1)
             {
                 MessageBox.Show(Lang.GetTranslate("تم مشاركة الفاتورة مسبقاً"), Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -453,6 +461,9 @@ namespace DataBaseTemplate
             // stops the remaining bills.
             HttpWebResponse response = (HttpWebResponse)request.GetResponse();
             string text = new StreamReader(response.GetResponseStream()).ReadToEnd();
+            // Closed once read: under Mono an unclosed response keeps its connection, and the third
+            // send to the gateway then waits until it times out.
+            response.Close();
             string response2 = text ?? "";
             string acceptBool = "true";
             char[] delimiterChars = { ',' };

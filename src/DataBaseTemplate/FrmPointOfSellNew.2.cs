@@ -123,6 +123,9 @@ namespace DataBaseTemplate
             var request = (HttpWebRequest)WebRequest.Create(accountant.Properties.Settings.Default.ZatcaGatewayUrl + "?vat="+shopName+ "&cr="+vat+ "&client_name=" + BuyerName + "&client_vat=" + BuyerTRN + "&client_postal_number=" + BuyerPOSTALCODE + "&client_street_name="+ BuyerStreetName+"&client_building_number="+ BuyerBuildingNumber+ "&client_plot_identification="+BuyerPlotIdentificationNumber+ "&client_city_subdivision_name="+BuyerCitySubdivisionName+ "&client_city="+BuyerCityName+"&invoice_udid=" + InvoiceNumber + "&invoice_no=" + invoice_serial + "&invoice_udid_generate=" + invoice_guid + "&date=" + invoice_date + "&time=" + invoice_time + "&total_before=" + invoice_before_tax + "&tax_value=" + invoice_tax_value + "&final="+ invoice_after_tax + "&product="+ products + "&count="+ (count) + "&invoice_type_ver=sell&discount="+ invoice_discount+ "&last_invoice_hash=0");
             var response = (HttpWebResponse)request.GetResponse();
             var responseString = new StreamReader(response.GetResponseStream()).ReadToEnd();
+            // Closed once read: under Mono an unclosed response keeps its connection, and the third
+            // send to the gateway then waits until it times out.
+            response.Close();
 
             String result = responseString ?? "";
             String confirmValue = "true";
