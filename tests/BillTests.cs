@@ -44,24 +44,10 @@ public class BillTests : IDisposable
         return bill;
     }
 
-    /// <summary>A key as the keyboard hands it to the control (its KeyDown handlers).</summary>
-    static void Key(Control control, Keys key)
-    {
-        typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { new KeyEventArgs(key) });
-        Application.DoEvents();
-    }
-
-    /// <summary>A shortcut key as the form's ProcessCmdKey gets it.</summary>
-    internal static void Press(Form form, Keys key)
-    {
-        typeof(Form).GetMethod("ProcessCmdKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { new Message(), key });
-        Application.DoEvents();
-    }
-
     internal static void Scan(FrmBill bill, string barcode)
     {
         Ui.Type(bill, "TxtBarCode", barcode);
-        Key(Ui.Get<Control>(bill, "TxtBarCode"), Keys.Return);
+        Ui.Key(Ui.Get<Control>(bill, "TxtBarCode"), Keys.Return);
     }
 
     static DataGridView Grid(Form bill)
@@ -88,7 +74,7 @@ public class BillTests : IDisposable
     /// <summary>F6, Yes to «هل أنت متأكد من الإضافة ؟», then the done box.</summary>
     static void Save(FrmBill bill)
     {
-        Dialogs.Answer(() => Press(bill, Keys.F6), Yes, Ok);
+        Dialogs.Answer(() => Ui.Press(bill, Keys.F6), Yes, Ok);
     }
 
     /// <summary>A bill number typed into the navigator, then Enter.</summary>
@@ -96,7 +82,7 @@ public class BillTests : IDisposable
     {
         ToolStripTextBox position = (ToolStripTextBox)Ui.Get<BindingNavigator>(bill, "bindingNavigator1").Items["bindingNavigatorPositionItem"];
         position.Text = number.ToString();
-        Key(position.TextBox, Keys.Return);
+        Ui.Key(position.TextBox, Keys.Return);
     }
 
     /// <summary>
@@ -168,11 +154,7 @@ public class BillTests : IDisposable
     /// <summary>The files a job prints (the stand-in writes one per print into printed/).</summary>
     static string[] Printed(Action job)
     {
-        string folder = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "printed");
-        System.IO.Directory.CreateDirectory(folder);
-        string[] before = System.IO.Directory.GetFiles(folder);
-        job();
-        return System.IO.Directory.GetFiles(folder).Except(before).OrderBy(f => f).Select(System.IO.File.ReadAllText).ToArray();
+        return Ui.Printed(job).Select(System.IO.File.ReadAllText).ToArray();
     }
 
     /// <summary>The text of a preview window; it is closed after.</summary>
@@ -200,30 +182,6 @@ public class BillTests : IDisposable
         return fields;
     }
 
-
-    /// <summary>A one-mail SMTP server on this machine: answers every command, returns what it got.</summary>
-    static string SmtpSink(System.Net.Sockets.TcpListener listener)
-    {
-        System.Text.StringBuilder log = new System.Text.StringBuilder();
-        using (System.Net.Sockets.TcpClient client = listener.AcceptTcpClient())
-        using (System.Net.Sockets.NetworkStream stream = client.GetStream())
-        {
-            System.IO.StreamReader reader = new System.IO.StreamReader(stream, System.Text.Encoding.ASCII);
-            System.IO.StreamWriter writer = new System.IO.StreamWriter(stream, System.Text.Encoding.ASCII) { AutoFlush = true, NewLine = "\r\n" };
-            writer.WriteLine("220 localhost");
-            bool data = false;
-            string line;
-            while ((line = reader.ReadLine()) != null)
-            {
-                log.AppendLine(line);
-                if (data) { if (line == ".") { data = false; writer.WriteLine("250 OK"); } }
-                else if (line.StartsWith("DATA")) { data = true; writer.WriteLine("354 go on"); }
-                else if (line.StartsWith("QUIT")) { writer.WriteLine("221 bye"); break; }
-                else writer.WriteLine("250 OK");
-            }
-        }
-        return log.ToString();
-    }
 
     /// <summary>A user who is not an administrator, logged in; his flags and permissions as given.</summary>
     static Guid LogInClerk(bool canMinusSell, bool canMinusPrice, params string[] permissions)
@@ -337,7 +295,7 @@ public class BillTests : IDisposable
             FrmBill bill = OpenBill(main, "فاتورة مبيع");
             Scan(bill, "111");
             Scan(bill, "111");
-            string[] printed = Printed(() => Dialogs.Answer(() => Press(bill, Keys.F9), Yes, Ok));
+            string[] printed = Printed(() => Dialogs.Answer(() => Ui.Press(bill, Keys.F9), Yes, Ok));
 
             // The header layout's company, tax number and address, the line, the totals (20 and
             // 23 with the tax) and the QR text of the same values.
@@ -357,7 +315,7 @@ public class BillTests : IDisposable
             // With the print setting on, a sale prints a second copy without the header.
             Sql("UPDATE tbBillSettings SET print = 1");
             Scan(bill, "111");
-            printed = Printed(() => Dialogs.Answer(() => Press(bill, Keys.F9), Yes, Ok));
+            printed = Printed(() => Dialogs.Answer(() => Ui.Press(bill, Keys.F9), Yes, Ok));
             Assert.Equal(2, printed.Length);
             Assert.StartsWith("مؤسسة النور\n", printed[0]);
             Assert.StartsWith("QR: ", printed[1]);
@@ -375,12 +333,12 @@ public class BillTests : IDisposable
             Scan(bill, "111");
             Ui.Get<ComboBox>(bill, "CmbPayType").SelectedIndex = 1;
             string due = null;
-            Dialogs.Answer(() => Press(bill, Keys.F6), Yes,
+            Dialogs.Answer(() => Ui.Press(bill, Keys.F6), Yes,
                 cash =>
                 {
                     due = Text(cash, "TxtTotalNet");
                     Ui.Type(cash, "TxtCash", "30");
-                    Press(cash, Keys.Return);
+                    Ui.Press(cash, Keys.Return);
                 },
                 Ok);
             Assert.Equal("100.00", due);
@@ -423,7 +381,7 @@ public class BillTests : IDisposable
             Dialogs.Answer(() => Ui.Click(bill, "BtnEdit"), Ok);
             Assert.Equal(NoPermission, Dialogs.Seen.Single());
             // F8 edits for the built-in manager login only.
-            Dialogs.Answer(() => Press(bill, Keys.F8), Ok);
+            Dialogs.Answer(() => Ui.Press(bill, Keys.F8), Ok);
             Assert.Equal(NoPermission, Dialogs.Seen.Single());
             Assert.Equal(1.0, Num("SELECT qty FROM tbBillBodyNew"));
 
@@ -578,7 +536,7 @@ public class BillTests : IDisposable
             var listener = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
             listener.Start();
             string mail = null;
-            Thread sink = new Thread(() => mail = SmtpSink(listener));
+            Thread sink = new Thread(() => mail = Ui.SmtpSink(listener));
             sink.Start();
             Sql("UPDATE tbEmailSettings SET Host = '127.0.0.1', Port = " + ((System.Net.IPEndPoint)listener.LocalEndpoint).Port + ", EnableSsl = 0, Email = 'shop@example.com'");
             Sql("UPDATE tbAccount SET Email = 'client@example.com'");
@@ -611,7 +569,7 @@ public class BillTests : IDisposable
             FrmBill bill = Sell(main, "111", "111");
             ShowBill(bill, 1);
             Ui.Get<Control>(bill, "TxtDiscount").Focus();
-            Dialogs.Answer(() => Press(bill, Keys.F11), Ok);
+            Dialogs.Answer(() => Ui.Press(bill, Keys.F11), Ok);
             Assert.Equal("صافي البيع 20.00\r\nكلفة الفاتورة 12.00\r\nقيمة الربح 8.00\r\nنسبة الربح 40.00".Replace("\r\n", Environment.NewLine), Dialogs.Seen.Single());
         }
     }
@@ -683,12 +641,12 @@ public class BillTests : IDisposable
             TextBox account = Ui.Get<TextBox>(bill, "TxtSelect");
 
             account.Text = "علي";
-            Key(account, Keys.Return);
+            Ui.Key(account, Keys.Return);
             Assert.Equal("2-محمد علي", account.Text);
 
             int offered = 0;
             account.Text = "محمد";
-            Dialogs.Answer(() => Key(account, Keys.Return), picker =>
+            Dialogs.Answer(() => Ui.Key(account, Keys.Return), picker =>
             {
                 DataGridView list = Grid(picker);
                 offered = list.Rows.Count;
@@ -700,10 +658,10 @@ public class BillTests : IDisposable
 
             TextBox store = Ui.Get<TextBox>(bill, "TxtStore");
             store.Text = "الفرع";
-            Key(store, Keys.Return);
+            Ui.Key(store, Keys.Return);
             Assert.Equal("2-مستودع الفرع", store.Text);
 
-            Key(account, Keys.Delete);
+            Ui.Key(account, Keys.Delete);
             Assert.Equal("", account.Text);
         }
     }
@@ -803,7 +761,7 @@ public class BillTests : IDisposable
             }
             Assert.Equal(5, Int("SELECT COUNT(*) FROM tbBillHeader"));
             Scan(bill, "111");
-            Dialogs.Answer(() => Press(bill, Keys.F6), Ok);
+            Dialogs.Answer(() => Ui.Press(bill, Keys.F6), Ok);
             Assert.Equal("لا يمكن إضافة أكثر من 5 بطاقات في النسخة التجريبية", Dialogs.Seen.Single());
             Assert.Equal(5, Int("SELECT COUNT(*) FROM tbBillHeader"));
             Assert.Equal(5, Int("SELECT COUNT(*) FROM tbBillBodyNew"));
@@ -862,7 +820,7 @@ public class BillTests : IDisposable
             Scan(bill, "222");
             Assert.Equal("210.00", Text(bill, "LblTotal"));
             Grid(bill).CurrentCell = Grid(bill)["colMat", 0];
-            Key(Grid(bill), Keys.Delete);
+            Ui.Key(Grid(bill), Keys.Delete);
             Assert.Equal("شاي", Grid(bill)["colMat", 0].Value);
             Assert.Equal("10.00", Text(bill, "LblTotal"));
         }
@@ -912,23 +870,23 @@ public class BillTests : IDisposable
         {
             AddItem("شاي", "111", 10, 6, 0);
             FrmBill bill = OpenBill(main, "فاتورة مبيع");
-            Dialogs.Answer(() => Press(bill, Keys.F6), Yes);
+            Dialogs.Answer(() => Ui.Press(bill, Keys.F6), Yes);
             Assert.Equal("لا يمكن إضافة فاتورة بدون أصناف", Dialogs.Seen.Single());
 
             Scan(bill, "111");
-            Dialogs.Answer(() => Press(bill, Keys.F6), No);
+            Dialogs.Answer(() => Ui.Press(bill, Keys.F6), No);
             Assert.Equal("هل أنت متأكد من الإضافة ؟", Dialogs.Seen.Single());
 
-            Key(Ui.Get<Control>(bill, "TxtStore"), Keys.Delete);
-            Dialogs.Answer(() => Press(bill, Keys.F6), Ok);
+            Ui.Key(Ui.Get<Control>(bill, "TxtStore"), Keys.Delete);
+            Dialogs.Answer(() => Ui.Press(bill, Keys.F6), Ok);
             Assert.Equal("يجب إختيار المستودع", Dialogs.Seen.Single());
 
-            Key(Ui.Get<Control>(bill, "TxtSelect"), Keys.Delete);
-            Dialogs.Answer(() => Press(bill, Keys.F6), Ok);
+            Ui.Key(Ui.Get<Control>(bill, "TxtSelect"), Keys.Delete);
+            Dialogs.Answer(() => Ui.Press(bill, Keys.F6), Ok);
             Assert.Equal("يجب إختيار حساب", Dialogs.Seen.Single());
 
             FrmMain.currentuser.CanAdd = false;
-            Dialogs.Answer(() => Press(bill, Keys.F6), Ok);
+            Dialogs.Answer(() => Ui.Press(bill, Keys.F6), Ok);
             Assert.Equal(NoPermission, Dialogs.Seen.Single());
             Assert.Equal(0, Int("SELECT COUNT(*) FROM tbBillHeader"));
             Assert.Equal(0, Int("SELECT COUNT(*) FROM logs"));
@@ -945,21 +903,21 @@ public class BillTests : IDisposable
             Sql("UPDATE tbMat SET MinPrice = 9");
             FrmBill bill = OpenBill(main, "فاتورة مبيع");
             Scan(bill, "111");
-            Dialogs.Answer(() => Press(bill, Keys.F6), Ok);
+            Dialogs.Answer(() => Ui.Press(bill, Keys.F6), Ok);
             Assert.Equal("لا تملك الصلاحية لبيع بالسالب" + Environment.NewLine + " الصنف شاي", Dialogs.Seen.Single());
 
             FrmMain.currentuser.CanMinusSell = true;
             EditCell(bill, "colprice", 0, "5.75");
-            Dialogs.Answer(() => Press(bill, Keys.F6), Ok);
+            Dialogs.Answer(() => Ui.Press(bill, Keys.F6), Ok);
             Assert.Equal("لا تملك الصلاحية لبيع بسعر أقل من سعر الشراء" + Environment.NewLine + " الصنف شاي", Dialogs.Seen.Single());
 
             EditCell(bill, "colprice", 0, "8");
-            Dialogs.Answer(() => Press(bill, Keys.F6), Ok);
+            Dialogs.Answer(() => Ui.Press(bill, Keys.F6), Ok);
             Assert.Equal("لا يمكن البيع بأقل من السعر المسموح" + Environment.NewLine + " الصنف شاي", Dialogs.Seen.Single());
 
             // The item's minimum stock is asked about for everyone; No stops the save.
             Sql("UPDATE tbMat SET MinPrice = 0, MinQty = 1");
-            Dialogs.Answer(() => Press(bill, Keys.F6), No);
+            Dialogs.Answer(() => Ui.Press(bill, Keys.F6), No);
             Assert.StartsWith("لقد وصل الصنف إلى الحد الأدنى من الكمية، هل تريد المتابعة ؟", Dialogs.Seen.Single());
             Assert.Equal(0, Int("SELECT COUNT(*) FROM tbBillHeader"));
 

@@ -80,7 +80,7 @@ public class DialogTests
         TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
         listener.Start();
         string mail = null;
-        Thread sink = new Thread(() => mail = SmtpSink(listener));
+        Thread sink = new Thread(() => mail = Ui.SmtpSink(listener));
         sink.Start();
         tbEmailSettings settings = new tbEmailSettings { Host = "127.0.0.1", Port = ((IPEndPoint)listener.LocalEndpoint).Port, EnableSsl = false, Email = "shop@example.com", Password = "", CCEmail = "client@example.com" };
         // Left at its end, as the PDF export leaves it.
@@ -102,35 +102,6 @@ public class DialogTests
         Assert.Matches(new Regex("^Cc:.*client@example.com", RegexOptions.Multiline), mail);
         Assert.Contains("attach.pdf", mail);
         Assert.Contains(Convert.ToBase64String(Encoding.ASCII.GetBytes("%PDF-1.4")), mail);
-    }
-
-    /// <summary>
-    /// A one-mail SMTP server: answers every command and returns all that the client wrote.
-    /// </summary>
-    static string SmtpSink(TcpListener listener)
-    {
-        StringBuilder log = new StringBuilder();
-        using (TcpClient client = listener.AcceptTcpClient())
-        using (NetworkStream stream = client.GetStream())
-        {
-            StreamReader reader = new StreamReader(stream, Encoding.ASCII);
-            StreamWriter writer = new StreamWriter(stream, Encoding.ASCII) { AutoFlush = true, NewLine = "\r\n" };
-            writer.WriteLine("220 localhost");
-            bool data = false;
-            string line;
-            while ((line = reader.ReadLine()) != null)
-            {
-                log.AppendLine(line);
-                if (data)
-                {
-                    if (line == ".") { data = false; writer.WriteLine("250 OK"); }
-                }
-                else if (line.StartsWith("DATA", StringComparison.OrdinalIgnoreCase)) { data = true; writer.WriteLine("354 go on"); }
-                else if (line.StartsWith("QUIT", StringComparison.OrdinalIgnoreCase)) { writer.WriteLine("221 bye"); break; }
-                else writer.WriteLine("250 OK");
-            }
-        }
-        return log.ToString();
     }
 
     [Fact]

@@ -101,11 +101,6 @@ public class MaintenanceTests : IClassFixture<GatewayServer>, IDisposable
         Ui.Get<TextBox>(card, box).Controls.OfType<Button>().Last().PerformClick();
     }
 
-    static void Key(Control control, Keys key)
-    {
-        typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { new KeyEventArgs(key) });
-    }
-
     /// <summary>Types into a cell of the parts grid as a user does.</summary>
     static void EditCell(FrmMaintenance card, int row, string column, string text)
     {
@@ -185,7 +180,7 @@ public class MaintenanceTests : IClassFixture<GatewayServer>, IDisposable
         FrmMaintenance card = Open();
         // One match is taken at once.
         Ui.Type(card, "TxtSelect", "الثاني");
-        Key(Ui.Get<TextBox>(card, "TxtSelect"), Keys.Enter);
+        Ui.Key(Ui.Get<TextBox>(card, "TxtSelect"), Keys.Enter);
         Assert.Equal("11-خالد الثاني", Text(card, "TxtSelect"));
         Assert.Equal("966511111111", Text(card, "TxtMobile"));
         Assert.Equal("966511111111", Text(card, "TxtSubject"));
@@ -234,7 +229,7 @@ public class MaintenanceTests : IClassFixture<GatewayServer>, IDisposable
 
         // Delete on the item column clears the line.
         grid.CurrentCell = grid["colMat", 0];
-        Key(grid, Keys.Delete);
+        Ui.Key(grid, Keys.Delete);
         Assert.Equal(Guid.Empty, grid["colmatguid", 0].Value);
         Assert.Equal("0.00", Text(card, "TxtExtraVal"));
         Assert.Equal("100.00", Text(card, "TxtRemain"));
@@ -298,12 +293,12 @@ public class MaintenanceTests : IClassFixture<GatewayServer>, IDisposable
         Assert.Equal("يجب إدخال تكلفة الصيانة", Dialogs.Seen.Single());
 
         Ui.Type(card, "TxtCost", "150");
-        Key(Ui.Get<TextBox>(card, "TxtStore"), Keys.Delete);
+        Ui.Key(Ui.Get<TextBox>(card, "TxtStore"), Keys.Delete);
         Dialogs.Answer(() => Ui.Click(card, "BtnAdd"), Dialogs.Press(DialogResult.OK));
         Assert.Equal("يجب إختيار المستودع", Dialogs.Seen.Single());
 
         Ui.Type(card, "TxtStore", "الاول");
-        Key(Ui.Get<TextBox>(card, "TxtStore"), Keys.Enter);
+        Ui.Key(Ui.Get<TextBox>(card, "TxtStore"), Keys.Enter);
         Dialogs.Answer(() => Ui.Click(card, "BtnAdd"), Dialogs.Press(DialogResult.Yes), Dialogs.Press(DialogResult.OK));
         Assert.Equal("لا يوجد رقم هاتف", Dialogs.Seen.Last());
 

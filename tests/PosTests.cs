@@ -74,12 +74,6 @@ public class PosTests
         Raise(Ui.Get<Control>(pos, "TxtBarCode"), "OnKeyDown", new KeyEventArgs(Keys.Return));
     }
 
-    /// <summary>A key pressed on the form, which sees it before its controls.</summary>
-    static void Key(Form form, Keys key)
-    {
-        form.GetType().GetMethod("ProcessCmdKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { new Message(), key });
-    }
-
     static DataGridView Grid(Form pos)
     {
         return Ui.Get<DataGridView>(pos, "DataGridMain");
@@ -113,14 +107,7 @@ public class PosTests
     /// <summary>The texts printed during the job, in print order, each with its printer's name first.</summary>
     static string[] Printed(Action job)
     {
-        string folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "printed");
-        Directory.CreateDirectory(folder);
-        string[] before = Directory.GetFiles(folder);
-        job();
-        return Directory.GetFiles(folder).Except(before)
-            .OrderBy(f => int.Parse(Path.GetFileNameWithoutExtension(f).Split('-').Last()))
-            .Select(f => Path.GetFileName(f).Split('-')[0] + "\n" + File.ReadAllText(f))
-            .ToArray();
+        return Ui.Printed(job).Select(f => Path.GetFileName(f).Split('-')[0] + "\n" + File.ReadAllText(f)).ToArray();
     }
 
     /// <summary>Closes the screen; unsaved lines make it ask whether to save them: No.</summary>
@@ -272,7 +259,7 @@ public class PosTests
             Tap(pos, "كعك");
             Ui.Get<ComboBox>(pos, "CmbMode").SelectedIndex = 1;
             Ui.Type(pos, "TxtDiscount", "10");
-            string[] printed = Printed(() => Dialogs.Answer(() => Key(pos, Keys.F6),
+            string[] printed = Printed(() => Dialogs.Answer(() => Ui.Press(pos, Keys.F6),
                 Dialogs.Press(DialogResult.Yes), Dialogs.Press(DialogResult.OK)));
 
             Assert.Empty(printed);
@@ -313,7 +300,7 @@ public class PosTests
             DataGridView grid = Grid(pos);
             grid.CurrentCell = grid["colqty", 0];
             Dialogs.Answer(() => Raise(grid, "OnCellContentClick", new DataGridViewCellEventArgs(grid.Columns["colqty"].Index, 0)),
-                keypad => { Ui.Type(keypad, "TxtCash", "3"); Key(keypad, Keys.Return); });
+                keypad => { Ui.Type(keypad, "TxtCash", "3"); Ui.Press(keypad, Keys.Return); });
             Assert.Equal(new[] { "كعك 3 30" }, Lines(pos));
             Close(pos);
         }

@@ -89,11 +89,7 @@ public class ReportTests
     /// <summary>The text of the one print the job makes (the stand-in writes it to printed/).</summary>
     static string Printed(Action job)
     {
-        string folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "printed");
-        Directory.CreateDirectory(folder);
-        var before = new HashSet<string>(Directory.GetFiles(folder));
-        job();
-        return File.ReadAllText(Directory.GetFiles(folder).Single(f => !before.Contains(f)));
+        return File.ReadAllText(Ui.Printed(job).Single());
     }
 
     /// <summary>Right-clicks the column's header and sets its filter to the text.</summary>

@@ -134,4 +134,56 @@ static class Ui
     {
         parent.BeginInvoke(new Action(() => Click(parent, name)));
     }
+
+    /// <summary>A key as the keyboard hands it to the control (its KeyDown handlers).</summary>
+    public static void Key(Control control, Keys key)
+    {
+        typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(control, new object[] { new KeyEventArgs(key) });
+        Application.DoEvents();
+    }
+
+    /// <summary>A shortcut key as the form's ProcessCmdKey gets it, before its controls.</summary>
+    public static void Press(Form form, Keys key)
+    {
+        typeof(Form).GetMethod("ProcessCmdKey", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, new object[] { new Message(), key });
+        Application.DoEvents();
+    }
+
+    /// <summary>
+    /// The files a job prints, in print order: the printer stand-in writes one per print into
+    /// printed/, named printer-date-time-counter.
+    /// </summary>
+    public static string[] Printed(Action job)
+    {
+        string folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "printed");
+        Directory.CreateDirectory(folder);
+        HashSet<string> before = new HashSet<string>(Directory.GetFiles(folder));
+        job();
+        return Directory.GetFiles(folder).Where(f => !before.Contains(f))
+            .OrderBy(f => int.Parse(Path.GetFileNameWithoutExtension(f).Split('-').Last())).ToArray();
+    }
+
+    /// <summary>A one-mail SMTP server on this machine: answers every command, returns what it got.</summary>
+    public static string SmtpSink(System.Net.Sockets.TcpListener listener)
+    {
+        System.Text.StringBuilder log = new System.Text.StringBuilder();
+        using (System.Net.Sockets.TcpClient client = listener.AcceptTcpClient())
+        using (System.Net.Sockets.NetworkStream stream = client.GetStream())
+        {
+            StreamReader reader = new StreamReader(stream, System.Text.Encoding.ASCII);
+            StreamWriter writer = new StreamWriter(stream, System.Text.Encoding.ASCII) { AutoFlush = true, NewLine = "\r\n" };
+            writer.WriteLine("220 localhost");
+            bool data = false;
+            string line;
+            while ((line = reader.ReadLine()) != null)
+            {
+                log.AppendLine(line);
+                if (data) { if (line == ".") { data = false; writer.WriteLine("250 OK"); } }
+                else if (line.StartsWith("DATA", StringComparison.OrdinalIgnoreCase)) { data = true; writer.WriteLine("354 go on"); }
+                else if (line.StartsWith("QUIT", StringComparison.OrdinalIgnoreCase)) { writer.WriteLine("221 bye"); break; }
+                else writer.WriteLine("250 OK");
+            }
+        }
+        return log.ToString();
+    }
 }

@@ -109,7 +109,7 @@ public class ZatcaTests : IClassFixture<GatewayServer>, IDisposable
             FrmBill bill = BillTests.OpenBill(main, "فاتورة مبيع");
             BillTests.Scan(bill, "222");
             Ui.Type(bill, "Txtdiscountval", "10");
-            Dialogs.Answer(() => BillTests.Press(bill, Keys.F6), Yes, Ok);
+            Dialogs.Answer(() => Ui.Press(bill, Keys.F6), Yes, Ok);
             Share(bill, 1, Yes, Ok, Ok);
             string qr = Column("qr_code", 1);
             TestDb.Scalar("UPDATE tbBillSettings SET share_zatca = 1");
@@ -128,7 +128,7 @@ public class ZatcaTests : IClassFixture<GatewayServer>, IDisposable
         {
             FrmBill bill = BillTests.OpenBill(main, "فاتورة مبيع");
             BillTests.Scan(bill, "111");
-            Dialogs.Answer(() => BillTests.Press(bill, Keys.F6), Yes, Ok, Ok);
+            Dialogs.Answer(() => Ui.Press(bill, Keys.F6), Yes, Ok, Ok);
             Assert.Equal(Shared, Dialogs.Seen.Last());
             Assert.Equal(new[] { Vat, "11.5", "1.5" }, Qr(1));
         }
