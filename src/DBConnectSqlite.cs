@@ -61,7 +61,7 @@ using System.IO;
         bif.Filter = "(Backup files)|*.bak";
         if (bif.ShowDialog() == DialogResult.OK)
         {
-            File.Copy(Settings.GetAppPath() + DatabaseName, bif.FileName);
+            File.Copy(Settings.GetAppPath() + DatabaseName, bif.FileName, true);
             MessageBox.Show(Lang.GetTranslate("إنتهت عملية النسخ الإحتياطي"), Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return true;
         }

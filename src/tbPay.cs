@@ -34,7 +34,8 @@ public class tbPay
         DBConnectSqlite.DBCommand.Parameters.AddWithValue("@notes", notes ?? string.Empty);
         DBConnectSqlite.DBCommand.Parameters.AddWithValue("@paytype", (int)paytype);
         DBConnectSqlite.DBCommand.Parameters.AddWithValue("@ParentGUID", ParentGUID);
-        DBConnectSqlite.DBCommand.Parameters.AddWithValue("@userguid", userguid);
+        // A voucher carries the logged-in user, as its bill does.
+        DBConnectSqlite.DBCommand.Parameters.AddWithValue("@userguid", FrmMain.currentuser.guid);
         DBConnectSqlite.DBCommand.ExecuteNonQuery();
         DBConnectSqlite.DBCommand.Parameters.Clear();
     }

@@ -43,10 +43,37 @@ public class vwBills
     static public DataTable dtData;
 
     /// <summary>
-    /// Does nothing. lstData and dtData keep whatever the previous Fill left in them.
+    /// Every row of vwBills.
     /// </summary>
     static public void Fill()
     {
+        lstData = new List<vwBills>();
+        dtData = new DataTable();
+        DBConnectSqlite.DBCommand = new SQLiteCommand("SELECT * FROM vwBills", DBConnectSqlite.DBConnection);
+        DBConnectSqlite.DBAdapter = new SQLiteDataAdapter(DBConnectSqlite.DBCommand);
+        DBConnectSqlite.DBAdapter.Fill(dtData);
+        foreach (DataRow dr in dtData.Rows)
+        {
+            vwBills temp = new vwBills();
+            temp.guid = new Guid(dr["guid"].ToString());
+            temp.number = (int)dr["number"];
+            temp.billtype = (string)dr["billtype"];
+            temp.billdate = (DateTime)dr["billdate"];
+            temp.billdated = long.Parse(dr["billdated"].ToString());
+            temp.account = (string)dr["account"];
+            temp.Mobile = (string)dr["Mobile"];
+            temp.Email = (string)dr["Email"];
+            temp.paytype = (string)dr["paytype"];
+            temp.note = (string)dr["note"];
+            temp.total = float.Parse(dr["total"].ToString());
+            temp.totalnet = float.Parse(dr["totalnet"].ToString());
+            temp.sellcost = float.Parse(dr["SellCost"].ToString());
+            temp.extra = float.Parse(dr["extra"].ToString());
+            temp.discount = float.Parse(dr["discount"].ToString());
+            temp.extraval = float.Parse(dr["extra"].ToString());
+            temp.discountval = float.Parse(dr["discount"].ToString());
+            lstData.Add(temp);
+        }
     }
     static public void Fill(Guid guid)
     {

@@ -193,8 +193,9 @@ namespace FastReport
 
         /// <summary>
         /// The report as plain text: the title band's texts (with [Parameter] replaced by its
-        /// value), each parameter as "name: value", each registered table as "[name]", its column
-        /// names and its rows (tab-separated), then the page footer band's texts.
+        /// value, or by nothing when it was never set), each parameter as "name: value", each
+        /// registered table as "[name]", its column names and its rows (tab-separated), then the
+        /// page footer band's texts.
         /// </summary>
         public string ToText()
         {
@@ -303,7 +304,7 @@ namespace FastReport
                 return;
             foreach (string line in band.Texts())
                 text.AppendLine(Regex.Replace(line, @"\[([^\[\]]+)\]",
-                    m => parameters.TryGetValue(m.Groups[1].Value, out object value) ? Format(value) : m.Value));
+                    m => parameters.TryGetValue(m.Groups[1].Value, out object value) ? Format(value) : ""));
         }
 
         private static string Format(object value)

@@ -717,10 +717,56 @@ public class BillTests : IDisposable
             Dialogs.Answer(() => Ui.Click(bill, "BtnCancel"), Dialogs.Press(DialogResult.Cancel));
             Assert.Equal("هل تريد حفظ التغيرات ؟", Dialogs.Seen.Single());
             Assert.False(bill.IsDisposed);
-            // Yes closes without saving.
-            Dialogs.Answer(() => Ui.Click(bill, "BtnCancel"), Yes);
+            // Yes saves a new bill as F6 does, then closes.
+            Dialogs.Answer(() => Ui.Click(bill, "BtnCancel"), Yes, Yes, Ok);
             Assert.True(bill.IsDisposed);
-            Assert.Equal(0, Int("SELECT COUNT(*) FROM tbBillHeader"));
+            Assert.Equal(1, Int("SELECT COUNT(*) FROM tbBillHeader"));
+
+            // A saved sale changed without Shift: the edit is refused and the window stays open.
+            bill = OpenBill(main, "فاتورة مبيع");
+            ShowBill(bill, 1);
+            EditCell(bill, "colqty", 0, "2");
+            Dialogs.Answer(() => Ui.Click(bill, "BtnCancel"), Yes, Ok);
+            Assert.Equal(NoPermission, Dialogs.Seen.Last());
+            Assert.False(bill.IsDisposed);
+        }
+    }
+
+    [Fact]
+    public void PurchaseScannedByBarcodeTakesTheBuyPriceAndItsCreditMakesAPayout()
+    {
+        using (FrmMain main = Ui.OpenMain())
+        {
+            AddItem("شاي", "111", 10, 6, 0);
+            FrmBill bill = OpenBill(main, "فاتورة شراء");
+            Scan(bill, "111");
+            Scan(bill, "111");
+            Assert.Equal("12.00", Text(bill, "LblTotalNet"));
+            Ui.Get<ComboBox>(bill, "CmbPayType").SelectedIndex = 1;
+            Ui.Type(bill, "TxtPayment", "5");
+            Save(bill);
+            Assert.Equal(6.0, Num("SELECT BuyPrice FROM tbMat"));
+            Assert.Equal("1 1 5.0", Sql("SELECT paytype || ' ' || number || ' ' || amount FROM tbPay"));
+        }
+    }
+
+    [Fact]
+    public void DeferredSalesGetNumberedReceiptsInTheUsersCashBox()
+    {
+        using (FrmMain main = Ui.OpenMain())
+        {
+            AddItem("شاي", "111", 100, 60, 0);
+            FrmBill bill = OpenBill(main, "فاتورة مبيع");
+            foreach (string paid in new[] { "10", "20" })
+            {
+                Scan(bill, "111");
+                Ui.Get<ComboBox>(bill, "CmbPayType").SelectedIndex = 1;
+                Ui.Type(bill, "TxtPayment", paid);
+                Save(bill);
+            }
+            Assert.Equal("1 10.0|2 20.0", Sql("SELECT group_concat(number || ' ' || amount, '|') FROM (SELECT number, amount FROM tbPay ORDER BY amount)"));
+            Ui.Click(bill, "BtnUserCash");
+            Assert.Equal("إيرادات: 30.00", Text(bill.OwnedForms.OfType<FrmUserBills>().Single(), "LblIn"));
         }
     }
 

@@ -484,6 +484,18 @@ public class ReportTests
         }
     }
 
+    [Fact]
+    public void BillsListWithoutPeriodShowsEveryDate()
+    {
+        using (FrmMain main = Ui.OpenMain())
+        {
+            FrmvwBills bills = OpenBills(main);
+            DataGridView grid = Ui.Get<DataGridView>(bills, "DataGridMain");
+            Ui.Get<ComboBox>(bills, "CmbChangeDate").SelectedIndex = 0;
+            Assert.Equal(new[] { "مبيعات 1", "مبيعات 2", "مبيعات 3", "مرتجع مبيعات 1", "مرتجع مشتريات 1", "مشتريات 1" }, Bills(grid));
+        }
+    }
+
     static string[][] Summary(FrmvwBills bills)
     {
         DataGridView summary = Ui.Get<DataGridView>(bills, "dataGridViewEx1");

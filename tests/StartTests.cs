@@ -58,6 +58,24 @@ public class StartTests
     }
 
     [Fact]
+    public void BackupFromTheMenuReplacesAnExistingFile()
+    {
+        string name = TestDb.Open();
+        string backup = Path.Combine(Path.GetDirectoryName(Settings.GetAppPath() + name), "menu.bak");
+        File.WriteAllText(backup, "an older backup");
+        using (FrmMain main = new FrmMain())
+        {
+            main.Show();
+            // The file is chosen once the answering tick is over, so that the dialog's own
+            // question (replace the file?) can be answered.
+            Dialogs.Answer(() => Ui.ClickMenu(main, "نسخة إحتياطية"), dialog => dialog.BeginInvoke(new Action(() => Dialogs.ChooseFile(backup)(dialog))),
+                Dialogs.Press(DialogResult.Yes), Dialogs.Press(DialogResult.OK));
+        }
+        Assert.Equal("إنتهت عملية النسخ الإحتياطي", Dialogs.Seen.Last());
+        Assert.Equal(File.ReadAllBytes(Settings.GetAppPath() + name), File.ReadAllBytes(backup));
+    }
+
+    [Fact]
     public void UserLogListsWhatWasLogged()
     {
         TestDb.Open();

@@ -179,8 +179,8 @@ namespace DataBaseTemplate
         }
 
         /// <summary>
-        /// The close is cancelled only when changes are pending and the user picks Cancel. Yes and
-        /// No both let the form close.
+        /// The close is cancelled when changes are pending and the user picks Cancel, or picks Yes
+        /// and the save is refused or fails. No lets the form close.
         /// </summary>
         private void FrmBill_FormClosing(object sender, FormClosingEventArgs e)
         {
@@ -195,7 +195,12 @@ namespace DataBaseTemplate
                 DialogResult result = MessageBox.Show(Lang.GetTranslate("هل تريد حفظ التغيرات ؟"), Application.ProductName, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
                 if (result == System.Windows.Forms.DialogResult.Yes)
                 {
-                   
+                    // A new bill is saved as BtnAdd saves it, a saved one as BtnEdit does (with
+                    // its Shift and password rule); a refused or failed save keeps the form open.
+                    if (BtnAdd.Visible)
+                        return !Add(false);
+                    BtnEdit_Click(BtnEdit, EventArgs.Empty);
+                    return dirtytracker.IsDirty;
                 }
                 else if (result == DialogResult.Cancel)
                 {
@@ -353,9 +358,9 @@ namespace DataBaseTemplate
                 {
                     DataGridMain[colmatguid.Name, rowindex].Value = matguid;
                     DataGridMain[colqty.Name, rowindex].Value = 1;
-                    // Purchase-side bills (billin, returnbuy) take BuyPrice and never apply
+                    // Purchase-side bills (buy, billin, returnbuy) take BuyPrice and never apply
                     // offers. All other types take SellPrice less any active offer.
-                    if (billtype == bills.billin || billtype == bills.returnbuy)
+                    if (billtype == bills.buy || billtype == bills.billin || billtype == bills.returnbuy)
                     {
                         DataGridMain[colprice.Name, rowindex].Value = tbmat.BuyPrice;
                         DataGridMain[coltotal.Name, rowindex].Value = tbmat.BuyPrice;
@@ -401,7 +406,7 @@ namespace DataBaseTemplate
                     DataGridMain[colmatguid.Name, rowindex].Value = matguid;
                     decimal.TryParse(DataGridMain[colqty.Name, rowindex].Value.ToString(), out qty);
                     DataGridMain[colqty.Name, rowindex].Value = qty + 1;
-                    if (billtype == bills.billin || billtype == bills.returnbuy)
+                    if (billtype == bills.buy || billtype == bills.billin || billtype == bills.returnbuy)
                     {
                         DataGridMain[colprice.Name, rowindex].Value = tbmat.BuyPrice;
                         DataGridMain[ColTaxValue.Name, rowindex].Value = tbmat.FeePercent;
@@ -459,7 +464,7 @@ namespace DataBaseTemplate
         /// type "آجل" with an amount above 0. In every other case the old vouchers are removed and
         /// none replaces them.
         /// </summary>
-        void AddPay(tbBillHeader billheader,int numberout,int numberin, decimal amount)
+        void AddPay(tbBillHeader billheader,int numberin,int numberout, decimal amount)
         {
             tbPay pay = new tbPay();
 
@@ -475,7 +480,7 @@ namespace DataBaseTemplate
                 pay.paytype = types.pay.payin;
                 pay.number = numberin;
             }
-            else if (billtype == bills.billin || billheader.billtype == bills.returnsell)
+            else if (billtype == bills.buy || billheader.billtype == bills.returnsell)
             {
                 pay.paytype = types.pay.payout;
                 pay.number = numberout;
@@ -486,7 +491,7 @@ namespace DataBaseTemplate
             pay.notes = Lang.GetTranslate("سند آلي ") + Environment.NewLine + billheader.number.ToString() + "-" + Text;
             pay.ParentGUID = billheader.guid;
             if ((billheader.billtype == bills.sell || billheader.billtype == bills.returnbuy ||
-                billtype == bills.billin || billheader.billtype == bills.returnsell) && billheader.paytype == "آجل")
+                billtype == bills.buy || billheader.billtype == bills.returnsell) && billheader.paytype == "آجل")
             {
                 if (amount > 0)
                     pay.Insert();

@@ -276,9 +276,9 @@ namespace DataBaseTemplate
             this.label1.Cursor = System.Windows.Forms.Cursors.Hand;
             this.label1.Font = new System.Drawing.Font("Tahoma", 14.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.label1.ForeColor = System.Drawing.Color.DarkSlateGray;
-            this.label1.Location = new System.Drawing.Point(878, 4);
+            this.label1.Location = new System.Drawing.Point(688, 4);
             this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(162, 30);
+            this.label1.Size = new System.Drawing.Size(352, 30);
             this.label1.TabIndex = 3;
             this.label1.Text = "فاتورة مبيع";
             this.label1.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;

@@ -139,7 +139,7 @@ namespace DataBaseTemplate
         /// bills give a pay-in numbered with numberin; buy and sell-return bills give a pay-out
         /// numbered with numberout.
         /// </summary>
-        private void AddPay(tbBillHeader billheader, int numberout, int numberin, decimal amount)
+        private void AddPay(tbBillHeader billheader, int numberin, int numberout, decimal amount)
         {
             tbPay pay = new tbPay();
             // Vouchers already linked to this bill are deleted first, so saving the bill again

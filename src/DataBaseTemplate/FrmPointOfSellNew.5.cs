@@ -143,7 +143,7 @@ namespace DataBaseTemplate
         /// an incoming voucher with numberin. Purchases and sales returns give an outgoing voucher
         /// with numberout.
         /// </summary>
-        private void AddPay(tbBillHeader billheader, int numberout, int numberin, decimal amount)
+        private void AddPay(tbBillHeader billheader, int numberin, int numberout, decimal amount)
         {
             tbPay pay = new tbPay();
             // Vouchers already linked to this bill are deleted first, so saving the same bill

@@ -453,7 +453,11 @@ namespace DataBaseTemplate
           
             
             if (CmbChangeDate.SelectedIndex == 0)
+            {
                 dtStartDate.Enabled = dtEndDate.Enabled = false;
+                // The list ignores the pickers now, so it is reloaded whether or not they changed.
+                FillGrid();
+            }
             if (CmbChangeDate.SelectedIndex == 1)
             {
                 dtEndDate.Value = DateTime.Now.Date;
