@@ -147,15 +147,19 @@ public class ZatcaTests : IClassFixture<GatewayServer>, IDisposable
         }
     }
 
-    [Fact]
-    public void SimpleInvoiceShowsTheReportingStatus()
+    /// <summary>
+    /// Runs the SDK's compliance test (simpleInvoice) from a sale bill, with the company's data
+    /// in the settings row (Open) and a throwaway self-signed EC certificate and key, of the kind
+    /// the SDK signs with, in cert/ beside the program; gives the message shown and the invoice
+    /// XML written beside the program.
+    /// </summary>
+    (string shown, string xml) SimpleInvoice(string vat)
     {
         string cert = Settings.GetAppPath() + "cert";
-        string[] before = Directory.GetFiles(Directory.GetCurrentDirectory(), "7_*.xml");
+        string[] before = Directory.GetFiles(Settings.GetAppPath(), "7_*.xml");
         Directory.CreateDirectory(cert);
         try
         {
-            // A throwaway self-signed certificate and key of the kind the SDK signs with.
             ProcessStartInfo openssl = new ProcessStartInfo("openssl", "req -x509 -newkey ec -pkeyopt ec_paramgen_curve:secp256k1 -nodes -days 1 -subj /CN=test -keyout key.pem -out cert.pem")
             { UseShellExecute = false, WorkingDirectory = cert, RedirectStandardError = true };
             using (Process process = Process.Start(openssl))
@@ -164,18 +168,38 @@ public class ZatcaTests : IClassFixture<GatewayServer>, IDisposable
                 process.WaitForExit();
                 Assert.Equal(0, process.ExitCode);
             }
-            using (FrmMain main = Ui.OpenMain())
+            using (FrmMain main = Open(0, vat))
             {
                 FrmBill bill = BillTests.OpenBill(main, "فاتورة مبيع");
                 Dialogs.Answer(() => bill.simpleInvoice("7", DateTime.Today.ToString("yyyy-MM-dd"), "10:00:00"), Ok);
-                Assert.Equal(new[] { "REPORTED" }, Dialogs.Seen);
+                string written = Assert.Single(Directory.GetFiles(Settings.GetAppPath(), "7_*.xml").Except(before));
+                return (Assert.Single(Dialogs.Seen), File.ReadAllText(written));
             }
         }
         finally
         {
             Directory.Delete(cert, true);
-            foreach (string xml in Directory.GetFiles(Directory.GetCurrentDirectory(), "7_*.xml").Except(before))
+            foreach (string xml in Directory.GetFiles(Settings.GetAppPath(), "7_*.xml").Except(before))
                 File.Delete(xml);
         }
+    }
+
+    [Fact]
+    public void SimpleInvoiceIsReportedWithTheCompanysDataSigned()
+    {
+        (string shown, string xml) = SimpleInvoice(Vat);
+        Assert.Equal("REPORTED", shown);
+        Assert.Contains("<RegistrationName>متجر</RegistrationName>", xml);
+        Assert.Contains("<CompanyID>" + Vat + "</CompanyID>", xml);
+        Assert.Contains("<ID>1010101010</ID>", xml);
+        Assert.Matches("<SignatureValue>[A-Za-z0-9+/=]+</SignatureValue>", xml);
+        Assert.Matches("<X509Certificate>[A-Za-z0-9+/=]+</X509Certificate>", xml);
+    }
+
+    [Fact]
+    public void SimpleInvoiceWithoutTheSellersVatNumberIsRefused()
+    {
+        (string shown, string xml) = SimpleInvoice("");
+        Assert.Equal("The seller's VAT number \"\" is not 15 digits beginning and ending with 3.", shown);
     }
 }

@@ -330,9 +330,10 @@ invoiceRequest.delivery.LatestDeliveryDate = invoice_date;
 
 //Supplier
 
-tbSMSSettings sendprince = new tbSMSSettings();
+tbSMSSettings.Fill();
+tbSMSSettings sendprince = tbSMSSettings.lstData[0];
 
-// Supplier data comes from a new tbSMSSettings object, not from the bill.
+// Supplier data comes from the settings row of tbSMSSettings (name, VAT number, CRN, address), not from the bill.
 invoiceRequest.SupplierParty.partyIdentification.ID = sendprince.crn;
 invoiceRequest.SupplierParty.partyIdentification.schemeID = "CRN";
 
@@ -423,8 +424,8 @@ invoiceRequest.InvoiceLines.Add(invoiceLine2);
 
 
 
-// The XML is generated into the current directory; an invalid result is shown and nothing is sent.
-result = xmlGeneratorService.GenerateInvoiceXML(invoiceRequest, Directory.GetCurrentDirectory());
+// The XML is generated beside the exe; an invalid result is shown and nothing is sent.
+result = xmlGeneratorService.GenerateInvoiceXML(invoiceRequest, Settings.GetAppPath());
 
 
 if (result.IsValid)
