@@ -10,8 +10,8 @@ public class BarCode
     public static string GetBarCode(Guid guid)
     {
 
-        // Two calls within one clock tick get the same seed and so the same code.
-        Random r = new Random((int)DateTime.Now.Ticks);
+        // The seed mixes the clock with the guid, so distinct items within one clock tick get different seeds.
+        Random r = new Random((int)DateTime.Now.Ticks ^ guid.GetHashCode());
         int i = r.Next(10000000, 99999999);
         // Next returns 8 digits (10000000 to 99999998), so the first 7 are kept, e.g. 12345678
         // gives "1234567".
