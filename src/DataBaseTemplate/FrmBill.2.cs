@@ -284,6 +284,10 @@ rec.qr_code = "0";
                 Clear();
                     bs.MoveLast();
                 }
+                else
+                {
+                    return false;
+                }
 
                     BtnAdd.Visible = false;
                     BtnEdit.Visible = true;
