@@ -476,10 +476,12 @@ namespace DataBaseTemplate
             {
                 if (this.BtnAdd.Visible)
                 {
-                    // MarkAsClean runs whether or not Add succeeds.
+                    // MarkAsClean runs only when Add succeeds.
                     if (Add(true))
+                    {
                         BtnNew.PerformClick();
-                    dirtytracker.MarkAsClean();
+                        dirtytracker.MarkAsClean();
+                    }
                 }
             }
 
