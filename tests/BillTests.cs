@@ -453,6 +453,8 @@ public class BillTests : IDisposable
             AddItem("شاي", "111", 10, 6, 0);
             AddItem("قهوة", "222", 20, 12, 0);
             Sell(main, "111", "222", "222");
+            // A later sale, so the one copied is not the last.
+            Sell(main, "111");
             FrmBill back = OpenBill(main, "فاتورة مرتجع مبيعات");
             Dialogs.Answer(() => Ui.Click(back, "copyFrom"), search => { Ui.Type(search, "TxtNumber", "1"); Ui.Click(search, "BtnOK"); });
             Assert.Equal("شاي", Grid(back)["colMat", 0].Value);

@@ -770,9 +770,9 @@ namespace DataBaseTemplate
 
         /// <summary>
         /// Drops the current bill and clears the form before searching. After a pick, all sell
-        /// bills are rebound to a new BindingSource. PositionChanged must be attached again because
-        /// the handler belonged to the old source. Navigation is disabled so the user stays on the
-        /// chosen bill.
+        /// bills are rebound to a new BindingSource placed on the chosen bill, and PositionChanged
+        /// is attached again because the handler belonged to the old source; FillFormReturnSell
+        /// then loads that bill. Navigation is disabled so the user stays on the chosen bill.
         /// </summary>
         private void copyFrom_Click(object sender, EventArgs e)
         {
@@ -788,12 +788,11 @@ namespace DataBaseTemplate
                 tbBillHeader.Fill("billtype", bills.sell);
                 bs = new BindingSource(tbBillHeader.lstData, string.Empty);
                 bindingNavigator1.BindingSource = bs;
+                var number=frm.number;
+                bs.Position = tbBillHeader.lstData.FindIndex(tbbillheader => tbbillheader.number == number);
                 bs.PositionChanged += new EventHandler(bs_PositionChanged);
 
                 FillFormReturnSell();
-                
-                var number=frm.number;
-                bs.Position = tbBillHeader.lstData.FindIndex(tbbillheader => tbbillheader.number == number);
 
                 bindingNavigatorPositionItem.Enabled = false;
                 bindingNavigatorMoveNextItem.Enabled = false;

@@ -494,10 +494,11 @@ namespace DataBaseTemplate
                 GetPayement(row);
                 FillBillBody(row.guid);
                 BtnAdd.Visible = true;
-                // Moving the position raises PositionChanged, which calls FillForm again for the
-                // last entry.
+                // The handler is detached while moving, so the loaded bill is kept on the form.
+                bs.PositionChanged -= bs_PositionChanged;
                 bs.MoveLast();
                 Clear();
+                bs.PositionChanged += bs_PositionChanged;
                 dirtytracker.MarkAsClean();
             }
             else
