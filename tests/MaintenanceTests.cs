@@ -338,6 +338,7 @@ public class MaintenanceTests : IClassFixture<GatewayServer>, IDisposable
     public void EditChangesTheStateAndRefreshesTheSmsText()
     {
         FrmMaintenance card = OpenFilled();
+        Ui.Get<DateTimePicker>(card, "dtMainEndDateTime").Value = DateTime.Today.AddHours(9.5);
         Save(card);
         Navigate(card, "bindingNavigatorMovePreviousItem");
         Assert.Equal("10-خالد", Text(card, "TxtSelect"));
@@ -346,7 +347,7 @@ public class MaintenanceTests : IClassFixture<GatewayServer>, IDisposable
         Dialogs.Answer(() => Ui.Click(card, "BtnEdit"), Dialogs.Press(DialogResult.Yes), Dialogs.Press(DialogResult.OK));
         Assert.Equal(new[] { "هل أنت متأكد من التعديل ؟", "تأكيد" }, Dialogs.Seen);
         Assert.Equal("تم الإصلاح|200|1", TestDb.Scalar("SELECT MainState || '|' || Cost || '|' || OrderNo FROM tbMaintenance"));
-        Assert.Equal("خالد جهازك رقم 1 جاهز منذ " + DateTime.Today.ToString("dd/MM/yyyy HH:mm"), Text(card, "TxtMessageBody"));
+        Assert.Equal("خالد جهازك رقم 1 جاهز منذ " + DateTime.Today.AddHours(9.5).ToString("dd/MM/yyyy HH:mm"), Text(card, "TxtMessageBody"));
         Assert.Single(Sent());
     }
 
@@ -354,13 +355,14 @@ public class MaintenanceTests : IClassFixture<GatewayServer>, IDisposable
     public void EachStateFillsItsTemplateAndNoneWhenTheTemplatesAreOff()
     {
         FrmMaintenance card = OpenFilled();
+        Ui.Get<DateTimePicker>(card, "dtMainDateTime").Value = DateTime.Today.AddHours(10.25);
         Save(card);
         Navigate(card, "bindingNavigatorMovePreviousItem");
         // «تم الإصلاح» (1) is in EditChangesTheStateAndRefreshesTheSmsText.
         var expected = new Dictionary<int, string>
         {
             [0] = "خالد استلمنا جهازك رقم 1 بتكلفة 150 (قيد الصيانة)",
-            [2] = "خالد استلمت جهازك المسجل في " + DateTime.Today.ToString("dd/MM/yyyy HH:mm"),
+            [2] = "خالد استلمت جهازك المسجل في " + DateTime.Today.AddHours(10.25).ToString("dd/MM/yyyy HH:mm"),
             [3] = "خالد جهازك رقم 1 لا يمكن إصلاحه",
         };
         foreach (int state in expected.Keys)
@@ -402,8 +404,8 @@ public class MaintenanceTests : IClassFixture<GatewayServer>, IDisposable
         Save(card);
         Navigate(card, "bindingNavigatorMoveFirstItem");
         Dialogs.Answer(() => Ui.Click(card, "BtnDelete"), Dialogs.Press(DialogResult.Yes), Dialogs.Press(DialogResult.OK));
-        // The new card shows its place in the list, 2; it is stored as 3.
-        Assert.Equal("2", Text(card, "TxtOrderNo"));
+        // The new card shows the number it is stored as, 3, not its place in the list, 2.
+        Assert.Equal("3", Text(card, "TxtOrderNo"));
         Ui.Type(card, "TxtSelect", "خالد");
         Search(card, "TxtSelect");
         Ui.Type(card, "TxtCost", "70");

@@ -170,7 +170,7 @@ namespace DataBaseTemplate
                 dtMainDate.Value = new DateTime(maintenance.MainDateD);
                 dtMainEndDate.Value = new DateTime(maintenance.MainEndDateD);
                 // The time pickers load from the same ticks as the date pickers. Add and Edit
-                // write back only the date pickers' ticks.
+                // join the date pickers' dates with the time pickers' times.
                 dtMainDateTime.Value = new DateTime(maintenance.MainDateD);
                 dtMainEndDateTime.Value = new DateTime(maintenance.MainEndDateD);
 
@@ -256,7 +256,7 @@ namespace DataBaseTemplate
             // Removes earlier unsaved placeholders before AddNew adds a fresh one.
             Clear();
             
-            // Drops the time part, so a new card starts at midnight of the picker's date.
+            // Drops the time part; a new card takes its time of day from the time picker.
             dtMainDate.Value = dtMainDate.Value.Date;
 
             tbStore store=new tbStore();
@@ -280,15 +280,16 @@ namespace DataBaseTemplate
             bs.AddNew();
             bs.MoveLast();
             string bindPosition = bindingNavigatorPositionItem.Text??"";
-            // On a new card the shown number is the navigator position after AddNew, the
-            // placeholder's one-based index.
+            // The navigator keeps the placeholder's one-based position, while the order box
+            // shows the stored maximum plus one, the number Add stores.
             int ReportNO = Convert.ToInt32(bindPosition);
             bindingNavigatorPositionItem.Text = ReportNO.ToString()??"";
-            TxtOrderNo.Text= ReportNO.ToString()??"";
+            var OrderNO = tbMaintenance.GetMaxNumber("OrderNO") + 1;
+            TxtOrderNo.Text= OrderNO.ToString()??"";
             // FillCmb already set SelectedIndex to 0 while TxtOrderNo still held the earlier
             // number. Calling the handler again rebuilds the default message with the new number.
             CmbMainState_SelectedIndexChanged_1(sender, e);
-            TxtOrderNo.Text = bindingNavigatorPositionItem.Text.ToString();
+            TxtOrderNo.Text = OrderNO.ToString();
         }
 
         private bool Add(bool print)
@@ -323,8 +324,8 @@ namespace DataBaseTemplate
                 return false;
             }
             maintenance.StoreGuid = store.Guid;
-            maintenance.MainDateD = dtMainDate.Value.Ticks;
-            maintenance.MainEndDateD = dtMainEndDate.Value.Ticks;
+            maintenance.MainDateD = (dtMainDate.Value.Date + dtMainDateTime.Value.TimeOfDay).Ticks;
+            maintenance.MainEndDateD = (dtMainEndDate.Value.Date + dtMainEndDateTime.Value.TimeOfDay).Ticks;
             if (maintenance.Cost <= 0)
             {
                 MessageBox.Show(Lang.GetTranslate("يجب إدخال تكلفة الصيانة"), Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -332,8 +333,8 @@ namespace DataBaseTemplate
             }
 
             maintenance.UserGuid = FrmMain.currentuser.guid;
-            // OrderNo is the stored maximum plus one, taken at save time. It is not the navigator
-            // position shown in TxtOrderNo on a new card.
+            // OrderNo is the stored maximum plus one, taken at save time. On a new card TxtOrderNo
+            // shows the same number, taken when the card was started.
             maintenance.OrderNo = tbMaintenance.GetMaxNumber("OrderNO") + 1;
             if (ShowConfirmMSG)
             {
@@ -376,6 +377,8 @@ namespace DataBaseTemplate
 
                 bs.MoveLast();
             }
+            else
+                return false;
             
             BtnAdd.Visible = false;
             BtnEdit.Visible = true;
@@ -453,8 +456,8 @@ namespace DataBaseTemplate
 
             DataGUIAttribute.AssignObjectValues(this, maintenance);
 
-            maintenance.MainDateD = dtMainDate.Value.Ticks;
-            maintenance.MainEndDateD = dtMainEndDate.Value.Ticks;
+            maintenance.MainDateD = (dtMainDate.Value.Date + dtMainDateTime.Value.TimeOfDay).Ticks;
+            maintenance.MainEndDateD = (dtMainEndDate.Value.Date + dtMainEndDateTime.Value.TimeOfDay).Ticks;
 
             tbStore store = (tbStore)TxtStore.Tag;
             if (store.Guid.Equals(Guid.Empty))
@@ -491,6 +494,8 @@ namespace DataBaseTemplate
                 dirtytracker.MarkAsClean();
                 isNew = false;
             }
+            else
+                return false;
             return true;
         }
 
@@ -676,13 +681,12 @@ namespace DataBaseTemplate
         {
             FastReport.Report rpt = new FastReport.Report();
             tbMaintenance maintenance = tbMaintenance.FindBy("Guid", guid);
-            // The card just saved, not bs.Current: on add that is still the unsaved placeholder.
-            tbMaintenance currentinvoice = maintenance;
             Reports.InitReport(rpt, "label.frx", false);
 
-            tbMaintenance.Fill(currentinvoice.guid);
-            vwMaintenaceBody.Fill("parentguid", currentinvoice.guid);
-            tbAccount.Fill(currentinvoice.accountguid);
+            // The card just saved, not bs.Current: on add that is still the unsaved placeholder.
+            tbMaintenance.Fill(maintenance.guid);
+            vwMaintenaceBody.Fill("parentguid", maintenance.guid);
+            tbAccount.Fill(maintenance.accountguid);
             rpt.SetParameterValue("UserName", FrmMain.currentuser.name);
 
 
@@ -1435,7 +1439,7 @@ namespace DataBaseTemplate
         {
             // Compared against the item text in original wording. The default message embeds
             // TxtOrderNo, so that box must be set first.
-            string state = CmbMainState.SelectedItem?.ToString()??"";
+            string state = Lang.GetOriginal(CmbMainState.SelectedItem?.ToString()??"");
 
             if (state.Equals("قيد الصيانة"))
             {
