@@ -113,7 +113,7 @@ public class MasterDataTests
             search = main.OwnedForms.OfType<FrmMatSearch>().Single(f => !f.IsDisposed);
             Ui.Get<ComboBox>(search, "CmbSearchBy").SelectedIndex = 1;
             Ui.Type(search, "TxtNumber", "شاي");
-            Dialogs.Answer(() => Ui.Click(search, "kryptonButton2"), readCard);
+            Dialogs.Answer(() => Ui.Press(search, Keys.Enter), readCard);
             Assert.Equal("شاي", shown);
         }
     }

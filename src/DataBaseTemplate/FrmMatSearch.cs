@@ -35,10 +35,10 @@ namespace DataBaseTemplate
         }
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
-            // Enter always runs the barcode search, whatever CmbSearchBy shows.
+            // Enter runs the search for the mode CmbSearchBy shows.
             if (keyData == Keys.Enter)
             {
-                BtnSearch_Click(new(), new());
+                kryptonButton2_Click(new(), new());
             }
             else if (keyData == Keys.Escape)
             {
