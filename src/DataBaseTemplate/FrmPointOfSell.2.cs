@@ -617,7 +617,7 @@ namespace DataBaseTemplate
             // "1234.50", whose length is 7, written as "07".
             totalWithVAT = totalWithVAT.Replace(",", "");
             VATTotal = VATTotal.Replace(",", "");
-            String s_tag2 = sallerTRN.Length.ToString("X");
+            String s_tag2 = System.Text.Encoding.Default.GetByteCount(sallerTRN).ToString("X");
             // The date is always in "yyyy-MM-dd HH:mm:ss" form, 19 characters, so this length is
             // "13".
             String s_tag3 = invoiceDateTime.Length.ToString("X");
