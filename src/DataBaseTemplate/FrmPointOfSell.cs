@@ -637,6 +637,8 @@ namespace DataBaseTemplate
                 Clear();
                 bs.MoveLast();
             }
+            else
+                return false;
 
             BtnAdd.Visible = false;
             BtnEdit.Visible = true;
