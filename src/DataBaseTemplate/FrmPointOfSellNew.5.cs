@@ -226,8 +226,10 @@ namespace DataBaseTemplate
         private void BtnAddPrint_Click(object sender, EventArgs e)
         {
             if (Add(true))
+            {
                 button11.PerformClick();
-            dirtytracker.MarkAsClean();
+                dirtytracker.MarkAsClean();
+            }
         }
         private void TxtBarCode_Enter(object sender, EventArgs e)
         {
