@@ -39,13 +39,4 @@ public class tbEmailSettings
             lstData.Add(obj);
         }
     }
-
-    /// <summary>
-    /// Returns the sender address of the last row read, or "" if the table is empty.
-    /// </summary>
-    public string getsender()
-    {
-        Fill();
-        return lstData.Count == 0 ? "" : lstData[lstData.Count - 1].Email;
-    }
 }

@@ -217,9 +217,8 @@ namespace DataBaseTemplate
                     this.Text = "فاتورة إخراج";
                     break;
             }
-            tbEmailSettings settings = new tbEmailSettings();
-            // The discount text box starts with whatever getsender() returns.
-            TxtDiscountNew.Text = settings.getsender().ToString() ?? "";
+            // The discount text box starts with the current discount value.
+            TxtDiscountNew.Text = discount.ToString();
             Lang.TranslateAllControls(this);
             Lang.TranslateComboBox(CmbPayType);
             MenuPreview.Text = Lang.GetTranslate(MenuPreview.Text);
@@ -719,7 +718,9 @@ namespace DataBaseTemplate
                 }
                 Clear();
             }
-            // These lines run whether or not the commit succeeded.
+            else
+                return false;
+            // These lines run only after the commit succeeded.
             BtnAdd.Visible = false;
             BtnEdit.Visible = false;
             dirtytracker.MarkAsClean();
