@@ -38,9 +38,9 @@ using System.Drawing.Drawing2D;
 
 
             // Truncation can produce zero for a very thin image, and a zero width or height makes
-            // new Bitmap throw.
-            int destWidth = (int)(sourceWidth * nPercent);
-            int destHeight = (int)(sourceHeight * nPercent);
+            // new Bitmap throw, so each side is kept at one pixel or more.
+            int destWidth = Math.Max(1, (int)(sourceWidth * nPercent));
+            int destHeight = Math.Max(1, (int)(sourceHeight * nPercent));
 
             Bitmap b = new Bitmap(destWidth, destHeight);
             Graphics g = Graphics.FromImage(b);
