@@ -15,9 +15,12 @@ namespace System
                 using (Stream stream = File.Open(ConfigFile, FileMode.Open))
                 {
                     System.Runtime.Serialization.Formatters.Binary.BinaryFormatter bformatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+                    SettingsBinder binder = new SettingsBinder();
+                    bformatter.Binder = binder;
 
                     foreach (System.Reflection.PropertyInfo prop in Class.GetType().GetProperties())
                     {
+                        binder.Expected = prop.PropertyType;
                         object o = bformatter.Deserialize(stream);
                         prop.SetValue(Class, o, null);
                     }
@@ -25,6 +28,20 @@ namespace System
                     stream.Close();
                 }
                 return true;
+            }
+        }
+
+        private sealed class SettingsBinder : System.Runtime.Serialization.SerializationBinder
+        {
+            public Type Expected;
+
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                Type t = Type.GetType(typeName + ", " + assemblyName, false);
+                Type e = (t != null && t.IsArray) ? t.GetElementType() : t;
+                if (e != null && (e == Expected || e.IsPrimitive || e.IsEnum || e == typeof(string) || e == typeof(decimal) || e == typeof(DateTime) || Array.IndexOf(Expected.GetGenericArguments(), e) >= 0))
+                    return t;
+                throw new System.Runtime.Serialization.SerializationException("Unexpected type in settings file: " + typeName);
             }
         }
 
