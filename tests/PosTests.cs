@@ -128,10 +128,14 @@ public class PosTests
     {
         using (FrmMain main = OpenWithItems())
         {
+            TestDb.Scalar("UPDATE tbMat SET ActivateOffer = 1, DiscountVal = 1, FromDateD = " + DateTime.Today.Ticks + ", ToDateD = " + DateTime.Today.Ticks + " WHERE name = 'كعك'");
             Form pos = Open(main, menu);
             CheckBox[] groups = Dialogs.All(pos).OfType<CheckBox>().ToArray();
             Assert.Equal(new[] { "كافة الأصناف", "مشروبات", "حلويات" }, groups.Select(g => g.Text));
             Assert.Equal(3, Tiles(pos).Length);
+            // The cake's offer price, 10 - 1, has the 15% tax added as its struck-out price has.
+            Label[] cake = Dialogs.All(Tiles(pos).Single(t => t.mat.name == "كعك")).OfType<Label>().ToArray();
+            Assert.Equal("11.50 10.35", cake.Single(l => l.Name == "LblPrice").Text + " " + cake.Single(l => l.Name == "LblOfferPrice").Text);
 
             Raise(groups[2], "OnClick", EventArgs.Empty);
             Assert.Equal(new[] { "كعك", "بسكويت" }, Tiles(pos).Select(t => t.mat.name));

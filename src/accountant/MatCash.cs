@@ -38,7 +38,7 @@ namespace accountant
                 // 10% this gives 5 + 5 = 10.
                 discountVal = mat.DiscountVal + ((decimal)mat.SellPrice * mat.DiscountPercent / 100);
             }
-            LblOfferPrice.Text = (mat.SellPrice - (float)discountVal).ToString(DataGUIAttribute.CurrencyFormat);
+            LblOfferPrice.Text = ((mat.SellPrice - (float)discountVal) / 100f * (100 + (float)mat.FeePercent)).ToString(DataGUIAttribute.CurrencyFormat);
             // A zero or negative combined discount counts as no offer.
             if (discountVal <= 0)
             {
