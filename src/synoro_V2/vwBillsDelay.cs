@@ -350,8 +350,8 @@ namespace synoro_V2
         }
 
         /// <summary>
-        /// The cast to string means dbcolumn must be a text column. Values come back in the order
-        /// SQLite returns them, with no sorting.
+        /// The cast to string means dbcolumn must be a text column; NULL is left out. Values come
+        /// back in the order SQLite returns them, with no sorting.
         /// </summary>
         public static List<string> GetUniqueList(string dbcolumn)
         {
@@ -362,7 +362,8 @@ namespace synoro_V2
             DBConnectSqlite.DBReader = DBConnectSqlite.DBCommand.ExecuteReader();
             while (DBConnectSqlite.DBReader.Read())
             {
-                list.Add((string)DBConnectSqlite.DBReader[dbcolumn.ToString()]);
+                if (!(DBConnectSqlite.DBReader[dbcolumn.ToString()] is DBNull))
+                    list.Add((string)DBConnectSqlite.DBReader[dbcolumn.ToString()]);
             }
             DBConnectSqlite.DBReader.Close();
             return list;
