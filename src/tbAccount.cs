@@ -443,14 +443,14 @@ public class tbAccount
         return lst;
     }
     /// <summary>
-    /// Always reads MAX(code), whatever column is passed. On an empty table MAX returns NULL, which
-    /// becomes an empty string, and int.Parse then throws a FormatException. A caller generating
-    /// the next code has to handle that first-record case.
+    /// Reads the MAX of the column that is passed. On an empty table MAX returns NULL, and 0 is
+    /// returned in that case. A caller generating the next code can add one to the result.
     /// </summary>
     public static int GetMaxNumber(string dbcolumn)
     {
-        DBConnectSqlite.DBCommand = new SQLiteCommand("SELECT MAX(code) FROM tbAccount", DBConnectSqlite.DBConnection);
-        int c = int.Parse(DBConnectSqlite.DBCommand.ExecuteScalar().ToString());
+        DBConnectSqlite.DBCommand = new SQLiteCommand(string.Format("SELECT MAX({0}) FROM tbAccount", dbcolumn), DBConnectSqlite.DBConnection);
+        object o = DBConnectSqlite.DBCommand.ExecuteScalar();
+        int c = (o == null || o == DBNull.Value) ? 0 : int.Parse(o.ToString());
 
         return c;
     }

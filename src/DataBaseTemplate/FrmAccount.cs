@@ -43,17 +43,10 @@ namespace DataBaseTemplate
             DataGUIAttribute.AssignFormValues(this, new tbAccount { Code = NextCode(), AccType = "عميل" });
         }
 
-        /// <summary>tbAccount.GetMaxNumber fails on an empty table; the first account is 1.</summary>
+        /// <summary>The highest code plus one; the first account is 1.</summary>
         static int NextCode()
         {
-            try
-            {
-                return tbAccount.GetMaxNumber("Code") + 1;
-            }
-            catch (FormatException)
-            {
-                return 1;
-            }
+            return tbAccount.GetMaxNumber("Code") + 1;
         }
 
         private void BtnSave_Click(object sender, EventArgs e)
