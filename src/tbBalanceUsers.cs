@@ -235,9 +235,9 @@ public class tbBalanceUsers
         DBConnectSqlite.DBReader = DBConnectSqlite.DBCommand.ExecuteReader();
         while (DBConnectSqlite.DBReader.Read())
         {
-            // The cast to string needs the column to hold text. A numeric or NULL value throws
-            // here.
-            lstData.Add((string)DBConnectSqlite.DBReader[dbcolumn.ToString()]);
+            // The value is read through its string form, so numeric values load too and a NULL
+            // becomes an empty string.
+            lstData.Add(DBConnectSqlite.DBReader[dbcolumn.ToString()].ToString());
         }
         DBConnectSqlite.DBReader.Close();
         return lstData;
