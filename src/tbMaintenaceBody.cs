@@ -144,9 +144,8 @@ public class tbMaintenaceBody
             // decimal separator.
             row2.qty = float.Parse(row["qty"].ToString());
             row2.price = float.Parse(row["price"].ToString());
-            // A direct cast, so a NULL note (DBNull) throws InvalidCastException instead of giving
-            // null.
-            row2.note = (string)row["note"];
+            // A NULL note (DBNull) is read as null.
+            row2.note = row["note"] as string;
             lstData.Add(row2);
         }
 
@@ -177,7 +176,7 @@ public class tbMaintenaceBody
             row2.matguid = new System.Guid(row["matguid"].ToString());
             row2.qty = float.Parse(row["qty"].ToString());
             row2.price = float.Parse(row["price"].ToString());
-            row2.note = (string)row["note"];
+            row2.note = row["note"] as string;
             lstData.Add(row2);
         }
         DBConnectSqlite.DBCommand.Parameters.Clear();
@@ -205,7 +204,7 @@ public class tbMaintenaceBody
             row2.matguid = new System.Guid(row["matguid"].ToString());
             row2.qty = float.Parse(row["qty"].ToString());
             row2.price = float.Parse(row["price"].ToString());
-            row2.note = (string)row["note"];
+            row2.note = row["note"] as string;
             lstData.Add(row2);
         }
         DBConnectSqlite.DBCommand.Parameters.Clear();
@@ -238,7 +237,7 @@ public class tbMaintenaceBody
             row2.matguid = new System.Guid(row["matguid"].ToString());
             row2.qty = float.Parse(row["qty"].ToString());
             row2.price = float.Parse(row["price"].ToString());
-            row2.note = (string)row["note"];
+            row2.note = row["note"] as string;
             lstData.Add(row2);
         }
         DBConnectSqlite.DBCommand.Parameters.Clear();
