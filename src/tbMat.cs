@@ -552,6 +552,7 @@ new SQLiteCommand(@String.Format("SELECT guid FROM tbBillHeader WHERE billtype= 
                 float price = float.Parse(DBConnectSqlite.DBReader["price"].ToString());
                 total_qty_price += (qty * price);
             }
+            DBConnectSqlite.DBReader.Close();
         }
         DBConnectSqlite.DBReader.Close();
         DBConnectSqlite.DBCommand.Parameters.Clear();
