@@ -97,12 +97,12 @@ public class tbPrinter
             // The stored value goes through ToString, so it must be text the Guid constructor
             // accepts; anything else throws FormatException.
             obj.Guid = new Guid(row["Guid"].ToString());
-            // These are direct casts, so a NULL column (DBNull) or a different stored type throws
-            // InvalidCastException.
+            // These are direct casts, so a different stored type throws InvalidCastException. A NULL
+            // PrintOnAdd (DBNull) throws too; a NULL label printer column reads as null.
             obj.PrintOnAdd = (bool)row["PrintOnAdd"];
-            obj.LabelPrinter = (string)row["LabelPrinter"];
-            obj.LabelPrinter1 = (string)row["LabelPrinter1"];
-            obj.LabelPrinter2 = (string)row["LabelPrinter2"];
+            obj.LabelPrinter = row["LabelPrinter"] == DBNull.Value ? null : (string)row["LabelPrinter"];
+            obj.LabelPrinter1 = row["LabelPrinter1"] == DBNull.Value ? null : (string)row["LabelPrinter1"];
+            obj.LabelPrinter2 = row["LabelPrinter2"] == DBNull.Value ? null : (string)row["LabelPrinter2"];
             lstData.Add(obj);
         }
     }
