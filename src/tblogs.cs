@@ -334,7 +334,7 @@ public class tblogs
             // vwProductSalesInSession links bill lines to cash drawer sessions through
             // cash_drawer_report_new.parentGuid, so the report rows must carry the bill guid for
             // products to show up in a session.
-            string deleteViewQuery = "DROP VIEW vwProductSalesInSession";
+            string deleteViewQuery = "DROP VIEW IF EXISTS vwProductSalesInSession";
 
             DBConnectSqlite.DBCommand.CommandText = deleteViewQuery;
 
@@ -357,12 +357,11 @@ public class tblogs
             // disbursement vouchers for account code 3, and maintenance orders in a finished or
             // delivered state. For every branch, valin and valout come from totalnet minus total,
             // with the sign flipped on return bills.
-            string deleteViewQuery = "DROP VIEW vwBillsFee";
+            string deleteViewQuery = "DROP VIEW IF EXISTS vwBillsFee";
             string BillVIewQuery = "CREATE VIEW vwBillsFee AS SELECT tbBillheader.guid,tbBillHeader.number, CASE tbBillHeader.billtype WHEN 0 THEN 'مشتريات' WHEN 1 THEN 'مبيعات' WHEN 2 THEN 'مرتجع مشتريات' WHEN 3 THEN 'مرتجع مبيعات' WHEN 5 THEN 'إدخال' WHEN 6 THEN 'إخراج' END as billtype, tbBillheader.BillDate ,tbBillheader.BillDated , tbAccount.code|| '-' || tbAccount.name as account,tbaccount.Mobile , tbAccount.TaxNumber , tbBillHeader.Paytype as paytype , tbBillheader.[note] , tbBillheader.[total] , tbBillheader.totalnet , CAST(tbBillheader.extra AS FLOAT) as Extra , tbBillheader.discount , tbBillheader.extraval , tbBillheader.discountval , CAST ((tbBillheader.totalnet-tbBillheader.total) as float) as valin , CAST(0 as float) as valout FROM tbBillHeader JOIN tbAccount ON tbBillheader.accountguid = tbAccount.guid WHERE billtype = 1 UNION ALL SELECT tbBillheader.guid,tbBillHeader.number, CASE tbBillHeader.billtype WHEN 0 THEN 'مشتريات' WHEN 1 THEN 'مبيعات' WHEN 2 THEN 'مرتجع مشتريات' WHEN 3 THEN 'مرتجع مبيعات' WHEN 5 THEN 'إدخال' WHEN 6 THEN 'إخراج' END as billtype, tbBillheader.BillDate ,tbBillheader.BillDated , tbAccount.code|| '-' || tbAccount.name as account,tbaccount.Mobile , tbAccount.TaxNumber , tbBillHeader.Paytype as paytype , tbBillheader.[note] , tbBillheader.[total] , tbBillheader.totalnet , CAST(tbBillheader.extra AS FLOAT) as Extra , tbBillheader.discount , tbBillheader.extraval , tbBillheader.discountval , 0 as valin , (CAST ((tbBillheader.totalnet-tbBillheader.total) as float) * -1) as valout FROM tbBillHeader JOIN tbAccount ON tbBillheader.accountguid = tbAccount.guid WHERE billtype = 2 UNION ALL SELECT tbBillheader.guid,tbBillHeader.number, CASE tbBillHeader.billtype WHEN 0 THEN 'مشتريات' WHEN 1 THEN 'مبيعات' WHEN 2 THEN 'مرتجع مشتريات' WHEN 3 THEN 'مرتجع مبيعات' WHEN 5 THEN 'إدخال' WHEN 6 THEN 'إخراج' END as billtype, tbBillheader.BillDate ,tbBillheader.BillDated , tbAccount.code|| '-' || tbAccount.name as account,tbaccount.Mobile , tbAccount.TaxNumber , tbBillHeader.Paytype as paytype , tbBillheader.[note] , tbBillheader.[total] , tbBillheader.totalnet , CAST(tbBillheader.extra AS FLOAT) as Extra , tbBillheader.discount , tbBillheader.extraval , tbBillheader.discountval , 0 as valin , CAST ((tbBillheader.totalnet-tbBillheader.total) as float) as valout FROM tbBillHeader JOIN tbAccount ON tbBillheader.accountguid = tbAccount.guid WHERE billtype = 0 UNION ALL SELECT tbBillheader.guid,tbBillHeader.number, CASE tbBillHeader.billtype WHEN 0 THEN 'مشتريات' WHEN 1 THEN 'مبيعات' WHEN 2 THEN 'مرتجع مشتريات' WHEN 3 THEN 'مرتجع مبيعات' WHEN 5 THEN 'إدخال' WHEN 6 THEN 'إخراج' END as billtype, tbBillheader.BillDate ,tbBillheader.BillDated , tbAccount.code|| '-' || tbAccount.name as account,tbaccount.Mobile , tbAccount.TaxNumber , tbBillHeader.Paytype as paytype , tbBillheader.[note] , tbBillheader.[total] , tbBillheader.totalnet , CAST(tbBillheader.extra AS FLOAT) as Extra , tbBillheader.discount , tbBillheader.extraval , tbBillheader.discountval , (CAST ((tbBillheader.totalnet-tbBillheader.total) as float) * -1 ) as valin , 0 as valout FROM tbBillHeader JOIN tbAccount ON tbBillheader.accountguid = tbAccount.guid WHERE billtype = 3 UNION ALL SELECT tbpay.guid,tbpay.number, 'سند صرف' as billtype, tbpay.paydate as BillDate ,tbpay.paydated as BillDated , tbAccount.code|| '-' || tbAccount.name as account,tbaccount.Mobile , tbAccount.TaxNumber , 'نقدي' as paytype , tbpay.notes as note , tbpay.[amount] as total, tbpay.amount as totalnet, 0 as Extra , 0 as discount , 0 as extraval , 0 as discountval , 0 as valin , CAST(tbpay.amount AS Float) as valout FROM tbpay JOIN tbAccount ON tbpay.accountguid = tbAccount.guid WHERE tbaccount.Code = 3 UNION ALL SELECT tbMaintenance.Guid, tbMaintenance.OrderNo as number, 'صيانة' as billtype ,tbMaintenance.MainDate as BillDate, tbMaintenance.MainDated as BillDateD , tbaccount.code || '-' || tbAccount.name as account, tbaccount.Mobile , tbAccount.TaxNumber , 'نقدي' as paytype , tbMaintenance.Note , tbMaintenance.Cost as total, tbMaintenance.Cost + tbMaintenance.ExtraVal as Totalnet , 0 as Extra , 0 as discount , tbMaintenance.ExtraVal as extraval , 0 as discountval , tbMaintenance.ExtraVal as valin , CAST(0 as FLOAT) as valout FROM tbMaintenance JOIN tbAccount ON tbMaintenance.accountguid = tbAccount.guid WHERE (tbMaintenance.MainState = 'تم الإصلاح' OR tbMaintenance.MainState = 'تم التسليم' )";
 
-            // The DROP runs first inside the same try block, so on a database without vwBillsFee
-            // the DROP throws and the CREATE after it is skipped; the view is only built once it
-            // already exists.
+            // The DROP runs first inside the same try block and passes over a missing vwBillsFee,
+            // so the CREATE after it runs on both new and existing databases.
             DBConnectSqlite.DBCommand.CommandText = deleteViewQuery;
 
             DBConnectSqlite.DBCommand.ExecuteNonQuery();
@@ -537,7 +536,7 @@ public class tblogs
         // 1, and transfer vouchers (paytype 2) show the same amount on both sides.
         try
         {
-            string deleteViewQuery = "DROP VIEW vwUserBills";
+            string deleteViewQuery = "DROP VIEW IF EXISTS vwUserBills";
             string createViewQuery = "CREATE VIEW vwUserBills AS SELECT tbBillheader.guid,tbBillHeader.number, CASE tbBillHeader.billtype WHEN 0 THEN 'مشتريات' WHEN 1 THEN 'مبيعات' WHEN 2 THEN 'مرتجع مشتريات' WHEN 3 THEN 'مرتجع مبيعات' WHEN 5 THEN 'إدخال' WHEN 6 THEN 'إخراج' END as billtype, paytype , tbBillheader.BillDate ,tbBillheader.BillDated , CAST(tbBillheader.totalnet as FLOAT) as AmountIn , 0.0 as AmountOut , accountguid , userguid FROM tbBillHeader JOIN tbAccount ON tbBillheader.accountguid = tbAccount.guid WHERE paytype <> 'آجل' AND(billtype = 1 OR BillType = 2) UNION ALL SELECT tbBillheader.guid,tbBillHeader.number, CASE tbBillHeader.billtype WHEN 0 THEN 'مشتريات' WHEN 1 THEN 'مبيعات' WHEN 2 THEN 'مرتجع مشتريات' WHEN 3 THEN 'مرتجع مبيعات' WHEN 5 THEN 'إدخال' WHEN 6 THEN 'إخراج' END as billtype, paytype , tbBillheader.BillDate ,tbBillheader.BillDated , 0 as AmountIn , tbBillheader.totalnet as AmountOut , accountguid , userguid FROM tbBillHeader JOIN tbAccount ON tbBillheader.accountguid = tbAccount.guid WHERE paytype <> 'آجل' AND(billtype = 0 OR BillType = 3) UNION ALL SELECT guid, number, CASE tbPay.paytype WHEN 0 THEN 'قبض' WHEN 1 THEN 'صرف' END as billtype, 'نقدي' as paytype ,tbPay.payDate as BillDate ,tbPay.payDateD as BillDated , tbPay.amount as AmountIn , 0.0 as AmountOut , accountguid , userguid FROM tbPay WHERE paytype = 0 UNION ALL SELECT guid, number, CASE tbPay.paytype WHEN 0 THEN 'قبض' WHEN 1 THEN 'صرف' END as billtype, 'نقدي' as paytype , tbPay.payDate as BillDate ,tbPay.payDateD as BillDated ,0 as AmountIn , tbPay.amount as AmountOut , accountguid , userguid FROM tbPay WHERE paytype = 1 UNION ALL SELECT guid, 0 as number , 'صيانة' as billtype, 'نقدي' as paytype , tbMaintenance.MainDate as BillDate ,tbMaintenance.MainDateD as BillDated ,tbMaintenance.Payment as AmountIn , 0.0 as AmountOut , accountguid , userguid FROM tbMaintenance WHERE (tbMaintenance.MainState = 'تم الإصلاح' OR tbMaintenance.MainState = 'تم التسليم') UNION ALL SELECT guid, number, CASE tbPay.paytype WHEN 2 THEN 'تحويل' END as billtype, 'نقدي' as paytype , tbPay.payDate as BillDate ,tbPay.payDateD as BillDated , tbPay.amount as AmountIn , tbPay.amount as AmountOut , accountguid , userguid FROM tbPay WHERE paytype = 2";
 
             DBConnectSqlite.DBCommand.CommandText = deleteViewQuery;
@@ -692,9 +691,8 @@ public class tblogs
         {
 
         }
-        // All eight tbSMSSettings columns share one try block: once any ALTER throws, the columns
-        // after it in this list are skipped for this run, so the order of these statements
-        // matters.
+        // Each of the eight tbSMSSettings ALTERs absorbs its own error, so a column that already
+        // exists does not stop the columns after it in this list from being added.
         try
         {
             string query = "ALTER TABLE tbSMSSettings ADD crn VARCHAR NOT NULL DEFAULT 0";
@@ -706,22 +704,14 @@ public class tblogs
             string query6 = "ALTER TABLE tbSMSSettings ADD TOKEN VARCHAR NOT NULL DEFAULT 0";
             string query7 = "ALTER TABLE tbSMSSettings ADD OTP VARCHAR NOT NULL DEFAULT 0";
 
-            DBConnectSqlite.DBCommand.CommandText = query;
-            DBConnectSqlite.DBCommand.ExecuteNonQuery();
-            DBConnectSqlite.DBCommand.CommandText = query1;
-            DBConnectSqlite.DBCommand.ExecuteNonQuery();
-            DBConnectSqlite.DBCommand.CommandText = query2;
-            DBConnectSqlite.DBCommand.ExecuteNonQuery();
-            DBConnectSqlite.DBCommand.CommandText = query3;
-            DBConnectSqlite.DBCommand.ExecuteNonQuery();
-            DBConnectSqlite.DBCommand.CommandText = query4;
-            DBConnectSqlite.DBCommand.ExecuteNonQuery();
-            DBConnectSqlite.DBCommand.CommandText = query5;
-            DBConnectSqlite.DBCommand.ExecuteNonQuery();
-            DBConnectSqlite.DBCommand.CommandText = query6;
-            DBConnectSqlite.DBCommand.ExecuteNonQuery();
-            DBConnectSqlite.DBCommand.CommandText = query7;
-            DBConnectSqlite.DBCommand.ExecuteNonQuery();
+            try { DBConnectSqlite.DBCommand.CommandText = query; DBConnectSqlite.DBCommand.ExecuteNonQuery(); } catch (Exception) { }
+            try { DBConnectSqlite.DBCommand.CommandText = query1; DBConnectSqlite.DBCommand.ExecuteNonQuery(); } catch (Exception) { }
+            try { DBConnectSqlite.DBCommand.CommandText = query2; DBConnectSqlite.DBCommand.ExecuteNonQuery(); } catch (Exception) { }
+            try { DBConnectSqlite.DBCommand.CommandText = query3; DBConnectSqlite.DBCommand.ExecuteNonQuery(); } catch (Exception) { }
+            try { DBConnectSqlite.DBCommand.CommandText = query4; DBConnectSqlite.DBCommand.ExecuteNonQuery(); } catch (Exception) { }
+            try { DBConnectSqlite.DBCommand.CommandText = query5; DBConnectSqlite.DBCommand.ExecuteNonQuery(); } catch (Exception) { }
+            try { DBConnectSqlite.DBCommand.CommandText = query6; DBConnectSqlite.DBCommand.ExecuteNonQuery(); } catch (Exception) { }
+            try { DBConnectSqlite.DBCommand.CommandText = query7; DBConnectSqlite.DBCommand.ExecuteNonQuery(); } catch (Exception) { }
 
         }
         catch (Exception)
@@ -807,7 +797,7 @@ public class tblogs
         // leaves out price quotes, bill type 4.
         try
         {
-            string deleteViewQuery = "DROP VIEW vwBills";
+            string deleteViewQuery = "DROP VIEW IF EXISTS vwBills";
             string createViewQuery = "CREATE VIEW vwBills AS SELECT tbBillheader.guid,tbBillHeader.number, CASE tbBillHeader.billtype WHEN 0 THEN 'مشتريات' WHEN 1 THEN 'مبيعات' WHEN 2 THEN 'مرتجع مشتريات' WHEN 3 THEN 'مرتجع مبيعات' WHEN 4 THEN 'عرض سعر' WHEN 5 THEN 'إدخال' WHEN 6 THEN 'إخراج' END as billtype, tbBillheader.BillDate ,tbBillheader.BillDated , tbAccount.code || '-' || tbAccount.name as account,tbaccount.Mobile , tbAccount.Email , tbBillHeader.Paytype as paytype , tbBillheader.[note] , tbBillheader.[total] , tbBillheader.totalnet ,CASE WHEN (SELECT SUM(SellCost) FROM vwBillsProfitsRawSell WHERE Number=tbBillHeader.number AND (tbBillHeader.billtype=1 OR tbBillHeader.billtype=3))>0 THEN (SELECT SUM(SellCost) FROM vwBillsProfitsRawSell WHERE Number=tbBillHeader.number AND (tbBillHeader.billtype=1 OR tbBillHeader.billtype=3)) ELSE 0.0 END AS SellCost, CAST(tbBillheader.extra AS FLOAT) as Extra , tbBillheader.discount , tbBillheader.extraval , tbBillheader.discountval FROM tbBillHeader JOIN tbAccount ON tbBillheader.accountguid = tbAccount.guid WHERE tbBillHeader.billtype <> 4 ORDER BY tbBillheader.NUMBER , billdate";
 
             DBConnectSqlite.DBCommand.CommandText = deleteViewQuery;
@@ -823,7 +813,7 @@ public class tblogs
         // vwPay1 has to be created before that view.
         try
         {
-            string deleteViewQuery = "DROP VIEW vwPay1";
+            string deleteViewQuery = "DROP VIEW IF EXISTS vwPay1";
             string createViewQuery = "CREATE VIEW vwPay1 AS SELECT tbBillHeader.guid, tbBillHeader.accountguid, tbBillHeader.number, tbBillHeader.billdate ,tbBillHeader.billdated , tbBillHeader.billtype as billtype, tbaccount.code || '-' || tbaccount.name as account, CASE tbBillHeader.billtype WHEN 0 THEN totalnet WHEN 1 THEN 0 END as amountin, CASE tbBillHeader.billtype WHEN 0 THEN 0 WHEN 1 THEN totalnet END as amountout ,tbBillHeader.note FROM tbBillHeader JOIN tbAccount ON tbBillHeader.accountguid = tbaccount.guid WHERE tbBillHeader.paytype = 'نقدي' AND tbBillHeader.billtype = 0 ORDER by number";
 
             DBConnectSqlite.DBCommand.CommandText = deleteViewQuery;
@@ -840,7 +830,7 @@ public class tblogs
         // where StartCash = 1.
         try
         {
-            string deleteViewQuery = "DROP VIEW vwAccountPayments";
+            string deleteViewQuery = "DROP VIEW IF EXISTS vwAccountPayments";
             string createViewQuery = "CREATE VIEW vwAccountPayments AS SELECT tbBillHeader.guid,tbBillHeader.number,CASE tbBillHeader.billtype WHEN 0 THEN 'مشتريات' WHEN 1 THEN 'مبيعات' WHEN 2 THEN 'مرتجع مشتريات' WHEN 3 THEN 'مرتجع مبيعات' END as billtype, tbBillHeader.Paytype as paytype , tbBillHeader.[billdate] , tbBillHeader.[billdated] ,tbbillheader.accountguid,tbAccount.name, tbAccount.AccType, 0.0 as amountin,tbBillheader.[totalnet] as amountout , tbBillHeader.Note FROM tbBillHeader JOIN tbAccount ON tbBillHeader.accountguid = tbAccount.guid WHERE (tbBillheader.billtype = 1 OR tbBillheader.billtype = 2) UNION ALL SELECT tbBillHeader.guid,tbBillHeader.number,CASE tbBillHeader.billtype WHEN 0 THEN 'مشتريات' WHEN 1 THEN 'مبيعات' WHEN 2 THEN 'مرتجع مشتريات' WHEN 3 THEN 'مرتجع مبيعات' END as billtype, tbBillHeader.Paytype as paytype , tbBillHeader.[billdate] ,tbBillHeader.[billdated] , tbbillheader.accountguid,tbAccount.name, tbAccount.AccType, tbBillheader.[totalnet] as amountin,0.0 as amountout , tbBillHeader.Note FROM tbBillHeader JOIN tbAccount ON tbBillHeader.accountguid = tbAccount.guid WHERE (tbBillheader.billtype = 0 OR tbBillheader.billtype = 3) UNION ALL SELECT tbpay.guid,tbpay.number, CASE paytype WHEN 0 THEN 'سند قبض' WHEN 1 THEN 'سند صرف' END as billtype, 'نقدي' as paytype, tbPay.Paydate,tbPay.Paydated, tbpay.accountguid,tbAccount.name, tbAccount.AccType, 0.0 as amountin, tbpay.amount as amountout , tbPay.notes as note FROM tbPay JOIN tbAccount ON tbpay.accountguid = tbaccount.guid WHERE paytype = 1 UNION ALL SELECT vwPay1.guid ,vwPay1.number,'سند قبض تلقائي' as billtype, 'نقدي' as paytype,vwPay1.billdate,vwPay1.billdated,vwPay1.accountguid,tbAccount.name,tbAccount.AccType,vwPay1.amountout as amountin,vwPay1.amountin as amountout,vwPay1.note as note FROM vwPay1 JOIN tbAccount ON vwPay1.accountguid = tbaccount.guid WHERE paytype = 'نقدي' UNION ALL SELECT tbpay.guid ,tbpay.number, CASE paytype WHEN 0 THEN 'سند قبض' WHEN 1 THEN 'سند صرف' END as billtype, 'نقدي' as paytype, tbPay.Paydate,tbPay.Paydated, tbpay.accountguid, tbAccount.name, tbAccount.AccType, tbpay.amount as amountin, 0.0 as amountout, tbPay.notes as note FROM tbPay JOIN tbAccount ON tbpay.accountguid = tbaccount.guid WHERE paytype = 0 UNION ALL SELECT tbMaintenance.GUID ,tbMaintenance.OrderNo AS number, 'صيانة' as billtype , 'نقدي' as paytype, tbMaintenance.MainDate as paydate , tbMaintenance.MainDateD as paydated, tbMaintenance.accountguid , tbaccount.Name as account , tbAccount.AccType, 0.0 as amountin, tbMaintenance.Cost as amountout , tbMaintenance.Note FROM tbMaintenance JOIN tbAccount ON tbAccount.Guid = tbMaintenance.AccountGuid WHERE (tbMaintenance.MainState = 'تم الإصلاح' OR tbMaintenance.MainState = 'تم التسليم') UNION ALL SELECT tbaccount.guid ,tbaccount.Code AS number, 'رصيد إفتتاحي' as billtype, 'نقدي' as paytype, tbAccount.CashDate as paydate,tbAccount.CashDateD as paydated, tbaccount.guid as accountguid, tbAccount.name, tbAccount.AccType, tbAccount.amountin , tbAccount.amountout , tbAccount.note FROM tbaccount WHERE StartCash = 1  ORDER by guid";
 
             DBConnectSqlite.DBCommand.CommandText = deleteViewQuery;
@@ -864,7 +854,7 @@ public class tblogs
     /// </summary>
     public void DeleteBy(string dbcolumn, object val)
     {
-        DBConnectSqlite.DBCommand.CommandText = string.Format("DELETE FROM tbPay  WHERE {0} = {1}", dbcolumn, "@" + dbcolumn);
+        DBConnectSqlite.DBCommand.CommandText = string.Format("DELETE FROM logs  WHERE {0} = {1}", dbcolumn, "@" + dbcolumn);
         DBConnectSqlite.DBCommand.Parameters.AddWithValue(string.Format("@{0}", dbcolumn), val);
 
         DBConnectSqlite.DBCommand.ExecuteNonQuery();
@@ -873,7 +863,7 @@ public class tblogs
     }
     public void DeleteALL()
     {
-        DBConnectSqlite.DBCommand.CommandText = "DELETE FROM tbPay";
+        DBConnectSqlite.DBCommand.CommandText = "DELETE FROM logs";
 
 
         DBConnectSqlite.DBCommand.ExecuteNonQuery();
