@@ -69,12 +69,12 @@ public class vwAccoutnSelect
                 // conversion does not depend on the type the cell is loaded as.
                 _have_data_in_table.Guid = new Guid(rw["Guid"].ToString());
                 _have_data_in_table.Code = (int)rw["Code"];
-                _have_data_in_table.Name = (string)rw["Name"];
-                _have_data_in_table.Email = (string)rw["Email"];
-                _have_data_in_table.Mobile = (string)rw["Mobile"];
-                _have_data_in_table.AccType = (string)rw["AccType"];
-                _have_data_in_table.Note = (string)rw["Note"];
-                _have_data_in_table.Address = (string)rw["Address"];
+                _have_data_in_table.Name = rw["Name"] as string;
+                _have_data_in_table.Email = rw["Email"] as string;
+                _have_data_in_table.Mobile = rw["Mobile"] as string;
+                _have_data_in_table.AccType = rw["AccType"] as string;
+                _have_data_in_table.Note = rw["Note"] as string;
+                _have_data_in_table.Address = rw["Address"] as string;
                 // The balance goes through its string form, so any numeric column type ends up as
                 // decimal.
                 _have_data_in_table.balance = decimal.Parse(rw["balance"].ToString());
@@ -102,12 +102,12 @@ public class vwAccoutnSelect
             {
                 _have_data_in_table.Guid = new Guid(rw["Guid"].ToString());
                 _have_data_in_table.Code = (int)rw["Code"];
-                _have_data_in_table.Name = (string)rw["Name"];
-                _have_data_in_table.Email = (string)rw["Email"];
-                _have_data_in_table.Mobile = (string)rw["Mobile"];
-                _have_data_in_table.AccType = (string)rw["AccType"];
-                _have_data_in_table.Note = (string)rw["Note"];
-                _have_data_in_table.Address = (string)rw["Address"];
+                _have_data_in_table.Name = rw["Name"] as string;
+                _have_data_in_table.Email = rw["Email"] as string;
+                _have_data_in_table.Mobile = rw["Mobile"] as string;
+                _have_data_in_table.AccType = rw["AccType"] as string;
+                _have_data_in_table.Note = rw["Note"] as string;
+                _have_data_in_table.Address = rw["Address"] as string;
                 _have_data_in_table.balance = decimal.Parse(rw["balance"].ToString());
             }
             catch (Exception er) {}
@@ -135,12 +135,12 @@ public class vwAccoutnSelect
             {
                 _have_data_in_table.Guid = new Guid(rw["Guid"].ToString());
                _have_data_in_table.Code = (int)rw["Code"];
-               _have_data_in_table.Name = (string)rw["Name"];
-               _have_data_in_table.Email = (string)rw["Email"];
-               _have_data_in_table.Mobile = (string)rw["Mobile"];
-               _have_data_in_table.AccType = (string)rw["AccType"];
-               _have_data_in_table.Address = (string)rw["Address"];
-               _have_data_in_table.Note = (string)rw["Note"];
+               _have_data_in_table.Name = rw["Name"] as string;
+               _have_data_in_table.Email = rw["Email"] as string;
+               _have_data_in_table.Mobile = rw["Mobile"] as string;
+               _have_data_in_table.AccType = rw["AccType"] as string;
+               _have_data_in_table.Address = rw["Address"] as string;
+               _have_data_in_table.Note = rw["Note"] as string;
                _have_data_in_table.balance = decimal.Parse(rw["balance"].ToString());
             }
             catch (Exception er) {}
@@ -173,12 +173,12 @@ public class vwAccoutnSelect
             {
                 _have_data_in_table.Guid = new Guid(rw["Guid"].ToString());
                _have_data_in_table.Code = (int)rw["Code"];
-               _have_data_in_table.Name = (string)rw["Name"];
-               _have_data_in_table.Email = (string)rw["Email"];
-               _have_data_in_table.Mobile = (string)rw["Mobile"];
-               _have_data_in_table.AccType = (string)rw["AccType"];
-               _have_data_in_table.Address = (string)rw["Address"];
-               _have_data_in_table.Note = (string)rw["Note"];
+               _have_data_in_table.Name = rw["Name"] as string;
+               _have_data_in_table.Email = rw["Email"] as string;
+               _have_data_in_table.Mobile = rw["Mobile"] as string;
+               _have_data_in_table.AccType = rw["AccType"] as string;
+               _have_data_in_table.Address = rw["Address"] as string;
+               _have_data_in_table.Note = rw["Note"] as string;
                _have_data_in_table.balance = decimal.Parse(rw["balance"].ToString());
                 // In this overload a row is added only after all of its fields have been read
                 // inside the try block.
@@ -207,12 +207,12 @@ public class vwAccoutnSelect
         {
                 _have_data_in_row.Guid = new Guid(DBConnectSqlite.DBReader["Guid"].ToString());
                _have_data_in_row.Code = (int)DBConnectSqlite.DBReader["Code"];
-               _have_data_in_row.Name = (string)DBConnectSqlite.DBReader["Name"];
-               _have_data_in_row.Email = (string)DBConnectSqlite.DBReader["Email"];
-               _have_data_in_row.Mobile = (string)DBConnectSqlite.DBReader["Mobile"];
-               _have_data_in_row.AccType = (string)DBConnectSqlite.DBReader["AccType"];
-               _have_data_in_row.Address = (string)DBConnectSqlite.DBReader["Address"];
-               _have_data_in_row.Note = (string)DBConnectSqlite.DBReader["Note"];
+               _have_data_in_row.Name = DBConnectSqlite.DBReader["Name"] as string;
+               _have_data_in_row.Email = DBConnectSqlite.DBReader["Email"] as string;
+               _have_data_in_row.Mobile = DBConnectSqlite.DBReader["Mobile"] as string;
+               _have_data_in_row.AccType = DBConnectSqlite.DBReader["AccType"] as string;
+               _have_data_in_row.Address = DBConnectSqlite.DBReader["Address"] as string;
+               _have_data_in_row.Note = DBConnectSqlite.DBReader["Note"] as string;
                _have_data_in_row.balance = decimal.Parse(DBConnectSqlite.DBReader["balance"].ToString());
         }
         }
