@@ -341,7 +341,7 @@ public class vwBillBody
         lstData = new List<vwBillBody>();
         dtData = new DataTable();
 
-        DBConnectSqlite.DBCommand = new SQLiteCommand("SELECT * FROM vwBillBodyNew", DBConnectSqlite.DBConnection);
+        DBConnectSqlite.DBCommand = new SQLiteCommand("SELECT * FROM vwBillBody", DBConnectSqlite.DBConnection);
 
         DBConnectSqlite.DBAdapter = new SQLiteDataAdapter(DBConnectSqlite.DBCommand);
         DBConnectSqlite.DBAdapter.Fill(dtData);
