@@ -70,8 +70,8 @@ public class vwBills
             temp.sellcost = float.Parse(dr["SellCost"].ToString());
             temp.extra = float.Parse(dr["extra"].ToString());
             temp.discount = float.Parse(dr["discount"].ToString());
-            temp.extraval = float.Parse(dr["extra"].ToString());
-            temp.discountval = float.Parse(dr["discount"].ToString());
+            temp.extraval = float.Parse(dr["extraval"].ToString());
+            temp.discountval = float.Parse(dr["discountval"].ToString());
             lstData.Add(temp);
         }
     }
@@ -104,8 +104,8 @@ public class vwBills
             temp.sellcost = float.Parse(dr["SellCost"].ToString());
             temp.extra = float.Parse(dr["extra"].ToString());
             temp.discount = float.Parse(dr["discount"].ToString());
-            temp.extraval = float.Parse(dr["extra"].ToString());
-            temp.discountval = float.Parse(dr["discount"].ToString());
+            temp.extraval = float.Parse(dr["extraval"].ToString());
+            temp.discountval = float.Parse(dr["discountval"].ToString());
             lstData.Add(temp);
         }
         // Clearing the parameters keeps them from building up on the shared static command.
@@ -141,8 +141,8 @@ public class vwBills
             temp.sellcost = float.Parse(dr["SellCost"].ToString());
             temp.extra = float.Parse(dr["extra"].ToString());
             temp.discount = float.Parse(dr["discount"].ToString());
-            temp.extraval = float.Parse(dr["extra"].ToString());
-            temp.discountval = float.Parse(dr["discount"].ToString());
+            temp.extraval = float.Parse(dr["extraval"].ToString());
+            temp.discountval = float.Parse(dr["discountval"].ToString());
             lstData.Add(temp);
         }
         DBConnectSqlite.DBCommand.Parameters.Clear();
@@ -178,8 +178,8 @@ public class vwBills
             temp.sellcost = float.Parse(dr["SellCost"].ToString());
             temp.extra = float.Parse(dr["extra"].ToString());
             temp.discount = float.Parse(dr["discount"].ToString());
-            temp.extraval = float.Parse(dr["extra"].ToString());
-            temp.discountval = float.Parse(dr["discount"].ToString());
+            temp.extraval = float.Parse(dr["extraval"].ToString());
+            temp.discountval = float.Parse(dr["discountval"].ToString());
             lstData.Add(temp);
         }
         DBConnectSqlite.DBCommand.Parameters.Clear();
@@ -214,8 +214,8 @@ public class vwBills
             temp.sellcost = float.Parse(dr["SellCost"].ToString());
             temp.extra = float.Parse(dr["extra"].ToString());
             temp.discount = float.Parse(dr["discount"].ToString());
-            temp.extraval = float.Parse(dr["extra"].ToString());
-            temp.discountval = float.Parse(dr["discount"].ToString());
+            temp.extraval = float.Parse(dr["extraval"].ToString());
+            temp.discountval = float.Parse(dr["discountval"].ToString());
             lstData.Add(temp);
         }
         DBConnectSqlite.DBCommand.Parameters.Clear();
@@ -251,8 +251,8 @@ public class vwBills
             temp.sellcost = float.Parse(dr["SellCost"].ToString());
             temp.extra = float.Parse(dr["extra"].ToString());
             temp.discount = float.Parse(dr["discount"].ToString());
-            temp.extraval = float.Parse(dr["extra"].ToString());
-            temp.discountval = float.Parse(dr["discount"].ToString());
+            temp.extraval = float.Parse(dr["extraval"].ToString());
+            temp.discountval = float.Parse(dr["discountval"].ToString());
             lstData.Add(temp);
         }
         DBConnectSqlite.DBCommand.Parameters.Clear();
@@ -292,8 +292,8 @@ public class vwBills
                 temp.sellcost = float.Parse(dr["SellCost"].ToString());
                 temp.extra = float.Parse(dr["extra"].ToString());
                 temp.discount = float.Parse(dr["discount"].ToString());
-                temp.extraval = float.Parse(dr["extra"].ToString());
-                temp.discountval = float.Parse(dr["discount"].ToString());
+                temp.extraval = float.Parse(dr["extraval"].ToString());
+                temp.discountval = float.Parse(dr["discountval"].ToString());
                 lstData.Add(temp);
             }
             DBConnectSqlite.DBCommand.Parameters.Clear();
@@ -330,8 +330,8 @@ public class vwBills
             temp.sellcost = float.Parse(DBConnectSqlite.DBReader["sellcost"].ToString());
             temp.extra = float.Parse(DBConnectSqlite.DBReader["extra"].ToString());
             temp.discount = float.Parse(DBConnectSqlite.DBReader["discount"].ToString());
-            temp.extraval = float.Parse(DBConnectSqlite.DBReader["extra"].ToString());
-            temp.discountval = float.Parse(DBConnectSqlite.DBReader["discount"].ToString());
+            temp.extraval = float.Parse(DBConnectSqlite.DBReader["extraval"].ToString());
+            temp.discountval = float.Parse(DBConnectSqlite.DBReader["discountval"].ToString());
         }
         DBConnectSqlite.DBReader.Close();
         DBConnectSqlite.DBCommand.Parameters.Clear();
