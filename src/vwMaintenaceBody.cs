@@ -124,11 +124,11 @@ public class vwMaintenaceBody
 			r.parentguid = new Guid((string)dr["parentguid"].ToString());
 			// The direct cast only works when the column value arrives as a boxed Int32.
 			r.number = (int)dr["number"];
-			r.mat = (string)dr["mat"];
+			r.mat = dr["mat"];
 			r.qty = float.Parse(dr["qty"].ToString());
 			r.price = float.Parse(dr["price"].ToString());
 			r.total = float.Parse(dr["total"].ToString());
-			r.note = (string)dr["note"];
+			r.note = dr.IsNull("note") ? null : (string)dr["note"];
 
             lstData.Add(r);
         }
@@ -159,7 +159,7 @@ public class vwMaintenaceBody
 			r.qty = float.Parse(dr["qty"].ToString());
 			r.price = float.Parse(dr["price"].ToString());
 			r.total = float.Parse(dr["total"].ToString());
-			r.note = (string)dr["note"];
+			r.note = dr.IsNull("note") ? null : (string)dr["note"];
 
             lstData.Add(r);
         }
@@ -195,7 +195,7 @@ public class vwMaintenaceBody
 			r.qty = float.Parse(dr["qty"].ToString());
 			r.price = float.Parse(dr["price"].ToString());
 			r.total = float.Parse(dr["total"].ToString());
-			r.note = (string)dr["note"];
+			r.note = dr.IsNull("note") ? null : (string)dr["note"];
 
             lstData.Add(r);
         }
@@ -237,7 +237,7 @@ public class vwMaintenaceBody
 			r.qty = float.Parse(dr["qty"].ToString());
 			r.price = float.Parse(dr["price"].ToString());
 			r.total = float.Parse(dr["total"].ToString());
-			r.note = (string)dr["note"];
+			r.note = dr.IsNull("note") ? null : (string)dr["note"];
 
             lstData.Add(r);
         }
