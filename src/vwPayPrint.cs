@@ -94,11 +94,11 @@ public class vwPayPrint
             // becomes an int. Any value over int.MaxValue makes the parse throw.
             tr.number = int.Parse(r["number"].ToString());
             tr.paydate = (DateTime)r["paydate"];
-            tr.paytype = (string)r["paytype"];
+            tr.paytype = r["paytype"] as string;
             tr.Code = int.Parse(r["Code"].ToString());
-            tr.account = (string)r["account"];
+            tr.account = r["account"] as string;
             tr.amount = float.Parse(r["amount"].ToString());
-            tr.notes = (string)r["notes"];
+            tr.notes = r["notes"] as string;
             lstData.Add(tr);
         }
     }
@@ -235,8 +235,8 @@ public class vwPayPrint
         DBConnectSqlite.DBReader = DBConnectSqlite.DBCommand.ExecuteReader();
         while (DBConnectSqlite.DBReader.Read())
         {
-            // Each value is cast directly to string, so the column has to hold text.
-            r.Add((string)DBConnectSqlite.DBReader[dbcolumn.ToString()]);
+            // Each value is cast directly to string, so the column has to hold text; NULL is added as null.
+            r.Add(DBConnectSqlite.DBReader[dbcolumn.ToString()] is DBNull ? null : (string)DBConnectSqlite.DBReader[dbcolumn.ToString()]);
         }
         DBConnectSqlite.DBReader.Close();
         return r;
