@@ -263,6 +263,8 @@ namespace DataBaseTemplate
                 dirtytracker.MarkAsClean();
                 isNew = false;
             }
+            else
+                return false;
             return true;
         }
 

@@ -417,6 +417,8 @@ namespace DataBaseTemplate
                 dirtytracker.MarkAsClean();
                 isNew = false;
             }
+            else
+                return false;
             
             return true;
         }
