@@ -716,6 +716,8 @@ public class BillTests : IDisposable
             AddItem("شاي", "111", 10, 6, 15);
             FrmBill bill = OpenBill(main, "فاتورة مبيع");
             Scan(bill, "111");
+            // A save declined at its confirmation leaves the bill changed, so closing still asks.
+            Dialogs.Answer(() => Ui.Press(bill, Keys.F6), No);
             Dialogs.Answer(() => Ui.Click(bill, "BtnCancel"), Dialogs.Press(DialogResult.Cancel));
             Assert.Equal("هل تريد حفظ التغيرات ؟", Dialogs.Seen.Single());
             Assert.False(bill.IsDisposed);

@@ -497,8 +497,11 @@ else
 {
 
 // After a successful add, the New button resets the form for the next bill.
-if (Add(false)) BtnNew.PerformClick();
+if (Add(false))
+{
+BtnNew.PerformClick();
 dirtytracker.MarkAsClean();
+}
 }
 
 private bool Edit()

@@ -536,11 +536,12 @@ namespace DataBaseTemplate
 
         private void BtnAddPrint_Click(object sender, EventArgs e)
         {
-            // A new blank bill is opened only when saving succeeded. The form is marked clean
-            // either way.
+            // A new blank bill is opened, and the form marked clean, only when saving succeeded.
             if (Add(true))
+            {
                 BtnNew.PerformClick();
-            dirtytracker.MarkAsClean();
+                dirtytracker.MarkAsClean();
+            }
         }
 
         private void TxtBarCode_Enter(object sender, EventArgs e)

@@ -391,8 +391,10 @@ namespace DataBaseTemplate
         private void BtnAdd_Click(object sender, EventArgs e)
         {
             if (Add(false))
+            {
                 BtnNew.PerformClick();
-            dirtytracker.MarkAsClean();
+                dirtytracker.MarkAsClean();
+            }
         }
 
         private bool SendSMSMessage()

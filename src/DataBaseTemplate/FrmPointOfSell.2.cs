@@ -100,8 +100,10 @@ namespace DataBaseTemplate
         private void BtnAdd_Click(object sender, EventArgs e)
         {
             if (Add(false))
+            {
                 BtnNew.PerformClick();
-            dirtytracker.MarkAsClean();
+                dirtytracker.MarkAsClean();
+            }
 
             DataGridMain.MoveToColumn(this.colMat.Name);
             TxtBarCode.TabIndex = 0;
@@ -426,8 +428,10 @@ namespace DataBaseTemplate
                 {
                     // F9 saves with Add(true), where the button passes false.
                     if (Add(true))
+                    {
                         BtnNew.PerformClick();
-                    dirtytracker.MarkAsClean();
+                        dirtytracker.MarkAsClean();
+                    }
                 }
             }
 

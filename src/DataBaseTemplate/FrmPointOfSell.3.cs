@@ -212,10 +212,12 @@ namespace DataBaseTemplate
   
         private void BtnAddPrint_Click(object sender, EventArgs e)
         {
-            // A new bill is started only when Add reports success.
+            // A new bill is started, and the form marked clean, only when Add reports success.
             if (Add(true))
+            {
                 BtnNew.PerformClick();
-            dirtytracker.MarkAsClean();
+                dirtytracker.MarkAsClean();
+            }
         }
         private void TxtBarCode_Enter(object sender, EventArgs e)
         {

@@ -258,8 +258,10 @@ namespace DataBaseTemplate
         private void BtnAdd_Click(object sender, EventArgs e)
         {
             if (Add(false))
-            button11.PerformClick();
-            dirtytracker.MarkAsClean();
+            {
+                button11.PerformClick();
+                dirtytracker.MarkAsClean();
+            }
             TxtBarCode.TabIndex = 0;
             TxtBarCode.Focus();
         }
@@ -571,8 +573,10 @@ namespace DataBaseTemplate
             {
                 // F9 calls Add(true), while F6 goes through BtnAdd, which calls Add(false).
                 if (Add(true))
-                 button11.PerformClick();
-                dirtytracker.MarkAsClean();
+                {
+                    button11.PerformClick();
+                    dirtytracker.MarkAsClean();
+                }
             }
 
             else if (keyData == Keys.F8)

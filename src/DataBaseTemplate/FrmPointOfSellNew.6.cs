@@ -164,13 +164,13 @@ namespace DataBaseTemplate
 
         private void button10_Click(object sender, EventArgs e)
         {
-            // A successful save starts a fresh invoice through the new-invoice button. The tracker
-            // is marked clean whether or not the save succeeded.
+            // A successful save starts a fresh invoice through the new-invoice button and marks the
+            // tracker clean.
             if (Add(false))
             {
                 button11.PerformClick();
+                dirtytracker.MarkAsClean();
             }
-            dirtytracker.MarkAsClean();
             TxtBarCode.TabIndex = 0;
             TxtBarCode.Focus();
         }
@@ -180,8 +180,8 @@ namespace DataBaseTemplate
             if (Add(true))
             {
                 button11.PerformClick();
+                dirtytracker.MarkAsClean();
             }
-            dirtytracker.MarkAsClean();
         }
 
         private void button11_Click(object sender, EventArgs e)
