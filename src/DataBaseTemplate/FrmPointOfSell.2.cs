@@ -100,8 +100,10 @@ namespace DataBaseTemplate
         private void BtnAdd_Click(object sender, EventArgs e)
         {
             if (Add(false))
+            {
                 BtnNew.PerformClick();
-            dirtytracker.MarkAsClean();
+                dirtytracker.MarkAsClean();
+            }
 
             DataGridMain.MoveToColumn(this.colMat.Name);
             TxtBarCode.TabIndex = 0;
@@ -263,6 +265,8 @@ namespace DataBaseTemplate
                 dirtytracker.MarkAsClean();
                 isNew = false;
             }
+            else
+                return false;
             return true;
         }
 
@@ -424,8 +428,10 @@ namespace DataBaseTemplate
                 {
                     // F9 saves with Add(true), where the button passes false.
                     if (Add(true))
+                    {
                         BtnNew.PerformClick();
-                    dirtytracker.MarkAsClean();
+                        dirtytracker.MarkAsClean();
+                    }
                 }
             }
 
@@ -617,7 +623,7 @@ namespace DataBaseTemplate
             // "1234.50", whose length is 7, written as "07".
             totalWithVAT = totalWithVAT.Replace(",", "");
             VATTotal = VATTotal.Replace(",", "");
-            String s_tag2 = sallerTRN.Length.ToString("X");
+            String s_tag2 = System.Text.Encoding.Default.GetByteCount(sallerTRN).ToString("X");
             // The date is always in "yyyy-MM-dd HH:mm:ss" form, 19 characters, so this length is
             // "13".
             String s_tag3 = invoiceDateTime.Length.ToString("X");
