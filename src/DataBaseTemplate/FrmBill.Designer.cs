@@ -1120,7 +1120,7 @@ namespace DataBaseTemplate
 
         #endregion
 
-        // The extra-fee handler (FrmBill.5.cs) has no button among the declared fields.
+        // The extra-fee handler (FrmBill.Events.cs) has no button among the declared fields.
         private ComponentFactory.Krypton.Toolkit.KryptonButton BtnExtraFees;
     }
 }
