@@ -119,9 +119,9 @@ public class vwMaintenaceBody
             
 			// The value is turned into text first so that the Guid constructor parses it whatever
 			// type the column comes back as.
-			r.guid = new Guid((string)dr["guid"].ToString());
-			r.matguid = new Guid((string)dr["matguid"].ToString());
-			r.parentguid = new Guid((string)dr["parentguid"].ToString());
+			r.guid = new Guid(dr["guid"].ToString());
+			r.matguid = new Guid(dr["matguid"].ToString());
+			r.parentguid = new Guid(dr["parentguid"].ToString());
 			// The direct cast only works when the column value arrives as a boxed Int32.
 			r.number = (int)dr["number"];
 			r.mat = dr["mat"];
@@ -151,9 +151,9 @@ public class vwMaintenaceBody
         {
             var r = new vwMaintenaceBody();
             
-			r.guid = new Guid((string)dr["guid"].ToString());
-			r.matguid = new Guid((string)dr["matguid"].ToString());
-			r.parentguid = new Guid((string)dr["parentguid"].ToString());
+			r.guid = new Guid(dr["guid"].ToString());
+			r.matguid = new Guid(dr["matguid"].ToString());
+			r.parentguid = new Guid(dr["parentguid"].ToString());
 			r.number = (int)dr["number"];
 			r.mat = dr["mat"];
 			r.qty = float.Parse(dr["qty"].ToString());
@@ -187,9 +187,9 @@ public class vwMaintenaceBody
         {
             var r = new vwMaintenaceBody();
             
-			r.guid = new Guid((string)dr["guid"].ToString());
-			r.matguid = new Guid((string)dr["matguid"].ToString());
-			r.parentguid = new Guid((string)dr["parentguid"].ToString());
+			r.guid = new Guid(dr["guid"].ToString());
+			r.matguid = new Guid(dr["matguid"].ToString());
+			r.parentguid = new Guid(dr["parentguid"].ToString());
 			r.number = (int)dr["number"];
 			r.mat = dr["mat"];
 			r.qty = float.Parse(dr["qty"].ToString());
@@ -229,9 +229,9 @@ public class vwMaintenaceBody
         {
             var r = new vwMaintenaceBody();
             
-			r.guid = new Guid((string)dr["guid"].ToString());
-			r.matguid = new Guid((string)dr["matguid"].ToString());
-			r.parentguid = new Guid((string)dr["parentguid"].ToString());
+			r.guid = new Guid(dr["guid"].ToString());
+			r.matguid = new Guid(dr["matguid"].ToString());
+			r.parentguid = new Guid(dr["parentguid"].ToString());
 			r.number = (int)dr["number"];
 			r.mat = dr["mat"];
 			r.qty = float.Parse(dr["qty"].ToString());
