@@ -704,14 +704,8 @@ public class tblogs
             string query6 = "ALTER TABLE tbSMSSettings ADD TOKEN VARCHAR NOT NULL DEFAULT 0";
             string query7 = "ALTER TABLE tbSMSSettings ADD OTP VARCHAR NOT NULL DEFAULT 0";
 
-            try { DBConnectSqlite.DBCommand.CommandText = query; DBConnectSqlite.DBCommand.ExecuteNonQuery(); } catch (Exception) { }
-            try { DBConnectSqlite.DBCommand.CommandText = query1; DBConnectSqlite.DBCommand.ExecuteNonQuery(); } catch (Exception) { }
-            try { DBConnectSqlite.DBCommand.CommandText = query2; DBConnectSqlite.DBCommand.ExecuteNonQuery(); } catch (Exception) { }
-            try { DBConnectSqlite.DBCommand.CommandText = query3; DBConnectSqlite.DBCommand.ExecuteNonQuery(); } catch (Exception) { }
-            try { DBConnectSqlite.DBCommand.CommandText = query4; DBConnectSqlite.DBCommand.ExecuteNonQuery(); } catch (Exception) { }
-            try { DBConnectSqlite.DBCommand.CommandText = query5; DBConnectSqlite.DBCommand.ExecuteNonQuery(); } catch (Exception) { }
-            try { DBConnectSqlite.DBCommand.CommandText = query6; DBConnectSqlite.DBCommand.ExecuteNonQuery(); } catch (Exception) { }
-            try { DBConnectSqlite.DBCommand.CommandText = query7; DBConnectSqlite.DBCommand.ExecuteNonQuery(); } catch (Exception) { }
+            foreach (string alter in new[] { query, query1, query2, query3, query4, query5, query6, query7 })
+                try { DBConnectSqlite.DBCommand.CommandText = alter; DBConnectSqlite.DBCommand.ExecuteNonQuery(); } catch (Exception) { }
 
         }
         catch (Exception)
