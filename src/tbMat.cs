@@ -554,7 +554,6 @@ new SQLiteCommand(@String.Format("SELECT guid FROM tbBillHeader WHERE billtype= 
             }
             DBConnectSqlite.DBReader.Close();
         }
-        DBConnectSqlite.DBReader.Close();
         DBConnectSqlite.DBCommand.Parameters.Clear();
         // With no purchase lines for the item, total_qty is 0 and float division gives NaN rather
         // than throwing, so callers receive NaN.
