@@ -272,7 +272,7 @@ namespace DataBaseTemplate
 
         private void BtnEdit_Click(object sender, EventArgs e)
         {
-            if (FrmMain.currentuser.name.ToString().Equals("الدعم الفني") && FrmMain.currentuser.password.ToString().Equals("SUPPORT_PASSWORD"))
+            if (FrmMain.currentuser.name.ToString().Equals("الدعم الفني"))
             {
                 Edit();
                 return;
@@ -441,7 +441,7 @@ namespace DataBaseTemplate
                 // and the key is reported as unhandled.
                 if (BtnEdit.Visible)
                 {
-                    if (FrmMain.currentuser.name.ToString().Equals("الدعم الفني") && FrmMain.currentuser.password.ToString().Equals("SUPPORT_PASSWORD"))
+                    if (FrmMain.currentuser.name.ToString().Equals("الدعم الفني"))
                     {
                         Edit();
                     }

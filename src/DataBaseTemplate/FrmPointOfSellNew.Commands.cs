@@ -431,7 +431,7 @@ namespace DataBaseTemplate
         {
             // Only the support account may edit sales and sales returns. For other bill types,
             // Edit still applies the CanEdit check.
-            if (FrmMain.currentuser.name.ToString().Equals("الدعم الفني") && FrmMain.currentuser.password.ToString().Equals("SUPPORT_PASSWORD_PLACEHOLDER"))
+            if (FrmMain.currentuser.name.ToString().Equals("الدعم الفني"))
             {
                 Edit();
             }
@@ -585,7 +585,7 @@ namespace DataBaseTemplate
                 {
                     // The F8 shortcut allows editing only for the support account, whatever the
                     // bill type, and only while the edit button is visible.
-                    if (FrmMain.currentuser.name.ToString().Equals("الدعم الفني") && FrmMain.currentuser.password.ToString().Equals("SUPPORT_PASSWORD_PLACEHOLDER"))
+                    if (FrmMain.currentuser.name.ToString().Equals("الدعم الفني"))
                     {
                         Edit();
                     }
