@@ -66,6 +66,7 @@ namespace DataBaseTemplate
 
         private void BtnEdit_Click(object sender, EventArgs e)
         {
+            if (MessageBox.Show(Lang.GetTranslate("هل أنت متأكد من التعديل ؟"), Application.ProductName, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.No) return;
             var x = tbPointOfSellSettings.lstData[0];
             x.NameForeColor = TypesConvertor.ConvertColorToString(LblFontColorExample.ForeColor);
             x.NameBackColor = TypesConvertor.ConvertColorToString(LblFontColorExample.BackColor);
@@ -83,10 +84,6 @@ namespace DataBaseTemplate
             x.GroupColumnsCount = (int)udGroupColumnsCount.Value;
             x.GroupRowHeight = (int)udGroupRowHeight.Value;
             x.GroupHeight = (int)udGroupHeight.Value;
-            // Every field of the record is overwritten before this question, so answering No
-            // leaves the edited values in the in-memory record even though nothing is written to
-            // the database.
-            if (MessageBox.Show(Lang.GetTranslate("هل أنت متأكد من التعديل ؟"), Application.ProductName, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.No) return;
             DBConnectSqlite.StartTransAction();
             x.Update();
             // The confirmation form appears only when the commit reports success. On failure the
