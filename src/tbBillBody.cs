@@ -333,6 +333,7 @@ public class tbBillBody
             obj.matguid = new Guid(DBConnectSqlite.DBReader["matguid"].ToString());
             obj.qty = float.Parse(DBConnectSqlite.DBReader["qty"].ToString());
             obj.price = float.Parse(DBConnectSqlite.DBReader["price"].ToString());
+            obj.disVal = float.Parse(DBConnectSqlite.DBReader["disVal"].ToString());
             obj.TaxValue = decimal.Parse(DBConnectSqlite.DBReader["TaxValue"].ToString());
             obj.TaxTotal = decimal.Parse(DBConnectSqlite.DBReader["TaxTotal"].ToString());
             obj.note = (string)DBConnectSqlite.DBReader["note"];
