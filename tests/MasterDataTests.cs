@@ -48,6 +48,8 @@ public class MasterDataTests
             Assert.Equal(15m, TestDb.Scalar("SELECT FeePercent FROM tbMat WHERE name = 'شاي'"));
             // After the refresh no node is selected: the next add starts from the root.
             Assert.Null(view.SelectedNode);
+            // An item of a group whose name holds this one's shows under its own group only.
+            AddItem("مشروبات باردة", "0", "عصير", "", 3);
             Dialogs.Answer(() => Ui.Click(tree, "BtnAdd"),
                 card =>
                 {
@@ -72,7 +74,7 @@ public class MasterDataTests
                 Dialogs.Press(DialogResult.OK));
             Assert.Equal("4.75", price);
             Assert.Equal(5m, TestDb.Scalar("SELECT SellPrice FROM tbMat WHERE name = 'شاي'"));
-            Assert.Equal(2L, TestDb.Scalar("SELECT COUNT(*) FROM tbMat"));
+            Assert.Equal(3L, TestDb.Scalar("SELECT COUNT(*) FROM tbMat"));
             Assert.Equal(2L, TestDb.Scalar("SELECT COUNT(*) FROM tbPicture"));
             // The POS tiles list the item shown in cash; its picture row is a blank one.
             Assert.Equal("شاي", TestDb.Scalar("SELECT name FROM vwMatInCash"));

@@ -67,7 +67,7 @@ namespace DataBaseTemplate
                 ChildNode.Tag = new tbMat();
                 ParentNode.Nodes.Add(ChildNode);
 
-                tbMat.Fill("GroupName", strName);
+                tbMat.Fill("GroupName", (object)strName);
                 // lstData is read straight after Fill for this group, before the next group's
                 // Fill.
                 foreach (tbMat obj in tbMat.lstData)
@@ -86,7 +86,7 @@ namespace DataBaseTemplate
 
         public void PopulateTreeview(TreeNode parentnode, string GroupName)
         {
-            tbMat.Fill("GroupName", GroupName);
+            tbMat.Fill("GroupName", (object)GroupName);
 
             foreach (tbMat obj in tbMat.lstData)
             {
@@ -94,7 +94,8 @@ namespace DataBaseTemplate
                 node.Tag = obj;
 
                 parentnode.Nodes.Add(node);
-                PopulateTreeview(node, obj.GroupName);
+                if (!obj.GroupName.Equals(GroupName))
+                    PopulateTreeview(node, obj.GroupName);
             }
         }
 
