@@ -371,19 +371,20 @@ public class vwDailySellsRAW
     }
 
     /// <summary>
-    /// Returns zero for an empty view, since MAX there gives NULL, which int.Parse cannot read.
+    /// Returns zero for an empty view, since MAX there gives NULL, which double.Parse cannot read.
+    /// A double holds the tick dates and the real-valued sums alike.
     /// </summary>
-    public static int GetMaxNumber(string dbcolumn)
+    public static double GetMaxNumber(string dbcolumn)
     {
         DBConnectSqlite.DBCommand = new SQLiteCommand("SELECT COUNT(*) FROM vwDailySellsRAW", DBConnectSqlite.DBConnection);
 
-        int max = int.Parse(DBConnectSqlite.DBCommand.ExecuteScalar().ToString());
+        double max = double.Parse(DBConnectSqlite.DBCommand.ExecuteScalar().ToString());
 
         if (!(max < 1))
         {
             DBConnectSqlite.DBCommand = new SQLiteCommand(string.Format("SELECT MAX({0}) FROM vwDailySellsRAW", dbcolumn), DBConnectSqlite.DBConnection);
 
-            max = int.Parse(DBConnectSqlite.DBCommand.ExecuteScalar().ToString());
+            max = double.Parse(DBConnectSqlite.DBCommand.ExecuteScalar().ToString());
 
             DBConnectSqlite.DBCommand.Parameters.Clear();
 
