@@ -24,11 +24,11 @@ public static DataTable dtData;
 [DataGUI(GUIName="billdated",Formatting="",Visibility=false,Width=100,ControlName="Txtbilldated")]
  public long billdated {get; set;} 
 [DataGUI(GUIName="الإيرادات",Formatting="N2",Visibility=true,Width=100,ControlName="TxtPayIn")]
- public float PayIn {get; set;} 
+ public double PayIn {get; set;} 
 [DataGUI(GUIName="المصروفات",Formatting="N2",Visibility=true,Width=100,ControlName="Txtpayout")]
- public float payout {get; set;} 
+ public double payout {get; set;} 
 [DataGUI(GUIName="الرصيد",Formatting="N2",Visibility=true,Width=100,ControlName="Txtbalance")]
- public float balance {get; set;} 
+ public double balance {get; set;} 
  
 #endregion
 // لتعبئة قائمة البيانات الكاملة من قاعدة البيانات
@@ -55,11 +55,10 @@ public static void Fill()
     clsObj.Name= (string)(dr["Name"]);
     clsObj.AccType= (string)(dr["AccType"]);
     clsObj.billdated= long.Parse(dr["billdated"].ToString());
-    // Amounts go through float, which keeps about seven significant digits; for example,
-    // 12345678.91 comes back as 12345679.
-    clsObj.PayIn= float.Parse(dr["PayIn"].ToString());
-    clsObj.payout= float.Parse(dr["payout"].ToString());
-    clsObj.balance= float.Parse(dr["balance"].ToString());
+    // Amounts go through double, so 12345678.91 comes back whole.
+    clsObj.PayIn= double.Parse(dr["PayIn"].ToString());
+    clsObj.payout= double.Parse(dr["payout"].ToString());
+    clsObj.balance= double.Parse(dr["balance"].ToString());
       lstData.Add(clsObj);
     }
 }
@@ -83,9 +82,9 @@ public static void Fill(Guid guid)
     clsObj.Name= (string)(dr["Name"]);
     clsObj.AccType= (string)(dr["AccType"]);
     clsObj.billdated= long.Parse(dr["billdated"].ToString());
-    clsObj.PayIn= float.Parse(dr["PayIn"].ToString());
-    clsObj.payout= float.Parse(dr["payout"].ToString());
-    clsObj.balance= float.Parse(dr["balance"].ToString());
+    clsObj.PayIn= double.Parse(dr["PayIn"].ToString());
+    clsObj.payout= double.Parse(dr["payout"].ToString());
+    clsObj.balance= double.Parse(dr["balance"].ToString());
       lstData.Add(clsObj);
     }
     // Parameters are cleared because the command object stays reachable through DBConnectSqlite
@@ -122,11 +121,11 @@ public static void Fill(Guid guid)
             // Non-grouped columns such as billdated take their value from one row of each group,
             // so this is one date in the range, not a total.
             clsObj.billdated = long.Parse(dr["billdated"].ToString());
-            clsObj.PayIn = float.Parse(dr["PayIn"].ToString());
+            clsObj.PayIn = double.Parse(dr["PayIn"].ToString());
             // SUM(PayIn - PayOut) gives the net per account; for example, 500 in and 120 out gives
             // a balance of 380.
-            clsObj.payout = float.Parse(dr["payout"].ToString());
-            clsObj.balance = float.Parse(dr["balance"].ToString());
+            clsObj.payout = double.Parse(dr["payout"].ToString());
+            clsObj.balance = double.Parse(dr["balance"].ToString());
             lstData.Add(clsObj);
         }
         DBConnectSqlite.DBCommand.Parameters.Clear();
@@ -152,9 +151,9 @@ public static void Fill(DateTime dtFrom , DateTime dtEnd)
     clsObj.Name= (string)(dr["Name"]);
     clsObj.AccType= (string)(dr["AccType"]);
     clsObj.billdated= long.Parse(dr["billdated"].ToString());
-    clsObj.PayIn= float.Parse(dr["PayIn"].ToString());
-    clsObj.payout= float.Parse(dr["payout"].ToString());
-    clsObj.balance= float.Parse(dr["balance"].ToString());
+    clsObj.PayIn= double.Parse(dr["PayIn"].ToString());
+    clsObj.payout= double.Parse(dr["payout"].ToString());
+    clsObj.balance= double.Parse(dr["balance"].ToString());
       lstData.Add(clsObj);
     }
     DBConnectSqlite.DBCommand.Parameters.Clear();
@@ -178,9 +177,9 @@ public static void Fill(String dbcolumn, object val)
     clsObj.Name= (string)(dr["Name"]);
     clsObj.AccType= (string)(dr["AccType"]);
     clsObj.billdated= long.Parse(dr["billdated"].ToString());
-    clsObj.PayIn= float.Parse(dr["PayIn"].ToString());
-    clsObj.payout= float.Parse(dr["payout"].ToString());
-    clsObj.balance= float.Parse(dr["balance"].ToString());
+    clsObj.PayIn= double.Parse(dr["PayIn"].ToString());
+    clsObj.payout= double.Parse(dr["payout"].ToString());
+    clsObj.balance= double.Parse(dr["balance"].ToString());
       lstData.Add(clsObj);
     }
     DBConnectSqlite.DBCommand.Parameters.Clear();
@@ -206,9 +205,9 @@ public static void Fill(String dbcolumn, string keyword)
     clsObj.Name= (string)(dr["Name"]);
     clsObj.AccType= (string)(dr["AccType"]);
     clsObj.billdated= long.Parse(dr["billdated"].ToString());
-    clsObj.PayIn= float.Parse(dr["PayIn"].ToString());
-    clsObj.payout= float.Parse(dr["payout"].ToString());
-    clsObj.balance= float.Parse(dr["balance"].ToString());
+    clsObj.PayIn= double.Parse(dr["PayIn"].ToString());
+    clsObj.payout= double.Parse(dr["payout"].ToString());
+    clsObj.balance= double.Parse(dr["balance"].ToString());
       lstData.Add(clsObj);
     }
     DBConnectSqlite.DBCommand.Parameters.Clear();
@@ -229,9 +228,9 @@ public static vwAccountsBalance FindBy(String dbcolumn, object val)
     clsObj.Name= (string)(DBConnectSqlite.DBReader["Name"]);
     clsObj.AccType= (string)(DBConnectSqlite.DBReader["AccType"]);
     clsObj.billdated= long.Parse(DBConnectSqlite.DBReader["billdated"].ToString());
-    clsObj.PayIn= float.Parse(DBConnectSqlite.DBReader["PayIn"].ToString());
-    clsObj.payout= float.Parse(DBConnectSqlite.DBReader["payout"].ToString());
-    clsObj.balance= float.Parse(DBConnectSqlite.DBReader["balance"].ToString());
+    clsObj.PayIn= double.Parse(DBConnectSqlite.DBReader["PayIn"].ToString());
+    clsObj.payout= double.Parse(DBConnectSqlite.DBReader["payout"].ToString());
+    clsObj.balance= double.Parse(DBConnectSqlite.DBReader["balance"].ToString());
     }
     DBConnectSqlite.DBReader.Close();
     DBConnectSqlite.DBCommand.Parameters.Clear();
