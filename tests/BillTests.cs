@@ -847,6 +847,38 @@ public class BillTests : IDisposable
     }
 
     [Fact]
+    public void EachLineIsTaxedAtItsOwnRate()
+    {
+        using (FrmMain main = Ui.OpenMain())
+        {
+            AddItem("طابعة", "111", 100, 60, 15);
+            AddItem("خبز", "222", 50, 30, 0);
+            FrmBill bill = OpenBill(main, "فاتورة مبيع");
+            Scan(bill, "111");
+            Scan(bill, "222");
+            Ui.Type(bill, "TxtDiscount", "10");
+            // 150 less 10% is 135, of which the printer's 90 is taxed at 15%.
+            Assert.Equal("13.50", Text(bill, "TxtMatFee"));
+            Assert.Equal("148.50", Text(bill, "LblTotalNet"));
+        }
+    }
+
+    [Fact]
+    public void PurchaseLineNoteThatIsNoNumberStaysANote()
+    {
+        using (FrmMain main = Ui.OpenMain())
+        {
+            AddItem("شاي", "111", 10, 6, 0);
+            FrmBill bill = OpenBill(main, "فاتورة شراء");
+            EditCell(bill, "colMat", 0, "شاي");
+            EditCell(bill, "colnote", 0, "كرتون");
+            Save(bill);
+            Assert.Equal("كرتون", Sql("SELECT note FROM tbBillBodyNew"));
+            Assert.Equal(10.0, Num("SELECT SellPrice FROM tbMat"));
+        }
+    }
+
+    [Fact]
     public void LinePricesFollowOffersTaxInclusiveEntryAndTheDeleteKey()
     {
         using (FrmMain main = Ui.OpenMain())

@@ -136,6 +136,9 @@ public class PosTests
             // The cake's offer price, 10 - 1, has the 15% tax added as its struck-out price has.
             Label[] cake = Dialogs.All(Tiles(pos).Single(t => t.mat.name == "كعك")).OfType<Label>().ToArray();
             Assert.Equal("11.50 10.35", cake.Single(l => l.Name == "LblPrice").Text + " " + cake.Single(l => l.Name == "LblOfferPrice").Text);
+            // A tap puts it on the bill at that offer price.
+            Tap(pos, "كعك");
+            Assert.Equal(new[] { "كعك 1 9" }, Lines(pos));
 
             Raise(groups[2], "OnClick", EventArgs.Empty);
             Assert.Equal(new[] { "كعك", "بسكويت" }, Tiles(pos).Select(t => t.mat.name));
@@ -189,6 +192,23 @@ public class PosTests
     [Theory]
     [InlineData(NewPos)]
     [InlineData(OldPos)]
+    public void EachLineIsTaxedAtItsOwnRate(string menu)
+    {
+        using (FrmMain main = OpenWithItems())
+        {
+            TestDb.Scalar("UPDATE tbMat SET FeePercent = 0 WHERE name = 'شاي'");
+            Form pos = Open(main, menu);
+            Tap(pos, "كعك");
+            Tap(pos, "شاي");
+            // 10 at 15% and 4 exempt.
+            Assert.Equal("15.50", Ui.Get<Control>(pos, "LblTotalNet").Text);
+            Close(pos);
+        }
+    }
+
+    [Theory]
+    [InlineData(NewPos)]
+    [InlineData(OldPos)]
     public void LineDiscountIsAValueOrAPercent(string menu)
     {
         using (FrmMain main = OpenWithItems())
@@ -197,14 +217,14 @@ public class PosTests
             Tap(pos, "كعك");
             Tap(pos, "كعك");
             Tap(pos, "شاي");
-            EditCell(pos, "colDisVal", 0, "10%");
-            EditCell(pos, "colDisVal", 1, "1");
-            Assert.Equal(new[] { "كعك 2 18", "شاي 1 3" }, Lines(pos));
-            Assert.Equal(1m, Convert.ToDecimal(Grid(pos)["colDisVal", 0].Value));
+            EditCell(pos, "colDisVal", 0, "12.5%");
+            EditCell(pos, "colDisVal", 1, "1.5");
+            Assert.Equal(new[] { "كعك 2 17.5", "شاي 1 2.5" }, Lines(pos));
+            Assert.Equal(1.25m, Convert.ToDecimal(Grid(pos)["colDisVal", 0].Value));
             Save(pos, "BtnAddPrint");
             // The saved lines keep their discount.
-            Assert.Equal("كعك 18,شاي 3", TestDb.Scalar("SELECT group_concat(mat || ' ' || printf('%g', total)) FROM (SELECT mat, total FROM vwBillBody ORDER BY number)"));
-            Assert.Equal(24.15, Convert.ToDouble(TestDb.Scalar("SELECT totalnet FROM tbBillHeader")), 3);
+            Assert.Equal("كعك 17.5,شاي 2.5", TestDb.Scalar("SELECT group_concat(mat || ' ' || printf('%g', total)) FROM (SELECT mat, total FROM vwBillBody ORDER BY number)"));
+            Assert.Equal(23.0, Convert.ToDouble(TestDb.Scalar("SELECT totalnet FROM tbBillHeader")), 3);
             Close(pos);
         }
     }

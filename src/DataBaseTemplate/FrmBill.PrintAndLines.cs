@@ -353,9 +353,9 @@ namespace DataBaseTemplate
                 // subtracted. With lines of 1000, 10% and 20 off, the total becomes 880.
                 discount = total * discount / 100;
                 total = total - (discount + discountval);
-                // Tax is recomputed on the discounted total and replaces the per-row sum from the
-                // loop. At 15%, 880 gives 132.
-                taxtotal = total / 100 * taxp;
+                // The per-row tax sum is scaled down by the discount, so each line keeps its own
+                // rate. At 15%, 880 gives 132.
+                taxtotal = total + discount + discountval == 0 ? 0 : taxtotal * total / (total + discount + discountval);
                 TxtMatFee.Text = taxtotal.ToString(DataGUIAttribute.CurrencyFormat);
                 TxtMatFee1.Text = taxtotal.ToString(DataGUIAttribute.CurrencyFormat);
             }
@@ -563,7 +563,7 @@ namespace DataBaseTemplate
 
 
 
-            decimal qty = 0, price = 0, tax = 0;
+            decimal qty = 0, price = 0, tax = 0, sellprice = 0;
             foreach (DataGridViewRow dr in DataGridMain.Rows)
             {
                 decimal.TryParse(dr.Cells[colprice.Name].Value.ToString(), out price);
@@ -588,12 +588,12 @@ namespace DataBaseTemplate
                 if (billtype == types.bills.sell)
                     CheckMinMaxQty(matguid, qty);
 
-                // On a buy bill, a non-empty note is taken as the material's new sell price and
-                // saved immediately. decimal.Parse throws if the note is not a number.
-                if (billtype == types.bills.buy && !dr.Cells[colnote.Name].Value.ToString().Equals(""))
+                // On a buy bill, a numeric note is taken as the material's new sell price and saved
+                // immediately. Any other note is kept as a note only.
+                if (billtype == types.bills.buy && decimal.TryParse(dr.Cells[colnote.Name].Value.ToString(), out sellprice))
                 {
                     tbMat m = tbMat.FindBy("Guid", matguid);
-                    m.SellPrice = decimal.Parse(dr.Cells[colnote.Name].Value.ToString());
+                    m.SellPrice = sellprice;
                     m.Update();
                 }
                 b.note = dr.Cells[colnote.Name].Value.ToString();

@@ -65,7 +65,7 @@ namespace DataBaseTemplate
                 discount = ((total) * discount) / 100;
                 total = (total) - (discount + discountval);
                
-                matfee = (total / 100) * _taxvalue;
+                matfee = total + discount + discountval == 0 ? 0 : matfee * total / (total + discount + discountval);
                 TxtMatFee.Text = matfee.ToString(DataGUIAttribute.CurrencyFormat);
 
                
@@ -343,7 +343,7 @@ namespace DataBaseTemplate
                     { 
                         string Text = sss;
 
-                        sss = new string(Enumerable.ToArray(Enumerable.Where(Text, c => Char.IsWhiteSpace(c) || Char.IsLetterOrDigit(c))));
+                        sss = new string(Enumerable.ToArray(Enumerable.Where(Text, c => Char.IsWhiteSpace(c) || Char.IsLetterOrDigit(c) || c == '.')));
                         DataGridMain[colDisVal.Name, e.RowIndex].Value = sss;
                         qty = DataGridMain.GetCellNumberValue(DataGridMain.CurrentRow.Index, colqty.Name);
                         price = DataGridMain.GetCellNumberValue(DataGridMain.CurrentRow.Index, colprice.Name);
@@ -359,7 +359,7 @@ namespace DataBaseTemplate
                         string Text = sss;
                         
 
-                        string stripped = new string(Enumerable.ToArray(Enumerable.Where(Text, c => Char.IsWhiteSpace(c) || Char.IsLetterOrDigit(c))));
+                        string stripped = new string(Enumerable.ToArray(Enumerable.Where(Text, c => Char.IsWhiteSpace(c) || Char.IsLetterOrDigit(c) || c == '.')));
 
                         DataGridMain[colDisVal.Name, e.RowIndex].Value = stripped;
 
@@ -630,7 +630,7 @@ namespace DataBaseTemplate
             if (MessageBox.Show(Lang.GetTranslate("هل أنت متأكد من التعديل ؟"), Application.ProductName, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == System.Windows.Forms.DialogResult.No)
                 return;
             tbBillHeader headerrow = (tbBillHeader)bs.Current;
-            headerrow.number = tbBillHeader.GetMaxNumber("number", billtype) + 1;
+            headerrow.number = tbBillHeader.GetMaxNumber("number", types.bills.sell) + 1;
             headerrow.billtype = types.bills.sell;
             DBConnectSqlite.StartTransAction();
             headerrow.Update();

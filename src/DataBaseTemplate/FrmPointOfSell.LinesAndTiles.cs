@@ -36,9 +36,9 @@ namespace DataBaseTemplate
                     DataGridMain[colmatguid.Name, r].Value = matguid;
                     DataGridMain[colqty.Name, r].Value = 1;
                     DataGridMain[colDisVal.Name, r].Value = 0;
-                    // Buy and sell-return bills are priced at BuyPrice; every other bill type is
-                    // priced at SellPrice.
-                    if (billtype == types.bills.buy || billtype == types.bills.returnsell)
+                    // Buy and buy-return bills are priced at BuyPrice; every other bill type is
+                    // priced at SellPrice less any offer running today.
+                    if (billtype == types.bills.buy || billtype == types.bills.returnbuy)
                     {
                         DataGridMain[colprice.Name, r].Value = BuyPrice;
                         DataGridMain[coltotal.Name, r].Value = BuyPrice;
@@ -51,6 +51,7 @@ namespace DataBaseTemplate
                         {
                             if (DateTime.Now.Date.Ticks >= FromDateD && DateTime.Now.Date.Ticks <= ToDateD)
                             {
+                                Offerval = (float)(DiscountVal + (decimal)SellPrice * DiscountPercent / 100);
                             }
                         }
                         DataGridMain[colprice.Name, r].Value = SellPrice - Offerval;
@@ -73,7 +74,7 @@ namespace DataBaseTemplate
                     DataGridMain[colqty.Name, r].Value = rqty + 1;
                     // Tapping a product again resets that line's discount value to 0.
                     DataGridMain[colDisVal.Name, r].Value = 0;
-                    if (billtype == types.bills.buy || billtype == types.bills.returnsell)
+                    if (billtype == types.bills.buy || billtype == types.bills.returnbuy)
                     {
                         DataGridMain[colprice.Name, r].Value = BuyPrice;
                         // The line total is rebuilt from the current price times the new quantity,
@@ -89,6 +90,7 @@ namespace DataBaseTemplate
                         {
                             if (DateTime.Now.Date.Ticks >= FromDateD && DateTime.Now.Date.Ticks <= ToDateD)
                             {
+                                Offerval = (float)(DiscountVal + (decimal)SellPrice * DiscountPercent / 100);
                             }
                         }
                         DataGridMain[colprice.Name, r].Value = SellPrice - Offerval;

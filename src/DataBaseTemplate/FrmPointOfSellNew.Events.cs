@@ -85,15 +85,15 @@ namespace DataBaseTemplate
                     string input = str;
                     if (input.ToString().Contains("%"))
                     {
-                        input = new string(input.ToString().Where(c => char.IsWhiteSpace(c) || char.IsLetterOrDigit(c)).ToArray());
+                        input = new string(input.ToString().Where(c => char.IsWhiteSpace(c) || char.IsLetterOrDigit(c) || c == '.').ToArray());
                         DataGridMain[colDisVal.Name, e.RowIndex].Value = input;
                         qty = DataGridMain.GetCellNumberValue(DataGridMain.CurrentRow.Index, colqty.Name);
                         num7 = DataGridMain.GetCellNumberValue(DataGridMain.CurrentRow.Index, colprice.Name);
                         num8 = DataGridMain.GetCellNumberValue(DataGridMain.CurrentRow.Index, colDisVal.Name);
-                        // The percent sign and every character other than letters, digits and
-                        // whitespace are stripped, and the number is read as a percent. For
-                        // example, "10%" on a price of 50 becomes 0.1, so the discount value is
-                        // overwritten with 5 and the total is qty * (50 - 5).
+                        // The percent sign and every character other than letters, digits, the
+                        // decimal point and whitespace are stripped, and the number is read as a
+                        // percent. For example, "10%" on a price of 50 becomes 0.1, so the discount
+                        // value is overwritten with 5 and the total is qty * (50 - 5).
                         num8 = num8 / 100f;
                         DataGridMain[colDisVal.Name, e.RowIndex].Value = num7 * num8;
                         DataGridMain[coltotal.Name, e.RowIndex].Value = qty * (num7 - num7 * num8);
@@ -101,9 +101,9 @@ namespace DataBaseTemplate
                     else
                     {
                         // A plain discount is a value per unit. The same character filter applies,
-                        // so the cell holds only the letters, digits and whitespace that were
-                        // typed.
-                        input = new string(input.ToString().Where(c => char.IsWhiteSpace(c) || char.IsLetterOrDigit(c)).ToArray());
+                        // so the cell holds only the letters, digits, decimal point and whitespace
+                        // that were typed.
+                        input = new string(input.ToString().Where(c => char.IsWhiteSpace(c) || char.IsLetterOrDigit(c) || c == '.').ToArray());
                         DataGridMain[colDisVal.Name, e.RowIndex].Value = input;
                         qty = DataGridMain.GetCellNumberValue(DataGridMain.CurrentRow.Index, colqty.Name);
                         num7 = DataGridMain.GetCellNumberValue(DataGridMain.CurrentRow.Index, colprice.Name);
@@ -365,9 +365,9 @@ namespace DataBaseTemplate
             }
             if (MessageBox.Show(Lang.GetTranslate("هل أنت متأكد من التعديل ؟"), Application.ProductName, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.No) return;
             tbBillHeader _tbbill = (tbBillHeader)bs.Current;
-            // The new number is one more than the highest number for the form's billtype. The
-            // header is then retyped as a sale.
-            _tbbill.number = tbBillHeader.GetMaxNumber("number", billtype) + 1;
+            // The new number is one more than the highest sale number. The header is then retyped
+            // as a sale.
+            _tbbill.number = tbBillHeader.GetMaxNumber("number", types.bills.sell) + 1;
             _tbbill.billtype = types.bills.sell;
             DBConnectSqlite.StartTransAction();
             _tbbill.Update();
@@ -437,9 +437,9 @@ namespace DataBaseTemplate
                     DataGridMain[colmatguid.Name, rowIndex].Value = matguid;
                     DataGridMain[colqty.Name, rowIndex].Value = 1;
                     DataGridMain[colDisVal.Name, rowIndex].Value = 0;
-                    // Buy and sell-return bills take the buy price here. Only the other branch
+                    // Buy and buy-return bills take the buy price here. Only the other branch
                     // fills in a tax total.
-                    if (billtype == types.bills.buy || billtype == types.bills.returnsell)
+                    if (billtype == types.bills.buy || billtype == types.bills.returnbuy)
                     {
                         DataGridMain[colprice.Name, rowIndex].Value = BuyPrice;
                         DataGridMain[coltotal.Name, rowIndex].Value = BuyPrice;
@@ -448,7 +448,7 @@ namespace DataBaseTemplate
                     }
                     else
                     {
-                        float num2 = 0f;
+                        float num2 = ActivateOffer && DateTime.Now.Date.Ticks >= FromDateD && DateTime.Now.Date.Ticks <= ToDateD ? (float)(DiscountVal + (decimal)SellPrice * DiscountPercent / 100M) : 0f;
                         DataGridMain[colprice.Name, rowIndex].Value = SellPrice - num2;
                         DataGridMain[coltotal.Name, rowIndex].Value = SellPrice - num2;
                         DataGridMain[ColTaxValue.Name, rowIndex].Value = FeePercent;
@@ -471,7 +471,7 @@ namespace DataBaseTemplate
                     float.TryParse(DataGridMain[colqty.Name, rowIndex].Value.ToString(), out num3);
                     DataGridMain[colqty.Name, rowIndex].Value = num3 + 1f;
                     DataGridMain[colDisVal.Name, rowIndex].Value = 0;
-                    if (billtype == types.bills.buy || billtype == types.bills.returnsell)
+                    if (billtype == types.bills.buy || billtype == types.bills.returnbuy)
                     {
                         DataGridMain[colprice.Name, rowIndex].Value = BuyPrice;
                         DataGridMain[coltotal.Name, rowIndex].Value = BuyPrice * (num3 + 1f);
@@ -480,7 +480,7 @@ namespace DataBaseTemplate
                     }
                     else
                     {
-                        float num5 = 0f;
+                        float num5 = ActivateOffer && DateTime.Now.Date.Ticks >= FromDateD && DateTime.Now.Date.Ticks <= ToDateD ? (float)(DiscountVal + (decimal)SellPrice * DiscountPercent / 100M) : 0f;
                         DataGridMain[colprice.Name, rowIndex].Value = SellPrice - num5;
                         DataGridMain[coltotal.Name, rowIndex].Value = (SellPrice - num5) * (num3 + 1f);
                         DataGridMain[ColTaxValue.Name, rowIndex].Value = FeePercent;

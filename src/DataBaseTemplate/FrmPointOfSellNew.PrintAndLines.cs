@@ -451,11 +451,11 @@ namespace DataBaseTemplate
                 decimal.TryParse(TxtDiscountNew.Text, out discount);
                 discount = total * discount / 100;
                 total = total - (discount + discountval);
-                // After discounts, tax is worked out on the net total, using the rate held in
-                // taxValue when the row loop ends. For lines of 100 and 50 at 15%, a 10% discount
-                // plus a discount value of 5 gives total 150 - (15 + 5) = 130 and tax 130 / 100 *
-                // 15 = 19.5.
-                tax = (total / 100) * (taxValue);
+                // After discounts, the per-row tax sum is scaled by the net total over the gross,
+                // so each line keeps its own rate. For lines of 100 and 50 at 15%, a 10% discount
+                // plus a discount value of 5 gives total 150 - (15 + 5) = 130 and tax 22.5 * 130 /
+                // 150 = 19.5.
+                tax = total + discount + discountval == 0 ? 0 : tax * total / (total + discount + discountval);
                 TxtMatFeeNew.Text = tax.ToString(DataGUIAttribute.CurrencyFormat);
                 TxtMatFee.Text = TxtMatFee154.Text = tax.ToString(DataGUIAttribute.CurrencyFormat);
 
