@@ -383,9 +383,9 @@ public class tblogs
 
         try
         {
-            // Daily sales count only sales bills (billtype 1) that are not delayed. The bill level
-            // gap between Total and TotalNet is subtracted once per item and date group.
-            string createViewQuery = "CREATE VIEW vwDailySellsRAW AS SELECT tbMat.guid, tbBillHeader.BillDated, tbMat.code || '-' || tbMat.name as mat, SUM(tbBillBodyNew.qty) as Qty , CAST(SUM(tbBillBodyNew.Qty * tbBillBodyNew.Price) as float) - (Total - TotalNet) as TotalSellPrice, CAST(SUM(tbBillBodyNew.Qty * tbBillBodyNew.Price) - SUM(tbBillBodyNew.Qty * tbMat.BuyPrice) as float) - (Total - TotalNet) as TotalProfitsOut FROM tbMat JOIN tbBillBodyNew ON tbMat.guid = tbBillBodyNew.matguid JOIN tbBillHeader ON tbBillheader.guid = tbbillbodyNew.parentguid WHERE tbBillheader.billtype = 1 AND isDelay = 0 GROUP BY tbBillHeader.BillDated ,tbMat.guid,tbMat.code, tbMat.[name]";
+            // Daily sales count only sales bills (billtype 1) that are not delayed. Each line takes
+            // its share of its own bill's gap between Total and TotalNet, in proportion to its value.
+            string createViewQuery = "CREATE VIEW vwDailySellsRAW AS SELECT tbMat.guid, tbBillHeader.BillDated, tbMat.code || '-' || tbMat.name as mat, SUM(tbBillBodyNew.qty) as Qty , CAST(SUM(tbBillBodyNew.Qty * tbBillBodyNew.Price * (1 - IFNULL((Total - TotalNet) / g.gross, 0))) as float) as TotalSellPrice, CAST(SUM(tbBillBodyNew.Qty * tbBillBodyNew.Price * (1 - IFNULL((Total - TotalNet) / g.gross, 0)) - tbBillBodyNew.Qty * tbMat.BuyPrice) as float) as TotalProfitsOut FROM tbMat JOIN tbBillBodyNew ON tbMat.guid = tbBillBodyNew.matguid JOIN tbBillHeader ON tbBillheader.guid = tbbillbodyNew.parentguid JOIN (SELECT parentguid, SUM(Qty * Price) AS gross FROM tbBillBodyNew GROUP BY parentguid) g ON g.parentguid = tbBillHeader.guid WHERE tbBillheader.billtype = 1 AND isDelay = 0 GROUP BY tbBillHeader.BillDated ,tbMat.guid,tbMat.code, tbMat.[name]";
             DBConnectSqlite.DBCommand.CommandText = createViewQuery;
             DBConnectSqlite.DBCommand.ExecuteNonQuery();
         }

@@ -27,16 +27,16 @@ public class vwDailySellsRAW
     public String mat { get; set; }
 
     /// <summary>
-    /// Sums are read as float, so large totals lose cents, e.g. 16777217 reads back as 16777216.
+    /// Sums are read as double, so large totals keep their cents, e.g. 16777217.25 reads back whole.
     /// </summary>
     [DataGUI(GUIName = "إجمالي الكمية", Formatting = "N2", Visibility = true, Width = 100, ControlName = "TxtQty")]
-    public float Qty { get; set; }
+    public double Qty { get; set; }
 
     [DataGUI(GUIName = "إجمالي المبيعات", Formatting = "N2", Visibility = true, Width = 100, ControlName = "TxtTotalSellPrice")]
-    public float TotalSellPrice { get; set; }
+    public double TotalSellPrice { get; set; }
 
     [DataGUI(GUIName = "إجمالي الربح", Formatting = "N2", Visibility = false, Width = 100, ControlName = "TxtTotalProfits")]
-    public float TotalProfitsOut { get; set; }
+    public double TotalProfitsOut { get; set; }
 
     #endregion
 
@@ -153,11 +153,11 @@ public class vwDailySellsRAW
             newData.Guid = new Guid(item["Guid"].ToString());
             newData.billdated = Int64.Parse(item["billdated"].ToString());
             newData.mat = (string)item["mat"];
-            // float.Parse uses the current culture, so a decimal separator the culture does not
+            // double.Parse uses the current culture, so a decimal separator the culture does not
             // expect fails or misreads.
-            newData.Qty = float.Parse(item["Qty"].ToString());
-            newData.TotalSellPrice = float.Parse(item["TotalSellPrice"].ToString());
-            newData.TotalProfitsOut = float.Parse(item["TotalProfitsOut"].ToString());
+            newData.Qty = double.Parse(item["Qty"].ToString());
+            newData.TotalSellPrice = double.Parse(item["TotalSellPrice"].ToString());
+            newData.TotalProfitsOut = double.Parse(item["TotalProfitsOut"].ToString());
 
             lstData.Add(newData);
         }
@@ -185,9 +185,9 @@ public class vwDailySellsRAW
             newData.Guid = new Guid(item["Guid"].ToString());
             newData.billdated = Int64.Parse(item["billdated"].ToString());
             newData.mat = (string)item["mat"];
-            newData.Qty = float.Parse(item["Qty"].ToString());
-            newData.TotalSellPrice = float.Parse(item["TotalSellPrice"].ToString());
-            newData.TotalProfitsOut = float.Parse(item["TotalProfitsOut"].ToString());
+            newData.Qty = double.Parse(item["Qty"].ToString());
+            newData.TotalSellPrice = double.Parse(item["TotalSellPrice"].ToString());
+            newData.TotalProfitsOut = double.Parse(item["TotalProfitsOut"].ToString());
 
             lstData.Add(newData);
         }
@@ -217,9 +217,9 @@ public class vwDailySellsRAW
             newData.Guid = new Guid(item["Guid"].ToString());
             newData.billdated = Int64.Parse(item["billdated"].ToString());
             newData.mat = (string)item["mat"];
-            newData.Qty = float.Parse(item["Qty"].ToString());
-            newData.TotalSellPrice = float.Parse(item["TotalSellPrice"].ToString());
-            newData.TotalProfitsOut = float.Parse(item["TotalProfitsOut"].ToString());
+            newData.Qty = double.Parse(item["Qty"].ToString());
+            newData.TotalSellPrice = double.Parse(item["TotalSellPrice"].ToString());
+            newData.TotalProfitsOut = double.Parse(item["TotalProfitsOut"].ToString());
 
             lstData.Add(newData);
         }
@@ -247,9 +247,9 @@ public class vwDailySellsRAW
             newData.Guid = new Guid(item["Guid"].ToString());
             newData.billdated = Int64.Parse(item["billdated"].ToString());
             newData.mat = (string)item["mat"];
-            newData.Qty = float.Parse(item["Qty"].ToString());
-            newData.TotalSellPrice = float.Parse(item["TotalSellPrice"].ToString());
-            newData.TotalProfitsOut = float.Parse(item["TotalProfitsOut"].ToString());
+            newData.Qty = double.Parse(item["Qty"].ToString());
+            newData.TotalSellPrice = double.Parse(item["TotalSellPrice"].ToString());
+            newData.TotalProfitsOut = double.Parse(item["TotalProfitsOut"].ToString());
 
             lstData.Add(newData);
         }
@@ -286,9 +286,9 @@ public class vwDailySellsRAW
             newData.Guid = new Guid(item["Guid"].ToString());
             newData.billdated = Int64.Parse(item["billdated"].ToString());
             newData.mat = (string)item["mat"];
-            newData.Qty = float.Parse(item["Qty"].ToString());
-            newData.TotalSellPrice = float.Parse(item["TotalSellPrice"].ToString());
-            newData.TotalProfitsOut = float.Parse(item["TotalProfitsOut"].ToString());
+            newData.Qty = double.Parse(item["Qty"].ToString());
+            newData.TotalSellPrice = double.Parse(item["TotalSellPrice"].ToString());
+            newData.TotalProfitsOut = double.Parse(item["TotalProfitsOut"].ToString());
 
             lstData.Add(newData);
         }
@@ -315,9 +315,9 @@ public class vwDailySellsRAW
             RD.Guid = new Guid(DBConnectSqlite.DBReader["Guid"].ToString());
             RD.billdated = Int64.Parse(DBConnectSqlite.DBReader["billdated"].ToString());
             RD.mat = (string)DBConnectSqlite.DBReader["mat"];
-            RD.Qty = float.Parse(DBConnectSqlite.DBReader["Qty"].ToString());
-            RD.TotalSellPrice = float.Parse(DBConnectSqlite.DBReader["TotalSellPrice"].ToString());
-            RD.TotalProfitsOut = float.Parse(DBConnectSqlite.DBReader["TotalProfitsOut"].ToString());
+            RD.Qty = double.Parse(DBConnectSqlite.DBReader["Qty"].ToString());
+            RD.TotalSellPrice = double.Parse(DBConnectSqlite.DBReader["TotalSellPrice"].ToString());
+            RD.TotalProfitsOut = double.Parse(DBConnectSqlite.DBReader["TotalProfitsOut"].ToString());
         }
 
         DBConnectSqlite.DBReader.Close();

@@ -632,6 +632,28 @@ public class BillTests : IDisposable
     }
 
     [Fact]
+    public void DailySalesShareEachBillsTaxAmongItsLinesAndKeepTheCents()
+    {
+        using (FrmMain main = Ui.OpenMain())
+        {
+            AddItem("شاي", "111", 10, 6, 15);
+            AddItem("قهوة", "222", 20, 12, 15);
+            AddItem("ساعة", "333", 2000000.25m, 1000000, 0);
+            Sell(main, "111", "222");
+            Sell(main, "111");
+            FrmBill bill = OpenBill(main, "فاتورة مبيع");
+            Scan(bill, "333");
+            EditCell(bill, "colqty", 0, "9");
+            Save(bill);
+            Ui.Click(bill, "BtnDailySells");
+            FrmDailySells daily = bill.OwnedForms.OfType<FrmDailySells>().Single();
+            // Tea 10 + 1.50 tax on each of its two bills, coffee 20 + 3.00; 9 × 2000000.25 past float's cents.
+            Assert.Equal("111-شاي 23.00|222-قهوة 23.00|333-ساعة 18,000,002.25", string.Join("|", Grid(daily).Rows.Cast<DataGridViewRow>().Select(r => r.Cells["mat"].Value + " " + r.Cells["TotalSellPrice"].FormattedValue).OrderBy(s => s)));
+            Assert.Equal("إجمالي المبيعات: 18,000,048.25", Text(daily, "LblTotal"));
+        }
+    }
+
+    [Fact]
     public void AccountAndStoreArePickedByTyping()
     {
         using (FrmMain main = Ui.OpenMain())
