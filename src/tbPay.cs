@@ -16,7 +16,7 @@ public class tbPay
     public DateTime paydate { get; set; }
     public long paydated { get; set; }
     public Guid accountguid { get; set; }
-    public float amount { get; set; }
+    public double amount { get; set; }
     public string notes { get; set; }
     public types.pay paytype { get; set; }
     public Guid ParentGUID { get; set; }
@@ -66,7 +66,7 @@ public class tbPay
             lst.paydate = (DateTime)dr["paydate"];
             lst.paydated = long.Parse(dr["paydated"].ToString());
             lst.accountguid = new Guid(dr["accountguid"].ToString());
-            lst.amount = float.Parse(dr["amount"].ToString());
+            lst.amount = double.Parse(dr["amount"].ToString());
             lst.notes = (string)dr["notes"];
             lst.paytype = (types.pay)dr["paytype"];
             lst.ParentGUID = new Guid(dr["ParentGUID"].ToString());

@@ -27,7 +27,7 @@ public class vwPayPrint
     [DataGUI(GUIName = "account", Formatting = "", Visibility = true, Width = 100, ControlName = "Txtaccount")]
     public string account { get; set; }
     [DataGUI(GUIName = "amount", Formatting = "N2", Visibility = true, Width = 100, ControlName = "Txtamount")]
-    public float amount { get; set; }
+    public double amount { get; set; }
     [DataGUI(GUIName = "notes", Formatting = "", Visibility = true, Width = 100, ControlName = "Txtnotes")]
     public string notes { get; set; }
 
@@ -97,7 +97,7 @@ public class vwPayPrint
             tr.paytype = r["paytype"] as string;
             tr.Code = int.Parse(r["Code"].ToString());
             tr.account = r["account"] as string;
-            tr.amount = float.Parse(r["amount"].ToString());
+            tr.amount = double.Parse(r["amount"].ToString());
             tr.notes = r["notes"] as string;
             lstData.Add(tr);
         }
@@ -121,7 +121,7 @@ public class vwPayPrint
             tr.paytype = (string)r["paytype"];
             tr.Code = int.Parse(r["Code"].ToString());
             tr.account = (string)r["account"];
-            tr.amount = float.Parse(r["amount"].ToString());
+            tr.amount = double.Parse(r["amount"].ToString());
             tr.notes = (string)r["notes"];
             lstData.Add(tr);
         }
@@ -149,7 +149,7 @@ public class vwPayPrint
             tr.paytype = (string)r["paytype"];
             tr.Code = int.Parse(r["Code"].ToString());
             tr.account = (string)r["account"];
-            tr.amount = float.Parse(r["amount"].ToString());
+            tr.amount = double.Parse(r["amount"].ToString());
             tr.notes = (string)r["notes"];
             lstData.Add(tr);
         }
@@ -179,7 +179,7 @@ public class vwPayPrint
             tr.paytype = (string)r["paytype"];
             tr.Code = int.Parse(r["Code"].ToString());
             tr.account = (string)r["account"];
-            tr.amount = float.Parse(r["amount"].ToString());
+            tr.amount = double.Parse(r["amount"].ToString());
             tr.notes = (string)r["notes"];
             lstData.Add(tr);
         }
@@ -206,7 +206,7 @@ public class vwPayPrint
             r.paytype = (string)DBConnectSqlite.DBReader["paytype"];
             r.Code = int.Parse(DBConnectSqlite.DBReader["Code"].ToString());
             r.account = (string)DBConnectSqlite.DBReader["account"];
-            r.amount = float.Parse(DBConnectSqlite.DBReader["amount"].ToString());
+            r.amount = double.Parse(DBConnectSqlite.DBReader["amount"].ToString());
             r.notes = (string)DBConnectSqlite.DBReader["notes"];
         }
         // The shared reader is closed here before the method returns, so later commands on the

@@ -763,16 +763,16 @@ public class BillTests : IDisposable
     {
         using (FrmMain main = Ui.OpenMain())
         {
-            AddItem("شاي", "111", 10, 6, 0);
+            AddItem("شاي", "111", 150000, 100000, 0);
             FrmBill bill = OpenBill(main, "فاتورة شراء");
             Scan(bill, "111");
             Scan(bill, "111");
-            Assert.Equal("12.00", Text(bill, "LblTotalNet"));
+            Assert.Equal("200,000.00", Text(bill, "LblTotalNet"));
             Ui.Get<ComboBox>(bill, "CmbPayType").SelectedIndex = 1;
-            Ui.Type(bill, "TxtPayment", "5");
+            Ui.Type(bill, "TxtPayment", "123456.78");
             Save(bill);
-            Assert.Equal(6.0, Num("SELECT BuyPrice FROM tbMat"));
-            Assert.Equal("1 1 5.0", Sql("SELECT paytype || ' ' || number || ' ' || amount FROM tbPay"));
+            Assert.Equal(100000.0, Num("SELECT BuyPrice FROM tbMat"));
+            Assert.Equal("1 1 123456.78", Sql("SELECT paytype || ' ' || number || ' ' || amount FROM tbPay"));
         }
     }
 

@@ -486,8 +486,7 @@ namespace DataBaseTemplate
                 pay.number = numberout;
             }
 
-            // The amount is stored as float, so decimal digits beyond float precision are lost.
-            pay.amount = (float)amount;
+            pay.amount = (double)amount;
             pay.notes = Lang.GetTranslate("سند آلي ") + Environment.NewLine + billheader.number.ToString() + "-" + Text;
             pay.ParentGUID = billheader.guid;
             if ((billheader.billtype == bills.sell || billheader.billtype == bills.returnbuy ||
@@ -521,9 +520,9 @@ namespace DataBaseTemplate
         /// Sums every voucher linked to the bill. This refills the shared tbPay.lstData as a side
         /// effect.
         /// </summary>
-        float GetPayement(tbBillHeader bill)
+        double GetPayement(tbBillHeader bill)
         {
-            float payements = 0;
+            double payements = 0;
             tbPay.Fill("ParentGuid", bill.guid);
             foreach (tbPay pay in tbPay.lstData)
             {

@@ -161,8 +161,7 @@ namespace DataBaseTemplate
                 pay.paytype = types.pay.payout;
                 pay.number = numberout;
             }
-            // The amount is narrowed to float, which keeps only about seven significant digits.
-            pay.amount = (float)amount;
+            pay.amount = (double)amount;
             pay.notes = "سند آلي " + Environment.NewLine + billheader.number.ToString() + "-" + Text;
             pay.ParentGUID = billheader.guid;
             if (billheader.billtype == types.bills.sell || billheader.billtype == types.bills.returnbuy || billtype == types.bills.buy || billheader.billtype == types.bills.returnsell)
@@ -199,9 +198,9 @@ namespace DataBaseTemplate
          /// Returns the sum of all vouchers linked to the bill. It also puts bill.cash into
          /// TxtPayment, which fires CalcPay through TextChanged.
          /// </summary>
-         private float GetPayement(tbBillHeader bill)
+         private double GetPayement(tbBillHeader bill)
         {
-            float payement = 0;
+            double payement = 0;
             tbPay.Fill("ParentGuid", bill.guid);
             foreach (tbPay p in tbPay.lstData)
             {

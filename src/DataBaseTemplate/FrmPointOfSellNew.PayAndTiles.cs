@@ -163,7 +163,7 @@ namespace DataBaseTemplate
                 pay.paytype = types.pay.payout;
                 pay.number = numberout;
             }
-            pay.amount = (float)amount;
+            pay.amount = (double)amount;
             // The note carries the bill number and this form's title so the voucher can be traced
             // back to its bill.
             pay.notes = "سند آلي " + Environment.NewLine + billheader.number.ToString() + "-" + this.Text;
@@ -209,9 +209,9 @@ namespace DataBaseTemplate
         /// Returns the sum of all vouchers linked to the bill. As a side effect it loads the bill's
         /// cash into both payment boxes.
         /// </summary>
-        private float GetPayement(tbBillHeader bill)
+        private double GetPayement(tbBillHeader bill)
         {
-            float pay = 0;
+            double pay = 0;
             tbPay.Fill("ParentGuid", bill.guid);
             foreach (tbPay item in tbPay.lstData)
             {
