@@ -437,13 +437,13 @@ namespace DataBaseTemplate
                     DataGridMain[colmatguid.Name, rowIndex].Value = matguid;
                     DataGridMain[colqty.Name, rowIndex].Value = 1;
                     DataGridMain[colDisVal.Name, rowIndex].Value = 0;
-                    // Buy and buy-return bills take the buy price here. Only the other branch
-                    // fills in a tax total.
+                    // Buy and buy-return bills take the buy price here.
                     if (billtype == types.bills.buy || billtype == types.bills.returnbuy)
                     {
                         DataGridMain[colprice.Name, rowIndex].Value = BuyPrice;
                         DataGridMain[coltotal.Name, rowIndex].Value = BuyPrice;
                         DataGridMain[ColTaxValue.Name, rowIndex].Value = FeePercent;
+                        DataGridMain[ColTaxTotal.Name, rowIndex].Value = Math.Round(decimal.Parse(DataGridMain[coltotal.Name, rowIndex].Value.ToString()) * (FeePercent / 100M), 2);
 
                     }
                     else
@@ -476,6 +476,7 @@ namespace DataBaseTemplate
                         DataGridMain[colprice.Name, rowIndex].Value = BuyPrice;
                         DataGridMain[coltotal.Name, rowIndex].Value = BuyPrice * (num3 + 1f);
                         DataGridMain[ColTaxValue.Name, rowIndex].Value = FeePercent;
+                        DataGridMain[ColTaxTotal.Name, rowIndex].Value = Math.Round(decimal.Parse(DataGridMain[coltotal.Name, rowIndex].Value.ToString()) * (FeePercent / 100M), 2);
 
                     }
                     else
