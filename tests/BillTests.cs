@@ -184,7 +184,7 @@ public class BillTests : IDisposable
 
 
     /// <summary>A user who is not an administrator, logged in; his flags and permissions as given.</summary>
-    static Guid LogInClerk(bool canMinusSell, bool canMinusPrice, params string[] permissions)
+    internal static Guid LogInClerk(bool canMinusSell, bool canMinusPrice, params string[] permissions)
     {
         Guid clerk = Guid.NewGuid();
         System.Data.SQLite.SQLiteCommand command = new System.Data.SQLite.SQLiteCommand("INSERT INTO tbUsers VALUES (@guid, 'clerk', 'clerk', 0, 1, 1, 1, 1, @minusSell, @minusPrice)", DBConnectSqlite.DBConnection);

@@ -268,6 +268,20 @@ public class MaintenanceTests : IClassFixture<GatewayServer>, IDisposable
     }
 
     [Fact]
+    public void ClerkCannotSaveAPartBeyondTheStock()
+    {
+        Guid clerk = BillTests.LogInClerk(false, false);
+        DBConnectSqlite.DBCommand = DBConnectSqlite.DBConnection.CreateCommand();
+        new tbStore { Guid = Guid.NewGuid(), Number = 2, Name = "مستودع الورشة", UserGuid = clerk }.Insert();
+        FrmMaintenance card = OpenFilled();
+        EditCell(card, 0, "colMat", "شاشة");
+        Dialogs.Answer(() => Ui.Click(card, "BtnAdd"), Dialogs.Press(DialogResult.OK));
+        Assert.Equal("لا تملك الصلاحية لبيع بالسالب" + Environment.NewLine + " الصنف شاشة", Dialogs.Seen.Single());
+        Assert.Equal(0L, TestDb.Scalar("SELECT COUNT(*) FROM tbMaintenance"));
+        Assert.Empty(Sent());
+    }
+
+    [Fact]
     public void WrongGatewayPasswordShowsItsMessageAndTheCardIsStillSaved()
     {
         SetSms("wrong", true);

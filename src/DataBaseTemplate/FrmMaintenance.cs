@@ -332,6 +332,12 @@ namespace DataBaseTemplate
                 return false;
             }
 
+            // A part beyond the stock, for a user without that right, stops the save here.
+            foreach (DataGridViewRow row in DataGridMain.Rows)
+            {
+                if (!CheckMinMaxQty((Guid)row.Cells[colmatguid.Name].Value, DataGridMain.GetCellNumberValue(row.Index, colqty.Name)))
+                    return false;
+            }
             maintenance.UserGuid = FrmMain.currentuser.guid;
             // OrderNo is the stored maximum plus one, taken at save time. On a new card TxtOrderNo
             // shows the same number, taken when the card was started.
@@ -472,6 +478,12 @@ namespace DataBaseTemplate
             {
                 MessageBox.Show(Lang.GetTranslate("يجب إدخال تكلفة الصيانة"), Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return false;
+            }
+            // A part beyond the stock, for a user without that right, stops the save here.
+            foreach (DataGridViewRow row in DataGridMain.Rows)
+            {
+                if (!CheckMinMaxQty((Guid)row.Cells[colmatguid.Name].Value, DataGridMain.GetCellNumberValue(row.Index, colqty.Name)))
+                    return false;
             }
             maintenance.UserGuid = FrmMain.currentuser.guid;
             if (ShowConfirmMSG)
@@ -1013,8 +1025,7 @@ namespace DataBaseTemplate
                 addbody.price = price;
                 addbody.note = row.Cells[colnote.Name].Value.ToString();
                 
-                // Warns when stock would go below zero for a user without that right. The return
-                // value is not checked, so the line is still inserted.
+                // Add and Edit have already refused a part beyond the stock, so this check passes.
                 CheckMinMaxQty(matguid, qty);
                 
 
