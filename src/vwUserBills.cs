@@ -40,10 +40,10 @@ public class vwUserBills
     public long billdated { set; get; }
 
     [DataGUI(GUIName = "إيرادات", Formatting = "N2", Visibility = true, Width = 100, ControlName = "TxtAmountIn")]
-    public float AmountIn { set; get; }
+    public double AmountIn { set; get; }
 
     [DataGUI(GUIName = "مصروفات", Formatting = "N2", Visibility = true, Width = 100, ControlName = "TxtAmountOut")]
-    public float AmountOut { set; get; }
+    public double AmountOut { set; get; }
 
     [DataGUI(GUIName = "accountguid", Formatting = "", Visibility = false, Width = 100, ControlName = "")]
     public Guid accountguid { set; get; }
@@ -76,8 +76,8 @@ public class vwUserBills
            model.billdated = (long)dr["billdated"];
            // Amounts go through text in the current culture, so this accepts whichever numeric
            // type the column returns.
-           model.AmountIn = float.Parse(dr["AmountIn"].ToString());
-           model.AmountOut = float.Parse(dr["AmountOut"].ToString());
+           model.AmountIn = double.Parse(dr["AmountIn"].ToString());
+           model.AmountOut = double.Parse(dr["AmountOut"].ToString());
            model.accountguid = new Guid(dr["accountguid"].ToString());
            model.userguid = new Guid(dr["userguid"].ToString());
            vwUserBills.lstData.Add(model);
@@ -108,10 +108,10 @@ DBConnectSqlite.DBCommand.Parameters.AddWithValue("@dtEnd", dtEnd.Date.Ticks);
     model.billdated = (long)dr["billdated"];
 try
 {
-    model.AmountIn = float.Parse(dr["AmountIn"].ToString());
+    model.AmountIn = double.Parse(dr["AmountIn"].ToString());
 }
 catch (Exception){}
-    model.AmountOut = float.Parse(dr["AmountOut"].ToString());
+    model.AmountOut = double.Parse(dr["AmountOut"].ToString());
     model.accountguid = new Guid(dr["accountguid"].ToString());
     model.userguid = new Guid(dr["userguid"].ToString());
                 vwUserBills.lstData.Add(model);
@@ -141,8 +141,8 @@ DBConnectSqlite.DBCommand.Parameters.AddWithValue("@dtEnd", dtEnd.Date.Ticks);
     model.paytype = (string)dr["paytype"];
     model.billdate = (DateTime)dr["billdate"];
     model.billdated = (long)dr["billdated"];
-    model.AmountIn = float.Parse(dr["AmountIn"].ToString());
-    model.AmountOut = float.Parse(dr["AmountOut"].ToString());
+    model.AmountIn = double.Parse(dr["AmountIn"].ToString());
+    model.AmountOut = double.Parse(dr["AmountOut"].ToString());
     model.accountguid = new Guid(dr["accountguid"].ToString());
     model.userguid = new Guid(dr["userguid"].ToString());
                 vwUserBills.lstData.Add(model);
@@ -172,8 +172,8 @@ DBConnectSqlite.DBCommand.Parameters.AddWithValue("@paytype", paytype);
     model.paytype = (string)dr["paytype"];
     model.billdate = (DateTime)dr["billdate"];
     model.billdated = (long)dr["billdated"];
-    model.AmountIn = float.Parse(dr["AmountIn"].ToString());
-    model.AmountOut = float.Parse(dr["AmountOut"].ToString());
+    model.AmountIn = double.Parse(dr["AmountIn"].ToString());
+    model.AmountOut = double.Parse(dr["AmountOut"].ToString());
     model.accountguid = new Guid(dr["accountguid"].ToString());
     model.userguid = new Guid(dr["userguid"].ToString());
                 vwUserBills.lstData.Add(model);
@@ -199,8 +199,8 @@ DBConnectSqlite.DBCommand.Parameters.AddWithValue("@accountGuid", accountGuid);
     model.paytype = (string)dr["paytype"];
     model.billdate = (DateTime)dr["billdate"];
     model.billdated = (long)dr["billdated"];
-    model.AmountIn = float.Parse(dr["AmountIn"].ToString());
-    model.AmountOut = float.Parse(dr["AmountOut"].ToString());
+    model.AmountIn = double.Parse(dr["AmountIn"].ToString());
+    model.AmountOut = double.Parse(dr["AmountOut"].ToString());
     model.accountguid = new Guid(dr["accountguid"].ToString());
     model.userguid = new Guid(dr["userguid"].ToString());
                 vwUserBills.lstData.Add(model);
@@ -228,8 +228,8 @@ DBConnectSqlite.DBCommand.Parameters.AddWithValue("@dtEnd", dtEnd.Date.Ticks);
     model.paytype = (string)dr["paytype"];
     model.billdate = (DateTime)dr["billdate"];
     model.billdated = (long)dr["billdated"];
-    model.AmountIn = float.Parse(dr["AmountIn"].ToString());
-    model.AmountOut = float.Parse(dr["AmountOut"].ToString());
+    model.AmountIn = double.Parse(dr["AmountIn"].ToString());
+    model.AmountOut = double.Parse(dr["AmountOut"].ToString());
     model.accountguid = new Guid(dr["accountguid"].ToString());
     model.userguid = new Guid(dr["userguid"].ToString());
                 vwUserBills.lstData.Add(model);
@@ -256,8 +256,8 @@ DBConnectSqlite.DBCommand.Parameters.AddWithValue("@PayType", paytype);
     model.paytype = (string)dr["paytype"];
     model.billdate = (DateTime)dr["billdate"];
     model.billdated = (long)dr["billdated"];
-    model.AmountIn = float.Parse(dr["AmountIn"].ToString());
-    model.AmountOut = float.Parse(dr["AmountOut"].ToString());
+    model.AmountIn = double.Parse(dr["AmountIn"].ToString());
+    model.AmountOut = double.Parse(dr["AmountOut"].ToString());
     model.accountguid = new Guid(dr["accountguid"].ToString());
     model.userguid = new Guid(dr["userguid"].ToString());
                 vwUserBills.lstData.Add(model);
@@ -284,8 +284,8 @@ DBConnectSqlite.DBCommand.Parameters.AddWithValue("@PayType", paytype);
     model.paytype = (string)dr["paytype"];
     model.billdate = (DateTime)dr["billdate"];
     model.billdated = (long)dr["billdated"];
-    model.AmountIn = float.Parse(dr["AmountIn"].ToString());
-    model.AmountOut = float.Parse(dr["AmountOut"].ToString());
+    model.AmountIn = double.Parse(dr["AmountIn"].ToString());
+    model.AmountOut = double.Parse(dr["AmountOut"].ToString());
     model.accountguid = new Guid(dr["accountguid"].ToString());
     model.userguid = new Guid(dr["userguid"].ToString());
                 vwUserBills.lstData.Add(model);
@@ -309,8 +309,8 @@ DBConnectSqlite.DBCommand.Parameters.AddWithValue("@guid", guid);
     model.paytype = (string)dr["paytype"];
     model.billdate = (DateTime)dr["billdate"];
     model.billdated = (long)dr["billdated"];
-    model.AmountIn = float.Parse(dr["AmountIn"].ToString());
-    model.AmountOut = float.Parse(dr["AmountOut"].ToString());
+    model.AmountIn = double.Parse(dr["AmountIn"].ToString());
+    model.AmountOut = double.Parse(dr["AmountOut"].ToString());
     model.accountguid = new Guid(dr["accountguid"].ToString());
     model.userguid = new Guid(dr["userguid"].ToString());
                 vwUserBills.lstData.Add(model);
@@ -337,8 +337,8 @@ DBConnectSqlite.DBCommand.Parameters.AddWithValue("@val", val);
     model.paytype = (string)dr["paytype"];
     model.billdate = (DateTime)dr["billdate"];
     model.billdated = (long)dr["billdated"];
-    model.AmountIn = float.Parse(dr["AmountIn"].ToString());
-    model.AmountOut = float.Parse(dr["AmountOut"].ToString());
+    model.AmountIn = double.Parse(dr["AmountIn"].ToString());
+    model.AmountOut = double.Parse(dr["AmountOut"].ToString());
     model.accountguid = new Guid(dr["accountguid"].ToString());
     model.userguid = new Guid(dr["userguid"].ToString());
                 vwUserBills.lstData.Add(model);
@@ -371,8 +371,8 @@ DBConnectSqlite.DBCommand.Parameters.AddWithValue("@keyword", "%" + keyword + "%
     model.paytype = (string)dr["paytype"];
     model.billdate = (DateTime)dr["billdate"];
     model.billdated = (long)dr["billdated"];
-    model.AmountIn = float.Parse(dr["AmountIn"].ToString());
-    model.AmountOut = float.Parse(dr["AmountOut"].ToString());
+    model.AmountIn = double.Parse(dr["AmountIn"].ToString());
+    model.AmountOut = double.Parse(dr["AmountOut"].ToString());
     model.accountguid = new Guid(dr["accountguid"].ToString());
     model.userguid = new Guid(dr["userguid"].ToString());
                 vwUserBills.lstData.Add(model);
@@ -399,8 +399,8 @@ DBConnectSqlite.DBCommand.Parameters.AddWithValue(string.Format("@{0}", dbcolumn
                     model.paytype = (string)DBConnectSqlite.DBReader["paytype"];
                     model.billdate = (DateTime)DBConnectSqlite.DBReader["billdate"];
                     model.billdated = long.Parse(DBConnectSqlite.DBReader["billdated"].ToString());
-                    model.AmountIn = float.Parse(DBConnectSqlite.DBReader["AmountIn"].ToString());
-                    model.AmountOut = float.Parse(DBConnectSqlite.DBReader["AmountOut"].ToString());
+                    model.AmountIn = double.Parse(DBConnectSqlite.DBReader["AmountIn"].ToString());
+                    model.AmountOut = double.Parse(DBConnectSqlite.DBReader["AmountOut"].ToString());
                     model.accountguid = new Guid(DBConnectSqlite.DBReader["accountguid"].ToString());
                     model.userguid = new Guid(DBConnectSqlite.DBReader["userguid"].ToString());
             }

@@ -773,6 +773,8 @@ public class BillTests : IDisposable
             Save(bill);
             Assert.Equal(100000.0, Num("SELECT BuyPrice FROM tbMat"));
             Assert.Equal("1 1 123456.78", Sql("SELECT paytype || ' ' || number || ' ' || amount FROM tbPay"));
+            Ui.Click(bill, "BtnUserCash");
+            Assert.Equal("مصروفات: 123,456.78", Text(bill.OwnedForms.OfType<FrmUserBills>().Single(), "LblOut"));
         }
     }
 

@@ -512,7 +512,7 @@ public class MaintenanceTests : IClassFixture<GatewayServer>, IDisposable
         Ui.Type(card, "TxtPayment", "100");
         Save(card);
         Guid account = (Guid)TestDb.Scalar("SELECT accountguid FROM tbMaintenance");
-        Func<float> cashIn = () =>
+        Func<double> cashIn = () =>
         {
             vwUserBills.Fill(DateTime.Today, DateTime.Today.AddDays(1), FrmMain.currentuser.guid, Guid.Empty);
             return vwUserBills.lstData.Sum(b => b.AmountIn);

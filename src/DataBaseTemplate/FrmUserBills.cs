@@ -48,8 +48,8 @@ namespace DataBaseTemplate
         {
             vwUserBills.Fill(DtFrom.Value, DtTo.Value, FrmMain.currentuser.guid, Guid.Empty);
             DataGridMain.DataSource = vwUserBills.lstData;
-            float amountIn = vwUserBills.lstData.Sum(b => b.AmountIn);
-            float amountOut = vwUserBills.lstData.Sum(b => b.AmountOut);
+            double amountIn = vwUserBills.lstData.Sum(b => b.AmountIn);
+            double amountOut = vwUserBills.lstData.Sum(b => b.AmountOut);
             LblIn.Text = Lang.GetTranslate("إيرادات") + ": " + amountIn.ToString(DataGUIAttribute.CurrencyFormat);
             LblOut.Text = Lang.GetTranslate("مصروفات") + ": " + amountOut.ToString(DataGUIAttribute.CurrencyFormat);
             LblNet.Text = Lang.GetTranslate("الرصيد") + ": " + (amountIn - amountOut).ToString(DataGUIAttribute.CurrencyFormat);
